@@ -257,8 +257,20 @@ namespace OBDAVIA.Ewus
             {
                 state = EwusState.LogoutPending;
                 OnStateChanged(new EwusEventArgs(EwusAction.Logout, true, null, state, null));
-                myAuth.logout(mySession);
-                start = true;
+                logoutCompletedEventArgs args = null;
+                try
+                {
+                    args = new logoutCompletedEventArgs(new Object[] { myAuth.logout(mySession) }, null, false, null);
+                    start = true;
+                }
+                catch (Exception ex)
+                {
+                    args = new logoutCompletedEventArgs(new Object[] { null }, ex, false, null);
+                }
+                finally
+                {
+                    myAuth_logoutCompleted(myAuth, args);
+                }
             }
             return start;
         }

@@ -107,7 +107,7 @@ namespace OBDAVIA.Surgery.Ewus
 
         /// <summary>
         /// Splits the input by its stored result for the given date. Entries with no record, or
-        /// with Undefined or Ok_NonOnHold, go to the returned list to be checked again. Any other
+        /// with None or BladWeryfikacji, go to the returned list to be checked again. Any other
         /// stored result replaces the input entry and is not sent.
         /// </summary>
         private List<EwusVerification> getPacjentowToEwus(DateTime date)
@@ -126,7 +126,7 @@ namespace OBDAVIA.Surgery.Ewus
 
                         // Only these two states count as unfinished. Every other status is taken
                         // as final for today.
-                        if (pacjentFromEwus == null || new EwusVerification.Verification[] {EwusVerification.Verification.Undefined, EwusVerification.Verification.Ok_NonOnHold }.Contains(pacjentFromEwus.Verify))
+                        if (pacjentFromEwus == null || new EwusVerification.Verification[] {EwusVerification.Verification.None, EwusVerification.Verification.BladWeryfikacji }.Contains(pacjentFromEwus.Verify))
                         {
                             if (pacjentFromEwus == null)
                                 result.Add(item);

@@ -23,9 +23,9 @@ namespace OBDAVIA.Surgery.Ewus
 
                 bool combinedResult = false;
 
-                // It logs in only from the Logout state; any other state is assumed to be a live
+                // It logs in only from the Off state; any other state is assumed to be a live
                 // session.
-                if (ewus.State == OBDAVIA.Ewus.EwusState.Logout)
+                if (ewus.State == OBDAVIA.Ewus.EwusState.Off)
                 {
                     combinedResult = Login();
                 }
@@ -52,7 +52,7 @@ namespace OBDAVIA.Surgery.Ewus
                             // ends at the break or the return.
                             while (true)
                             {
-                                if (ewus.Execute(pesel))
+                                if (ewus.Execute(pesel, null))
                                 {
                                     // Execute returning true is not enough. The reply and its Cwu
                                     // must also have come through the event, because that is where
@@ -86,7 +86,7 @@ namespace OBDAVIA.Surgery.Ewus
                                         {
                                             pacjent.DataWaznosciPotwierdzenia = so.pacjent.data_waznosci_potwierdzenia;
                                             pacjent.StatusUbezp = so.pacjent.status_ubezp.Value;
-                                            pacjent.StatusUbezpOznRec = so.pacjent.status_ubezp.ozn_recSpecified.ToString();
+                                            pacjent.StatusUbezpOznRec = so.pacjent.status_ubezp.ozn_rec;
                                             pacjent.StatusUbezpValue = so.pacjent.status_ubezp.Value;
                                             pacjent.Imie = so.pacjent.imie;
                                             pacjent.Nazwisko = so.pacjent.nazwisko;
@@ -121,9 +121,9 @@ namespace OBDAVIA.Surgery.Ewus
                                     // they lead to a re-login and one retry.
                                     if (LastEwusEventArg != null && LastEwusEventArg.EwusException != null &&
                                         (
-                                        LastEwusEventArg.EwusException.EwusError == EwusError.ErrorNotLoggedIn ||
-                                        LastEwusEventArg.EwusException.EwusError == EwusError.ErrorGeneral ||
-                                        LastEwusEventArg.EwusException.EwusError == EwusError.ErrorSessionNotExist
+                                        LastEwusEventArg.EwusException.EwusError == EwusError.AuthTokenException ||
+                                        LastEwusEventArg.EwusException.EwusError == EwusError.Unknown ||
+                                        LastEwusEventArg.EwusException.EwusError == EwusError.SessionException
                                         ))
                                     {
                                         //ponów
@@ -151,7 +151,7 @@ namespace OBDAVIA.Surgery.Ewus
 
                                     //Odmowa CWU
                                     if (LastEwusEventArg != null && LastEwusEventArg.EwusException != null &&
-                                        LastEwusEventArg.EwusException.EwusError == EwusError.Reserved_CWU_DENIED)
+                                        LastEwusEventArg.EwusException.EwusError == EwusError.InputException)
                                     {
                                         //Tworzę nowy obiekt, którego nie ma w bazie.
                                         pacjent = new EwusVerification();
@@ -188,7 +188,7 @@ namespace OBDAVIA.Surgery.Ewus
                                                 pacjent.Imie = so.pacjent.imie;
                                                 pacjent.Nazwisko = so.pacjent.nazwisko;
                                                 pacjent.StatusUbezp = so.pacjent.status_ubezp.Value;
-                                                pacjent.StatusUbezpOznRec = so.pacjent.status_ubezp.ozn_recSpecified.ToString();
+                                                pacjent.StatusUbezpOznRec = so.pacjent.status_ubezp.ozn_rec;
                                                 pacjent.StatusUbezpValue = so.pacjent.status_ubezp.Value;
                                             }
 
@@ -253,6 +253,8 @@ namespace OBDAVIA.Surgery.Ewus
 
             if (ewusLogin != null)
             {
+                // A live session is ended first, so the given credentials are always tried.
+                ewus.Logout();
                 //Logowanie do systemu WS.
                 eResult = OBDAVIA.Ewus.Ewus.Instance.Login(ewusLogin.Domain,
                     ewusLogin.Type,
@@ -302,10 +304,10 @@ namespace OBDAVIA.Surgery.Ewus
             {
                 switch (e.Action)
                 {
-                    case EwusAction.ActionNone:
+                    case EwusAction.None:
                         break;
 
-                    case EwusAction.ActionLogin:
+                    case EwusAction.Login:
                         if (e.Success && e.Reply != null)
                         {
                             e.Reply.Cwu.ToString();
@@ -316,34 +318,11 @@ namespace OBDAVIA.Surgery.Ewus
                         {
                             //logowanie
                             e.EwusException.ToString();
-                            switch (e.EwusException.EwusError)
-                            {
-                                case EwusError.ErrorGeneral:
-                                    break;
-                                case EwusError.ErrorSessionNotExist:
-                                    break;
-                                case EwusError.ErrorIncorrectData:
-                                    break;
-                                case EwusError.ErrorTimeout:
-                                    break;
-                                case EwusError.ErrorNotLoggedIn:
-                                    break;
-                                case EwusError.Reserved_CWU_DENIED:
-                                    break;
-                                case EwusError.ErrorUserAbandoned:
-                                    break;
-                                case EwusError.ErrorLoginFailed:
-                                    break;
-                                case EwusError.ErrorBadRequest:
-                                    break;
-                                case EwusError.ErrorNotFound:
-                                    break;
-                            }
                             return;
                         }
                         break;
 
-                    case EwusAction.ActionLogout:
+                    case EwusAction.Logout:
                         break;
                 }
             }

@@ -33,7 +33,7 @@ namespace OBDAVIA.Surgery.Ewus
                 form.Show();
                 form.Refresh();
 
-                EwusExecuteService.GetConfirmation(_ewusVerification);
+                EwusExecuteService.GetConfirmation(_ewusVerification).Run(Parameter.Instance.EwusLogin);
 
                 form.simpleButtonBreak.Text = Resources.COMMAND_CLOSE;
 

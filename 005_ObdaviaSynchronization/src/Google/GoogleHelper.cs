@@ -221,7 +221,8 @@ namespace Obdavia.Synchronization.Google
                         {
                             // The overlap check runs before both insert and update; if another
                             // event overlaps, nothing is written and ErrorKind becomes EventExists
-                            // while Message stays unchanged.
+                            // (an event without a period keeps EventWithoutPeriod) while Message
+                            // stays unchanged.
                             if (await EventNotCoveredAsync(googleEvent, calendarId, error, service))
                             {
                                 // An empty id means a new event; a non-empty id overwrites the
@@ -232,7 +233,7 @@ namespace Obdavia.Synchronization.Google
                                     returnValue = await service.Events.Update(googleEvent, calendarId, googleEvent.Id).ExecuteAsync();
                                 error.Message = string.Empty;
                             }                                
-                            else
+                            else if (error.ErrorKind != GoogleErrorKinds.EventWithoutPeriod)
                                 error.ErrorKind = GoogleErrorKinds.EventExists;
                         }
                     }
