@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.eWUS;
+using OBDAVIA.Surgery.BusinessObjects.Ewus;
 using OBDAVIA.Surgery.Common;
 using OBDAVIA.Surgery.Views;
 using System.Linq;
@@ -22,10 +22,10 @@ namespace OBDAVIA.Surgery
     public partial class GoogleLikeMenu : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>
-        /// -1 lies outside the named periods, so it marks that no period link has been chosen yet.
+        /// brak marks that no period link has been chosen yet.
         /// It is replaced only once a nav bar handler builds a period while a view is active.
         /// </summary>
-        private OkresCzasu.TypOkresu _typOkresu = (OkresCzasu.TypOkresu)(-1);
+        private OkresCzasu.TypOkresu _typOkresu = OkresCzasu.TypOkresu.brak;
         public static GoogleLikeMenu Instance
         {
             get { return _instance; }
@@ -86,12 +86,12 @@ namespace OBDAVIA.Surgery
                 // A saved "planned visits" default is rewritten to the past group before the
                 // branches below. It therefore always opens through the past group, with the past
                 // group's link indexes.
-                if (domyslnyWidok.Group == BaseViewGroup.Planowane)
+                if (domyslnyWidok.Group == BaseViewGroup.Planning)
                 {
-                    domyslnyWidok.Group = BaseViewGroup.Przeszle;
+                    domyslnyWidok.Group = BaseViewGroup.Past;
                 }
 
-                if (domyslnyWidok.Group == BaseViewGroup.Przeszle)
+                if (domyslnyWidok.Group == BaseViewGroup.Past)
                 {
                     navBarControl.ActiveGroup = pastNavBarGroup;
                     // Each case selects a link by its position. The numbers must stay in step with
@@ -126,7 +126,7 @@ namespace OBDAVIA.Surgery
                             break;
                     }
                 }
-                else if (domyslnyWidok.Group == BaseViewGroup.Planowane)
+                else if (domyslnyWidok.Group == BaseViewGroup.Planning)
                 {
                     navBarControl.ActiveGroup = planningNavBarGroup;
                     // The indexes follow the link order of planningNavBarGroup and must match
@@ -147,11 +147,11 @@ namespace OBDAVIA.Surgery
                             break;
                     }
                 }
-                else if (domyslnyWidok.Group == BaseViewGroup.WgWyboru)
+                else if (domyslnyWidok.Group == BaseViewGroup.Choosen)
                 {
                     navBarControl.ActiveGroup = wgWyboruNavBarGroup;
                 }
-                else if (domyslnyWidok.Group == BaseViewGroup.Terminarz)
+                else if (domyslnyWidok.Group == BaseViewGroup.Scheduler)
                 {
                     navBarControl.ActiveGroup = schedulerNavBarGroup;
                     setSchedulerPeriodLink(domyslnyWidok.Okres);
@@ -229,17 +229,17 @@ namespace OBDAVIA.Surgery
         {
             switch (action)
             {
-                case SelectedActionKind.ZarejestrujWizyte:
+                case SelectedActionKind.NewVisit:
                     nowaWizyta();
                     break;
-                case SelectedActionKind.OtworzKartotekeWizyt:
+                case SelectedActionKind.PatientsList:
                     otworzModulPacjenci();
                     break;
-                case SelectedActionKind.OtworzListeWizytZeStatusem:
+                case SelectedActionKind.TodaysVisits:
                     otworzModulWizyty();
                     planningNavBarGroup.SelectedLinkIndex = 0;
                     break;
-                case SelectedActionKind.OtworzTerminarz:
+                case SelectedActionKind.Scheduler:
                     otworzModulTerminarz();
                     schedulerNavBarGroup.SelectedLinkIndex = 0;
                     break;
@@ -361,6 +361,8 @@ namespace OBDAVIA.Surgery
             this.wyborModuluDropDownButton.Focus();
             
             ustawTekstyFakturyRachunki();
+
+            showStartupWindow(_selectedActionKind);
         }
 
         private void planningNavBarGroup_ItemChanged(object sender, EventArgs e)
@@ -415,7 +417,7 @@ namespace OBDAVIA.Surgery
             {
                 // With onlyList set, edit cards keep their unsaved state and only list views
                 // reload.
-                if (onlyList == false || ActiveView.ViewKind == BaseViewKind.Lista)
+                if (onlyList == false || ActiveView.ViewKind == BaseViewKind.List)
                 {
                     ActiveView.RefreshData();
                 }
@@ -564,7 +566,7 @@ namespace OBDAVIA.Surgery
                 {
                     remove = true;
                 }
-                else if (baseView.ViewKind != BaseViewKind.Lista && baseView.InEdit)
+                else if (baseView.ViewKind != BaseViewKind.List && baseView.InEdit)
                 {
                     DialogResult res = MessageBox.Show(@"Czy zapisać zmiany przed zamknięciem karty?",
                         Properties.Resources.DIALOG_COMMIT_TEXT, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);

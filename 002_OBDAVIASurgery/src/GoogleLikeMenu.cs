@@ -6,22 +6,12 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services.Implementation;
 using DevExpress.XtraTab;
 using OBDAVIA.Surgery.ActionAccess;
-using OBDAVIA.Surgery.ActionAccess.DefaultMenuGroups;
 using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.Common;
-using OBDAVIA.Surgery.DataPackages;
-using OBDAVIA.Surgery.DataPackages.PackagesHelpers;
-using OBDAVIA.Surgery.Dialogs;
 using OBDAVIA.Surgery.Ewus;
-using OBDAVIA.Surgery.Ewus.FindPatient;
-using OBDAVIA.Surgery.Ewus.Help;
-using OBDAVIA.Surgery.Ewus.Synchronization;
 using OBDAVIA.Surgery.Reports;
-using OBDAVIA.Surgery.Reports.PdfHtmlPrintReports;
-using OBDAVIA.Surgery.Synchronization;
 using OBDAVIA.Surgery.Views;
 using OBDAVIA.Surgery.WPF.Model;
-using OBDAVIA.Surgery.XMLForm;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
@@ -148,7 +138,7 @@ namespace OBDAVIA.Surgery
                     // uruchamiam odświeżenie danych dla danego widoku
                     if (_activeView != null)
                     {
-                        if (_activeView.ViewKind == BaseViewKind.View)
+                        if (_activeView.ViewKind == BaseViewKind.List)
                         {
                             if (_activeView is VisitsView || _activeView is SchedulerView || _activeView is PatientsView)
                             {
@@ -157,7 +147,7 @@ namespace OBDAVIA.Surgery
                         }
                         // Only list views reload here, and only once a period type has been
                         // chosen. While _typOkresu is brak, the list keeps its current data.
-                        if (_activeView.ViewKind == BaseViewKind.View && _typOkresu != Common.OkresCzasu.TypOkresu.brak)
+                        if (_activeView.ViewKind == BaseViewKind.List && _typOkresu != Common.OkresCzasu.TypOkresu.brak)
                         {
                             _activeView.RefreshData();
                         }
@@ -212,7 +202,7 @@ namespace OBDAVIA.Surgery
             foreach (XtraTabPage xPage in viewTabControl.TabPages)
             {
                 BaseView innerView = getBaseViewFromPage(xPage);
-                if (innerView != null && innerView.ViewKind == BaseViewKind.View)
+                if (innerView != null && innerView.ViewKind == BaseViewKind.List)
                 {
                     // Detach the old list view before clearing the page, so the cached instance
                     // from the get...View methods can be placed on a page again later.
@@ -344,7 +334,7 @@ namespace OBDAVIA.Surgery
                 var innerView = getBaseViewFromPage(xPage);
                 // Matching uses both ViewKind and DetailId, because a patient card or invoice can
                 // carry the same numeric id as a visit.
-                if (innerView != null && innerView.ViewKind == BaseViewKind.Detail && innerView.DetailId == idWizyty)
+                if (innerView != null && innerView.ViewKind == BaseViewKind.DetailWizyta && innerView.DetailId == idWizyty)
                 {
                     page = xPage;
                     view = innerView;
@@ -383,7 +373,7 @@ namespace OBDAVIA.Surgery
             foreach (XtraTabPage xPage in _instance.viewTabControl.TabPages)
             {
                 BaseView innerView = getBaseViewFromPage(xPage);
-                if (innerView != null && innerView.ViewKind == BaseViewKind.Card && innerView.DetailId == idPacjenta)
+                if (innerView != null && innerView.ViewKind == BaseViewKind.DetailPacjent && innerView.DetailId == idPacjenta)
                 {
                     page = xPage;
                     view = innerView;
@@ -413,7 +403,7 @@ namespace OBDAVIA.Surgery
             foreach (XtraTabPage xPage in _instance.viewTabControl.TabPages)
             {
                 BaseView innerView = getBaseViewFromPage(xPage);
-                if (innerView != null && innerView.ViewKind == BaseViewKind.Invoice && innerView.DetailId == invoiceId)
+                if (innerView != null && innerView.ViewKind == BaseViewKind.DetailFaktura && innerView.DetailId == invoiceId)
                 {
                     page = xPage;
                     view = innerView;
@@ -448,7 +438,7 @@ namespace OBDAVIA.Surgery
                 BaseView innerView = getBaseViewFromPage(xPage);
                 // Reuse is keyed only on the id, so an existing tab keeps its own data and the
                 // passed object is ignored in that case.
-                if (innerView != null && innerView.ViewKind == BaseViewKind.Detail && innerView.DetailId == wizyta.Id)
+                if (innerView != null && innerView.ViewKind == BaseViewKind.DetailWizyta && innerView.DetailId == wizyta.Id)
                 {
                     page = xPage;
                     view = innerView;

@@ -11,7 +11,7 @@ using OBDAVIA.Surgery.BusinessObjects.Dict;
 using OBDAVIA.Surgery.BusinessObjects.Ewus;
 using OBDAVIA.Surgery.BusinessObjects.Utils;
 using OBDAVIA.Surgery.Common;
-using OBDAVIA.Surgery.Common.Licencja;
+using static OBDAVIA.Surgery.Common.Licencja;
 using OBDAVIA.Surgery.Ewus;
 
 namespace OBDAVIA.Surgery

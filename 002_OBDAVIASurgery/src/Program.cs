@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.Skins;
 using DevExpress.UserSkins;
@@ -51,7 +52,7 @@ namespace OBDAVIA.Surgery
 
         private static Licencja PrepareToRun(out SelectedActionKind action)
         {
-            action = SelectedActionKind.ExitWithoutAction;
+            action = SelectedActionKind.None;
 
             string strLic = ProgramConfig.CopyLicToAppDataFolder();
 
@@ -132,11 +133,11 @@ namespace OBDAVIA.Surgery
                         }
                         ProgramOwner.UstawNaPodstawieLicencji(Licencja.LicencjaUzytkownika);
                     }
-                    action = StartupWindow.GetAction(UserHelper.SetUser, "Admin");
-                    if (action != SelectedActionKind.ExitWithoutAction)
+                    action = pokazLogowanie();
+                    if (action != SelectedActionKind.None)
                     {
                         Registry.SetValue("HKEY_CURRENT_USER\\Software\\OBDAVIA\\DOS", "UserName", User.CurrentUser.Login);
-                        Registry.SetValue("HKEY_CURRENT_USER\\Software\\OBDAVIA\\DOS", "Pass", User.CurrentUser.Pass);
+                        Registry.SetValue("HKEY_CURRENT_USER\\Software\\OBDAVIA\\DOS", "Pass", User.CurrentUser.Pass ?? string.Empty);
                         doRun = true;
                     }
                 }
@@ -153,6 +154,16 @@ namespace OBDAVIA.Surgery
                 Licencja.LicencjaUzytkownika = null;
             }
             return Licencja.LicencjaUzytkownika;
+        }
+
+        /// <summary>
+        /// The WPF login window. Kept out of PrepareToRun (and never inlined) so that PrepareToRun
+        /// still compiles where WPF can't be loaded (Mono) and the start runs up to the login.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static SelectedActionKind pokazLogowanie()
+        {
+            return StartupWindow.GetAction(UserHelper.SetUser, "Admin");
         }
     }
 }

@@ -48,6 +48,12 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// <summary>
         /// Widok szczegółów dokumentów
         /// </summary>
-        DetailDokument
+        DetailDokument,
+
+        // Nazwy tych samych rodzajów używane w widokach programu
+        RejestrWizyt = List,
+        ListViewInvisibleRecordsMarkAsDeleted = List,
+        Visit = DetailWizyta,
+        Pacjent = DetailPacjent
     }
 }

@@ -16,12 +16,19 @@ namespace OBDAVIA.Surgery.BusinessObjects
         public string PeselToVerify { get; set; }
 
         [Column("patient_id")]
-        public int IdPacjenta { get; set; }
+        public int? IdPacjenta { get; set; }
 
         public DateTime Date { get; set; }
 
+        [NotMapped]
+        public string IdOperacji
+        {
+            get { return IdOperacjiValue?.ToString(); }
+            set { long id; IdOperacjiValue = long.TryParse(value, out id) ? id : (long?)null; }
+        }
+
         [Column("id_operacji")]
-        public string IdOperacji { get; set; }
+        public long? IdOperacjiValue { get; set; }
 
         [Column("data_czas_operacji")]
         public DateTime? DataCzasOperacji { get; set; }
@@ -285,7 +292,24 @@ namespace OBDAVIA.Surgery.BusinessObjects
             BezUprawnien = 2,
             BrakOsoby = 3,
             NiepoprawnyNumerPesel = 4,
-            PeselNieaktualny = 5
+            PeselNieaktualny = 5,
+
+            // Nazwy tych samych wyników używane w widokach programu
+            BRAK_PESELA = BrakPesela,
+            BrakKodu = BrakPesela,
+            BrakDostępuDoPortalu = BladWeryfikacji,
+            BrakOdpowiedzi = None,
+            VNone = None,
+            DANE_WAZNE = ZUprawnieniami,
+            OK = ZUprawnieniami,
+            VValid = ZUprawnieniami,
+            DANE_WAZNE_OD = BezUprawnien,
+            BrakUprawnień = BezUprawnien,
+            VLack = BezUprawnien,
+            YHE501D_ERROR_102 = BrakOsoby,
+            VIncorrectNumber = NiepoprawnyNumerPesel,
+            DaneTechniczne = NiepoprawnyNumerPesel,
+            NieaktualnyPesel = PeselNieaktualny
         }
         /*
         0 Weryfikacja nie jest wykonywana

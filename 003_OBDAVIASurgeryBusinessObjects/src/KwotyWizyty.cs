@@ -1,6 +1,6 @@
 namespace OBDAVIA.Surgery.BusinessObjects
 {
-    using OBDAVIA.Surgery.BusinessObjects.Dict.Status;
+    using static OBDAVIA.Surgery.BusinessObjects.Dict.Status;
     using System;
     using System.Collections.Generic;
     using System.Data;

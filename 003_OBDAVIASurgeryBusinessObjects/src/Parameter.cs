@@ -80,7 +80,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [Column("id")]
         public long Id { get; set; }
-        protected string Karta_pacjenta_auto { get; set; }
+        public string Karta_pacjenta_auto { get; set; }
 
         #region Czy karta pacjenta tworzona jest automatycznie
 

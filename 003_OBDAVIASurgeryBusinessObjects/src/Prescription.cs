@@ -29,6 +29,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// <param name="wizyta"></param>
         public Prescription(Visit wizyta)
         {
+            inicjuj();
+
             if (wizyta != null && wizyta.Id > 0)
             {
                 this.VisitId = wizyta.Id;
@@ -49,12 +51,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     }
                 }
             }
-
-            // inicjuj runs after UstawPacjenta. It only sets Uprawnienia and ChorobyPrzewlekle
-            // back to "X" here, so in this constructor the patient's own values for those two
-            // fields are overwritten.
-            inicjuj();
-            
         }
 
         /// <summary>
@@ -63,11 +59,10 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// <param name="pacjent"></param>
         public Prescription(Patient pacjent = null)
         {
-            // UstawPacjenta runs before inicjuj, so the "X" defaults set in inicjuj replace any
-            // Uprawnienia and ChorobyPrzewlekle taken from the patient. A null patient leaves all
-            // patient fields empty.
-            UstawPacjenta(pacjent);
+            // inicjuj sets the "X" defaults first, so non-empty Uprawnienia and ChorobyPrzewlekle
+            // taken from the patient replace them. A null patient leaves all patient fields empty.
             inicjuj();
+            UstawPacjenta(pacjent);
         }
 
         private void inicjuj()

@@ -9,7 +9,6 @@ using OBDAVIA.Surgery.BusinessObjects.Dict;
 using OBDAVIA.Surgery.BusinessObjects.Ewus;
 using OBDAVIA.Surgery.BusinessObjects.Rights;
 using Newtonsoft.Json;
-using Parameter = OBDAVIA.Surgery.BusinessObjects.Dict.Parameter;
 
 namespace OBDAVIA.Surgery.BusinessObjects
 {

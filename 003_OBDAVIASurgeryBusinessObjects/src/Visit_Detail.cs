@@ -48,6 +48,20 @@ namespace OBDAVIA.Surgery.BusinessObjects
             Wizyta = 13,
             FakturRachunek = 14,
             Pacjent = 15,
+
+            // Nazwy tych samych rodzajów używane w widokach programu (słowniki tekstów wg rodzaju)
+            Diagnoza = Rozpoznanie,
+            Procedura = Usluga,
+            Usługa = Usluga,
+            WywiadInny = Wywiad,
+            Opis = Wywiad,
+            BadaniePodmiotowe = Badanie,
+            Lekarstwo = Recepta,
+            Medicine = Recepta,
+            Uwagi = Wizyta,
+            Dict_UserText = Pacjent,
+            PLISTA = Pacjent,
+            INNE = Pacjent,
         }
 
         public enum TypWywiadu
@@ -60,7 +74,12 @@ namespace OBDAVIA.Surgery.BusinessObjects
             SzczepieniaIPodaneSurowice = 5,
             Uczulenia = 6,
             ObciazeniaDziedziczne = 7,
-            Inne = 99
+            Inne = 99,
+
+            // Nazwy tych samych rodzajów używane w widokach programu
+            Szczepienia = SzczepieniaIPodaneSurowice,
+            ObcizeniaDziedziczne = ObciazeniaDziedziczne,
+            Inny = Inne
         }
 
         /// <summary>
@@ -118,7 +137,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// <summary>
         /// Domyślny konstruktor pobierający Id Typ wizyty
         /// </summary>
-        public Visit_Detail(Visit_Detail.Typ typ, Visit wizyta)
+        public Visit_Detail(Visit_Detail.Typ typ, Visit wizyta = null)
         {
             this.Typ_Id = typ;
             this.Visit = wizyta;

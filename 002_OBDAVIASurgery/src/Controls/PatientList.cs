@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.Consts;
+using static OBDAVIA.Surgery.BusinessObjects.Consts;
 using OBDAVIA.Surgery.Common;
 using OBDAVIA.Surgery.Common.Properties;
 using OBDAVIA.Surgery.Ribbon;

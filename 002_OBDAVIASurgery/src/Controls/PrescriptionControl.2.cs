@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.Consts;
+using static OBDAVIA.Surgery.BusinessObjects.Consts;
 using OBDAVIA.Surgery.Find;
 using OBDAVIA.Surgery.Properties;
 

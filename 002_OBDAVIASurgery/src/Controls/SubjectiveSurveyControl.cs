@@ -14,7 +14,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.Common.Licencja;
+using static OBDAVIA.Surgery.Common.Licencja;
 using OBDAVIA.Surgery.Properties;
 using DevExpress.XtraLayout;
 using DevExpress.Utils.Menu;

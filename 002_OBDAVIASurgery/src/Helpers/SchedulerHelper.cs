@@ -1,7 +1,7 @@
 using System;
 using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.BusinessObjects.Helpers;
-using OBDAVIA.Surgery.Common.OkresCzasu;
+using static OBDAVIA.Surgery.Common.OkresCzasu;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
 

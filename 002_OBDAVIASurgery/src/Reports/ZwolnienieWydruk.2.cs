@@ -1,5 +1,5 @@
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.Consts;
+using static OBDAVIA.Surgery.BusinessObjects.Consts;
 using System;
 using DevExpress.XtraReports.UI;
 

@@ -12,7 +12,7 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraSpellChecker;
 using DevExpress.XtraTab;
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.Consts;
+using static OBDAVIA.Surgery.BusinessObjects.Consts;
 using OBDAVIA.Surgery.BusinessObjects.Forms;
 using OBDAVIA.Surgery.BusinessObjects.Logic;
 using OBDAVIA.Surgery.BusinessObjects.ModelEF;

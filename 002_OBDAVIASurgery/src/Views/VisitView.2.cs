@@ -19,7 +19,7 @@ using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.BusinessObjects.Dict;
 using OBDAVIA.Surgery.BusinessObjects.Helpers;
 using OBDAVIA.Surgery.Common;
-using OBDAVIA.Surgery.Common.OkresCzasu;
+using static OBDAVIA.Surgery.Common.OkresCzasu;
 using OBDAVIA.Surgery.Containers;
 using OBDAVIA.Surgery.Controls;
 using OBDAVIA.Surgery.Reports;

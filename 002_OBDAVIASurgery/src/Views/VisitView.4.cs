@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
 
 using OBDAVIA.Surgery.BusinessObjects;
-using OBDAVIA.Surgery.BusinessObjects.Consts;
+using static OBDAVIA.Surgery.BusinessObjects.Consts;
 
 using OBDAVIA.Surgery.Controls;
 using OBDAVIA.Surgery.Containers;

@@ -25,7 +25,6 @@ using OBDAVIA.Surgery.UserControls;
 using OBDAVIA.Surgery.Utils;
 using DevExpress.XtraGrid.Views.Layout;
 using OBDAVIA.Surgery.Sql;
-using DocumentSubTypeId = OBDAVIA.Surgery.DocumentsFlow.DocumentSubTypeId;
 
 namespace OBDAVIA.Surgery.Views
 {

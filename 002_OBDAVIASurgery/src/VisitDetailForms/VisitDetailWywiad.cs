@@ -7,7 +7,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using DevExpress.XtraTab;
-    using Common.Licencja;
+    using static Common.Licencja;
     using System;
     using System.ComponentModel;
     using System.Drawing;

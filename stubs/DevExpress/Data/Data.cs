@@ -18,8 +18,3 @@ namespace DevExpress.Data
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
-namespace DevExpress.Data.Filtering
-{
-    // The code imports this namespace without using a type from it.
-    internal static class FilteringNamespacePlaceholder { }
-}

@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, false);
             if (properties != null) AttachProperties(properties);
             Size = new Size(100, 20);
+            BindingRefresher.Attach(this);
         }
 
         internal virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
@@ -113,6 +114,13 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
+        /// <summary>Loads a value without any event (an in-place editor opening on a grid cell).</summary>
+        internal void InitEditValue(object value)
+        {
+            _editValue = NormalizeValue(value);
+            UpdateInner();
+        }
+
         /// <summary>Lets an editor turn an assigned value into its own type (e.g. text into a number).</summary>
         internal virtual object NormalizeValue(object value) { return value; }
 
@@ -182,6 +190,14 @@ namespace DevExpress.XtraEditors
         }
 
         internal virtual void ShowValue() { }
+
+        /// <summary>Runs a change of the inner control that must not count as user input.</summary>
+        internal void UpdateInnerWith(Action change)
+        {
+            _updatingInner++;
+            try { change(); }
+            finally { _updatingInner--; }
+        }
 
         /// <summary>The inner control reports a user change.</summary>
         internal void UserInput(object value)

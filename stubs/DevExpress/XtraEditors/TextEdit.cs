@@ -8,22 +8,24 @@ namespace DevExpress.XtraEditors
 {
     public class TextEdit : BaseEdit
     {
-        private TextBox _box;
-
         public TextEdit() : this(null) { }
         internal TextEdit(RepositoryItem properties) : base(properties)
         {
-            _box = CreateTextBox();
-            _box.TextChanged += (s, e) => { if (!UpdatingInner) UserInput(TextToValue(_box.Text)); };
-            HostInner(_box);
+            var inner = CreateInnerControl();
+            inner.TextChanged += (s, e) => { if (!UpdatingInner) OnInnerTextChanged(); };
+            HostInner(inner);
             OnPropertiesChanged();
         }
 
-        internal virtual TextBox CreateTextBox() { return new TextBox(); }
-        internal TextBox Box { get { return _box; } }
+        /// <summary>The hosted control: a TextBox here, a ComboBox for the list editors.</summary>
+        internal virtual Control CreateInnerControl() { return new TextBox(); }
+        internal TextBox Box { get { return Inner as TextBox; } }
 
         internal override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
+
+        /// <summary>The user typed: the text becomes the edit value.</summary>
+        internal virtual void OnInnerTextChanged() { UserInput(TextToValue(Inner.Text)); }
 
         /// <summary>Turns typed text into the edit value (plain text editors keep the string).</summary>
         internal virtual object TextToValue(string text) { return text; }
@@ -31,24 +33,31 @@ namespace DevExpress.XtraEditors
         internal override void ShowValue()
         {
             string t = GetDisplayText();
-            if (_box.Text != t) _box.Text = t;
+            if (Inner.Text != t) Inner.Text = t;
         }
 
         internal override void OnPropertiesChanged()
         {
-            if (_box == null) return;
+            if (Inner == null) return;
             var p = base.Properties as RepositoryItemTextEdit;
-            _box.ReadOnly = base.Properties.ReadOnly;
-            if (p != null) _box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+            if (Box != null)
+            {
+                Box.ReadOnly = base.Properties.ReadOnly;
+                if (p != null) Box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+            }
             base.OnPropertiesChanged();
         }
 
-        public void SelectAll() { _box.SelectAll(); }
+        public void SelectAll()
+        {
+            if (Box != null) Box.SelectAll();
+            else if (Inner is ComboBox) ((ComboBox)Inner).SelectAll();
+        }
 
         protected override void OnValidating(CancelEventArgs e)
         {
             var p = base.Properties as RepositoryItemTextEdit;
-            if (p != null && !p.Mask.IsMatch(_box.Text)) { e.Cancel = true; return; }
+            if (p != null && !p.Mask.IsMatch(Inner.Text)) { e.Cancel = true; return; }
             base.OnValidating(e);
         }
     }

@@ -26,9 +26,9 @@ namespace DevExpress.XtraGrid
             DisplayFormat = displayFormat;
         }
 
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
+        internal SummaryItemType SummaryType { get; }
+        internal string FieldName { get; }
+        internal string DisplayFormat { get; }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -40,12 +40,7 @@ namespace DevExpress.XtraGrid
     public class GridGroupSummaryItem : GridSummaryItem
     {
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
-            : base(summaryType, fieldName, displayFormat)
-        {
-            ShowInGroupColumnFooter = showInGroupColumnFooter;
-        }
-
-        public GridColumn ShowInGroupColumnFooter { get; set; }
+            : base(summaryType, fieldName, displayFormat) { }
     }
 
     public class GridSummaryItemCollection : Collection<GridSummaryItem>
@@ -141,8 +136,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 
         public ColumnSortOrder SortOrder
@@ -196,27 +189,26 @@ namespace DevExpress.XtraGrid.Columns
             foreach (var c in columns) Add(c);
         }
 
-        /// <summary>The column bound to the field (or, failing that, named so); null when there is none.</summary>
-        public GridColumn this[string fieldName]
+        /// <summary>The column bound to the field; null when there is none.</summary>
+        internal GridColumn ByFieldName(string fieldName)
         {
-            get
-            {
-                foreach (var c in this) if (c.FieldName == fieldName) return c;
-                foreach (var c in this) if (c.Name == fieldName) return c;
-                return null;
-            }
+            foreach (var c in this) if (c.FieldName == fieldName) return c;
+            return null;
         }
 
         protected override void InsertItem(int index, GridColumn item)
         {
             base.InsertItem(index, item);
             item.View = view;
+            if (item.SortOrder != ColumnSortOrder.None) view.OnSortChanged(item);
             view.OnColumnChanged(item);
         }
 
         protected override void RemoveItem(int index)
         {
-            this[index].View = null;
+            var item = this[index];
+            item.View = null;
+            view.SortedColumns.Remove(item);
             base.RemoveItem(index);
             view.OnColumnChanged(null);
         }
@@ -224,6 +216,7 @@ namespace DevExpress.XtraGrid.Columns
         protected override void ClearItems()
         {
             foreach (var c in this) c.View = null;
+            view.SortedColumns.Clear();
             base.ClearItems();
             view.OnColumnChanged(null);
         }
@@ -237,8 +230,8 @@ namespace DevExpress.XtraGrid.Columns
             SortOrder = sortOrder;
         }
 
-        public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; }
+        internal GridColumn Column { get; }
+        internal ColumnSortOrder SortOrder { get; }
     }
 
     /// <summary>
@@ -260,9 +253,9 @@ namespace DevExpress.XtraGrid.Columns
             DisplayText = Convert.ToString(value);
         }
 
-        public string FilterString { get; } = "";
-        public string DisplayText { get; }
-        public object Value { get; }
+        internal string FilterString { get; } = "";
+        internal string DisplayText { get; }
+        internal object Value { get; }
         internal GridColumn Column { get; }
         internal bool IsValueFilter => Column != null;
     }

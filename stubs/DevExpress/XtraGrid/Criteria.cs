@@ -160,11 +160,9 @@ namespace DevExpress.XtraGrid
         {
             this.name = name.ToUpperInvariant();
             this.args = args;
-            int expected = this.name == "PADLEFT" ? -1 : 1;
-            if (this.name != "GETYEAR" && this.name != "GETMONTH" && this.name != "GETDAY" && this.name != "PADLEFT")
-                throw new FormatException("Unknown function " + name);
-            if (expected == 1 && args.Count != 1 || expected == -1 && (args.Count < 2 || args.Count > 3))
-                throw new FormatException("Wrong argument count for " + name);
+            bool known = this.name == "PADLEFT" ? args.Count == 2 || args.Count == 3
+                : (this.name == "GETYEAR" || this.name == "GETMONTH" || this.name == "GETDAY") && args.Count == 1;
+            if (!known) throw new FormatException("Unknown function or argument count: " + name);
         }
 
         public override object Evaluate(Func<string, object> field)
@@ -317,7 +315,6 @@ namespace DevExpress.XtraGrid
                 int start = pos;
                 while (pos < s.Length && (char.IsDigit(s[pos]) || s[pos] == '.')) pos++;
                 var number = s.Substring(start, pos - start);
-                if (pos < s.Length && (s[pos] == 'm' || s[pos] == 'M')) pos++;
                 if (number.IndexOf('.') < 0 && int.TryParse(number, NumberStyles.Integer, CultureInfo.InvariantCulture, out var i)) return new ConstNode(i);
                 return new ConstNode(decimal.Parse(number, CultureInfo.InvariantCulture));
             }

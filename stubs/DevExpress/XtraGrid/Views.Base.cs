@@ -30,11 +30,9 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -43,7 +41,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Raised while a cell (or card field) is drawn: handlers change its colours, font or text, or draw it themselves and set Handled.</summary>
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        internal RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, AppearanceObject appearance, object cellValue, string displayText)
+        internal RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, AppearanceObject appearance, string displayText)
         {
             Graphics = graphics;
             Cache = new GraphicsCache(graphics);
@@ -51,9 +49,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RowHandle = rowHandle;
             Column = column;
             Appearance = appearance;
-            CellValue = cellValue;
             DisplayText = displayText;
-            Cell = new Grid.ViewInfo.GridCellInfo(bounds, rowHandle, column);
+            Cell = new Grid.ViewInfo.GridCellInfo(bounds);
         }
 
         public Graphics Graphics { get; }
@@ -62,7 +59,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public AppearanceObject Appearance { get; }
-        public object CellValue { get; }
         public string DisplayText { get; set; }
         /// <summary>The cell's view info (a GridCellInfo).</summary>
         public object Cell { get; }
@@ -74,33 +70,23 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Raised while a row part (the preview line) is drawn.</summary>
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
-        internal RowObjectCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, AppearanceObject appearance)
+        internal RowObjectCustomDrawEventArgs(int rowHandle, AppearanceObject appearance)
         {
-            Graphics = graphics;
-            Bounds = bounds;
             RowHandle = rowHandle;
             Appearance = appearance;
         }
 
-        public Graphics Graphics { get; }
-        public Rectangle Bounds { get; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool Handled { get; set; }
     }
 
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 
     public class RowObjectEventArgs : EventArgs
     {
-        public RowObjectEventArgs(int rowHandle, object row)
-        {
-            RowHandle = rowHandle;
-            Row = row;
-        }
+        public RowObjectEventArgs(int rowHandle) { RowHandle = rowHandle; }
 
         public int RowHandle { get; }
-        public object Row { get; }
     }
 
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
@@ -184,27 +170,15 @@ namespace DevExpress.XtraGrid.Views.Base
         IEnumerator IEnumerable.GetEnumerator() => items.GetEnumerator();
     }
 
-    public class GridColumnSortInfoCollection : IEnumerable<GridColumnSortInfo>
+    /// <summary>The view's sort order: adding an entry sets its column's SortOrder (ColumnView.SortedColumns keeps the order).</summary>
+    public class GridColumnSortInfoCollection
     {
-        readonly ColumnView view;
-
-        internal GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
-
-        public int Count => view.SortedColumns.Count;
+        internal GridColumnSortInfoCollection() { }
 
         public void AddRange(GridColumnSortInfo[] sortInfos)
         {
             foreach (var info in sortInfos) info.Column.SortOrder = info.SortOrder;
         }
-
-        public void Clear()
-        {
-            foreach (var c in view.SortedColumns.ToArray()) c.SortOrder = ColumnSortOrder.None;
-        }
-
-        public IEnumerator<GridColumnSortInfo> GetEnumerator() =>
-            view.SortedColumns.Select(c => new GridColumnSortInfo(c, c.SortOrder)).GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>The base of grid views: a component shown by a GridControl (its MainView).</summary>
@@ -213,7 +187,6 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl gridControl;
         int initCount;
         int updateCount;
-        bool refreshPending;
 
         public GridControl GridControl
         {
@@ -252,13 +225,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updateCount > 0 && --updateCount == 0) RefreshData();
         }
 
-        /// <summary>True while refreshes are held back (initialisation, BeginDataUpdate); the refresh is remembered.</summary>
-        internal bool RefreshSuspended()
-        {
-            if (initCount == 0 && updateCount == 0 && (gridControl == null || !gridControl.Initializing)) return false;
-            refreshPending = true;
-            return true;
-        }
+        /// <summary>True while refreshes are held back (initialisation, BeginDataUpdate); EndInit/EndDataUpdate refresh then.</summary>
+        internal bool RefreshSuspended() => initCount > 0 || updateCount > 0 || gridControl != null && gridControl.Initializing;
 
         /// <summary>Reloads the rows from the data source, applying the view's filters and sort order.</summary>
         public abstract void RefreshData();
@@ -298,7 +266,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             Columns = new GridColumnCollection(this);
             ActiveFilter = new ViewFilter(this);
-            SortInfo = new GridColumnSortInfoCollection(this);
+            SortInfo = new GridColumnSortInfoCollection();
         }
 
         public GridColumnCollection Columns { get; }
@@ -395,7 +363,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int oldFocus = focusedRowHandle;
             int oldCount = rows.Count;
 
-            source = IsShown || (GridControl != null && GridControl.MainView == null) ? GridControl?.SourceList : null;
+            source = GridControl?.SourceList;
             var list = new List<object>();
             if (source != null)
                 foreach (var row in source)
@@ -535,7 +503,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseCellValueChanging(int rowHandle, GridColumn column, object value) =>
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
 
-        internal void RaiseRowUpdated(int rowHandle) => RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, GetRow(rowHandle)));
+        internal void RaiseRowUpdated(int rowHandle) => RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle));
 
         #endregion
 
@@ -645,21 +613,12 @@ namespace DevExpress.XtraGrid.Views.Base
         internal static string FormatValue(object value, GridColumn column, RepositoryItem editor)
         {
             if (value == null || value is DBNull) return "";
-            if (editor is RepositoryItemLookUpEdit lookUp && lookUp.DataSource != null && !string.IsNullOrEmpty(lookUp.DisplayMember))
-            {
-                var item = lookUp.GetDataSourceRowByKeyValue(value);
-                return item == null ? "" : Convert.ToString(FieldAccess.GetValue(item, lookUp.DisplayMember), CultureInfo.CurrentCulture);
-            }
+            if (editor is RepositoryItemLookUpEditBase lookUp && lookUp.DataSource != null) return lookUp.GetDisplayText(value);
             var format = column?.DisplayFormat;
+            if (format == null || format.FormatType == FormatType.None || string.IsNullOrEmpty(format.FormatString))
+                format = (editor as RepositoryItemHyperLinkEdit)?.DisplayFormat;
             if (format != null && format.FormatType != FormatType.None && !string.IsNullOrEmpty(format.FormatString))
-            {
-                try
-                {
-                    if (format.FormatString.Contains("{0")) return string.Format(CultureInfo.CurrentCulture, format.FormatString, value);
-                    if (value is IFormattable f) return f.ToString(format.FormatString, CultureInfo.CurrentCulture);
-                }
-                catch (FormatException) { }
-            }
+                return format.GetDisplayText(value);
             if (value is DateTime d) return d.TimeOfDay == TimeSpan.Zero || editor is RepositoryItemDateEdit ? d.ToShortDateString() : d.ToString("g", CultureInfo.CurrentCulture);
             return Convert.ToString(value, CultureInfo.CurrentCulture);
         }

@@ -149,10 +149,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>The table view: one line per row, the shown columns (Visible, by VisibleIndex) side by side.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { }
-
-        public GridView(GridControl gridControl) { GridControl = gridControl; }
-
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
@@ -191,14 +187,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
         internal override IEnumerable<GridColumn> FindColumns() =>
-            OptionsView.ShowPreview && PreviewFieldName.Length > 0 && Columns[PreviewFieldName] != null
-                ? ShownColumns.Concat(new[] { Columns[PreviewFieldName] }) : ShownColumns;
+            OptionsView.ShowPreview && PreviewFieldName.Length > 0 && Columns.ByFieldName(PreviewFieldName) != null
+                ? ShownColumns.Concat(new[] { Columns.ByFieldName(PreviewFieldName) }) : ShownColumns;
 
         /// <summary>The preview text of a row (its PreviewFieldName field), or null when previews are off.</summary>
         internal string GetPreviewText(object row)
         {
             if (!OptionsView.ShowPreview || PreviewFieldName.Length == 0 || row == null) return null;
-            var column = Columns[PreviewFieldName];
+            var column = Columns.ByFieldName(PreviewFieldName);
             return column != null ? GetDisplayText(row, column) : FormatValue(FieldAccess.GetValue(row, PreviewFieldName), null, null);
         }
 
@@ -258,21 +254,9 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     /// <summary>A drawn cell: where its value is drawn.</summary>
     public class GridCellInfo
     {
-        internal GridCellInfo(Rectangle bounds, int rowHandle, GridColumn column)
-        {
-            CellValueRect = bounds;
-            RowHandle = rowHandle;
-            Column = column;
-        }
+        internal GridCellInfo(Rectangle bounds) { CellValueRect = bounds; }
 
         public Rectangle CellValueRect { get; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
     }
 }
 
-namespace DevExpress.XtraGrid.Views.BandedGrid
-{
-    // The code imports this namespace without using a type from it.
-    internal static class BandedGridNamespacePlaceholder { }
-}

@@ -24,6 +24,12 @@ namespace DevExpress.XtraNavBar
         None
     }
 
+    public enum NavBarGroupStyle
+    {
+        Default,
+        ControlContainer
+    }
+
     public enum NavBarViewKind
     {
         Default,
@@ -46,16 +52,6 @@ namespace DevExpress.XtraNavBar
     {
         private string _caption = string.Empty;
         private bool _enabled = true;
-        private bool _visible = true;
-
-        public NavBarItem()
-        {
-        }
-
-        public NavBarItem(string caption)
-        {
-            _caption = caption;
-        }
 
         public event NavBarLinkEventHandler LinkClicked;
 
@@ -73,12 +69,6 @@ namespace DevExpress.XtraNavBar
         {
             get { return _enabled; }
             set { _enabled = value; Changed(); }
-        }
-
-        public bool Visible
-        {
-            get { return _visible; }
-            set { _visible = value; Changed(); }
         }
 
         internal NavBarControl NavBar { get; set; }
@@ -121,13 +111,6 @@ namespace DevExpress.XtraNavBar
         public int Count => _items.Count;
 
         public NavBarItem this[int index] => _items[index];
-
-        public NavBarItem Add()
-        {
-            var item = new NavBarItem();
-            Add(item);
-            return item;
-        }
 
         public void Add(NavBarItem item)
         {
@@ -194,15 +177,12 @@ namespace DevExpress.XtraNavBar
         private bool _visible = true;
         private bool _expanded;
         private int _selectedLinkIndex = -1;
+        private NavBarGroupStyle _groupStyle;
+        private NavBarGroupControlContainer _controlContainer;
 
         public NavBarGroup()
         {
             ItemLinks = new NavLinkCollection(this);
-        }
-
-        public NavBarGroup(string caption) : this()
-        {
-            _caption = caption;
         }
 
         /// <summary>Raised when the selected link of the group changes, by a click or from code.</summary>
@@ -213,6 +193,24 @@ namespace DevExpress.XtraNavBar
         public object Tag { get; set; }
 
         public NavLinkCollection ItemLinks { get; }
+
+        /// <summary>With <see cref="NavBarGroupStyle.ControlContainer"/> the group shows its ControlContainer instead of links.</summary>
+        public NavBarGroupStyle GroupStyle
+        {
+            get { return _groupStyle; }
+            set { _groupStyle = value; NavBar?.UpdateView(); }
+        }
+
+        public NavBarGroupControlContainer ControlContainer
+        {
+            get { return _controlContainer; }
+            set { _controlContainer = value; NavBar?.UpdateView(); }
+        }
+
+        /// <summary>Height of the shown control container.</summary>
+        public int GroupClientHeight { get; set; }
+
+        internal Control ShownContainer => GroupStyle == NavBarGroupStyle.ControlContainer ? ControlContainer : null;
 
         public string Caption
         {
@@ -272,13 +270,6 @@ namespace DevExpress.XtraNavBar
 
         public NavBarGroup this[int index] => _groups[index];
 
-        public NavBarGroup Add()
-        {
-            var group = new NavBarGroup();
-            Add(group);
-            return group;
-        }
-
         public void Add(NavBarGroup group)
         {
             if (group == null || _groups.Contains(group)) return;
@@ -291,13 +282,6 @@ namespace DevExpress.XtraNavBar
         public void AddRange(NavBarGroup[] groups)
         {
             foreach (var group in groups) Add(group);
-        }
-
-        public void Remove(NavBarGroup group)
-        {
-            if (!_groups.Remove(group)) return;
-            group.NavBar = null;
-            _owner.UpdateView();
         }
 
         public bool Contains(NavBarGroup group) => _groups.Contains(group);
@@ -315,6 +299,7 @@ namespace DevExpress.XtraNavBar
     {
         private const int HeaderHeight = 26;
         private const int LinkHeight = 22;
+        private const int LinkIndent = 16;
         private NavBarGroup _activeGroup;
         private NavBarItemLink _lastSelected;
         private bool _initializing;
@@ -361,6 +346,8 @@ namespace DevExpress.XtraNavBar
         public bool StoreDefaultPaintStyleName { get; set; }
 
         public object SmallImages { get; set; }
+
+        public object LargeImages { get; set; }
 
         public BaseViewInfoRegistrator View { get; set; }
 
@@ -410,7 +397,7 @@ namespace DevExpress.XtraNavBar
             return LinkSelectionMode != LinkSelectionModeType.OneInControl || _lastSelected == null || _lastSelected == group.ItemLinks[index];
         }
 
-        /// <summary>Brings the header buttons and link labels in line with the groups, links and items.</summary>
+        /// <summary>Brings the header buttons, link labels and shown control containers in line with the groups, links and items.</summary>
         internal void UpdateView()
         {
             if (_initializing || IsDisposed) return;
@@ -429,26 +416,34 @@ namespace DevExpress.XtraNavBar
                 group.Header.Visible = group.Visible;
                 wanted.Add(group.Header);
                 bool shown = group.Visible && ShowsLinks(group);
+                Control container = group.ShownContainer;
+                if (container != null)
+                {
+                    container.Visible = shown;
+                    wanted.Add(container);
+                }
                 for (int i = 0; i < group.ItemLinks.Count; i++)
                 {
                     var link = group.ItemLinks[i];
                     if (link.Label == null)
                     {
-                        var label = new LinkLabel { AutoSize = false, Padding = new Padding(16, 0, 0, 0), TextAlign = ContentAlignment.MiddleLeft, Tag = link };
+                        var label = new LinkLabel { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft, Tag = link };
                         label.LinkBehavior = LinkBehavior.HoverUnderline;
                         label.LinkClicked += OnLinkLabelClicked;
                         link.Label = label;
                     }
                     link.Label.Text = link.Item.Caption;
                     link.Label.Enabled = link.Item.Enabled;
-                    link.Label.Visible = shown && link.Item.Visible;
+                    link.Label.Visible = shown && container == null;
                     link.Label.BackColor = IsHighlighted(group, i) ? SystemColors.GradientInactiveCaption : Color.Transparent;
                     wanted.Add(link.Label);
                 }
             }
+            // own headers and labels of groups or links that are gone leave; other children (containers) stay
             foreach (Control c in new ArrayList(Controls))
             {
-                if (!wanted.Contains(c)) Controls.Remove(c);
+                if (!wanted.Contains(c) && (c.Tag is NavBarGroup || c.Tag is NavBarItemLink)) Controls.Remove(c);
+                else if (!wanted.Contains(c)) c.Visible = false;
             }
             foreach (var c in wanted)
             {
@@ -468,10 +463,17 @@ namespace DevExpress.XtraNavBar
                 if (group.Header == null || !group.Header.Visible) continue;
                 group.Header.SetBounds(0, y, width, HeaderHeight);
                 y += HeaderHeight;
+                Control container = group.ShownContainer;
+                if (container != null && container.Visible)
+                {
+                    int height = group.GroupClientHeight > 0 ? group.GroupClientHeight : container.Height;
+                    container.SetBounds(0, y, width, height);
+                    y += height;
+                }
                 foreach (var link in group.ItemLinks)
                 {
                     if (link.Label == null || !link.Label.Visible) continue;
-                    link.Label.SetBounds(0, y, width, LinkHeight);
+                    link.Label.SetBounds(LinkIndent, y, Math.Max(width - LinkIndent, 0), LinkHeight);
                     y += LinkHeight;
                 }
             }

@@ -270,9 +270,12 @@ namespace DevExpress.XtraReports.UI
                 else if (value == null || prop.PropertyType.IsInstanceOfType(value))
                     prop.SetValue(this, value, null);
             }
-            foreach (XRControl c in Controls)
+            foreach (XRControl c in BoundChildren)
                 c.ApplyBindings(row);
         }
+
+        /// <summary>Child controls that take part in data binding (a table's rows and a row's cells too).</summary>
+        internal virtual IEnumerable<XRControl> BoundChildren { get { return Controls; } }
 
         internal Color EffectiveForeColor
         {
@@ -318,16 +321,16 @@ namespace DevExpress.XtraReports.UI
             BorderSide sides = Borders;
             float width = BorderWidth / 96F;
             if (!back.IsEmpty && back.A > 0)
-                items.Add(new PageItem(r, null, g => { using (var b = new SolidBrush(back)) g.FillRectangle(b, r); }));
+                items.Add(new PageItem(r, null, c => { using (var b = new SolidBrush(back)) c.G.FillRectangle(b, c.R(r)); }));
             if (sides != BorderSide.None && width > 0 && border.A > 0)
-                items.Add(new PageItem(r, null, g =>
+                items.Add(new PageItem(r, null, c =>
                 {
-                    using (var pen = new Pen(border, width))
+                    using (Pen pen = c.Pen(border, width))
                     {
-                        if ((sides & BorderSide.Left) != 0) g.DrawLine(pen, r.Left, r.Top, r.Left, r.Bottom);
-                        if ((sides & BorderSide.Top) != 0) g.DrawLine(pen, r.Left, r.Top, r.Right, r.Top);
-                        if ((sides & BorderSide.Right) != 0) g.DrawLine(pen, r.Right, r.Top, r.Right, r.Bottom);
-                        if ((sides & BorderSide.Bottom) != 0) g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Bottom);
+                        if ((sides & BorderSide.Left) != 0) c.Line(pen, r.Left, r.Top, r.Left, r.Bottom);
+                        if ((sides & BorderSide.Top) != 0) c.Line(pen, r.Left, r.Top, r.Right, r.Top);
+                        if ((sides & BorderSide.Right) != 0) c.Line(pen, r.Right, r.Top, r.Right, r.Bottom);
+                        if ((sides & BorderSide.Bottom) != 0) c.Line(pen, r.Left, r.Bottom, r.Right, r.Bottom);
                     }
                 }));
         }
@@ -377,10 +380,7 @@ namespace DevExpress.XtraReports.UI
             PaddingInfo p = Padding;
             float width = Math.Max(0.01F, ctx.Inch(WidthF) - p.LeftInch - p.RightInch);
             using (StringFormat f = CreateFormat())
-            {
-                SizeF s = WordWrap ? ctx.Measure.MeasureString(text, Font, width, f) : ctx.Measure.MeasureString(text, Font, new PointF(0, 0), f);
-                return ctx.Units(s.Height + p.TopInch + p.BottomInch);
-            }
+                return ctx.Units(ctx.MeasureHeight(text, Font, WordWrap ? width : 100F, f) + p.TopInch + p.BottomInch);
         }
 
         internal void AddText(RectangleF r, string text, List<PageItem> items)
@@ -390,10 +390,10 @@ namespace DevExpress.XtraReports.UI
             Color color = EffectiveForeColor;
             RectangleF inner = Inner(r);
             StringFormat format = CreateFormat();
-            items.Add(new PageItem(r, text, g =>
+            items.Add(new PageItem(r, text, c =>
             {
                 using (var b = new SolidBrush(color))
-                    g.DrawString(text, font, b, inner, format);
+                    c.G.DrawString(text, font, b, c.R(inner), format);
             }));
         }
     }
@@ -432,16 +432,16 @@ namespace DevExpress.XtraReports.UI
             Color color = EffectiveForeColor;
             float width = LineWidth / 96F;
             LineDirection dir = LineDirection;
-            items.Add(new PageItem(r, null, g =>
+            items.Add(new PageItem(r, null, c =>
             {
-                using (var pen = new Pen(color, width))
+                using (Pen pen = c.Pen(color, width))
                 {
                     switch (dir)
                     {
-                        case LineDirection.Vertical: g.DrawLine(pen, r.X + r.Width / 2, r.Top, r.X + r.Width / 2, r.Bottom); break;
-                        case LineDirection.Slant: g.DrawLine(pen, r.Left, r.Bottom, r.Right, r.Top); break;
-                        case LineDirection.BackSlant: g.DrawLine(pen, r.Left, r.Top, r.Right, r.Bottom); break;
-                        default: g.DrawLine(pen, r.Left, r.Y + r.Height / 2, r.Right, r.Y + r.Height / 2); break;
+                        case LineDirection.Vertical: c.Line(pen, r.X + r.Width / 2, r.Top, r.X + r.Width / 2, r.Bottom); break;
+                        case LineDirection.Slant: c.Line(pen, r.Left, r.Bottom, r.Right, r.Top); break;
+                        case LineDirection.BackSlant: c.Line(pen, r.Left, r.Top, r.Right, r.Bottom); break;
+                        default: c.Line(pen, r.Left, r.Y + r.Height / 2, r.Right, r.Y + r.Height / 2); break;
                     }
                 }
             }));
@@ -462,6 +462,15 @@ namespace DevExpress.XtraReports.UI
         }
 
         public XRTableRowCollection Rows { get; private set; }
+
+        internal override IEnumerable<XRControl> BoundChildren
+        {
+            get
+            {
+                foreach (XRControl c in Controls) yield return c;
+                foreach (XRTableRow r in Rows) yield return r;
+            }
+        }
 
         internal override void RenderChildren(RenderContext ctx, RectangleF r, List<PageItem> items)
         {
@@ -505,6 +514,15 @@ namespace DevExpress.XtraReports.UI
 
         public double Weight { get; set; }
         public XRTableCellCollection Cells { get; private set; }
+
+        internal override IEnumerable<XRControl> BoundChildren
+        {
+            get
+            {
+                foreach (XRControl c in Controls) yield return c;
+                foreach (XRTableCell cell in Cells) yield return cell;
+            }
+        }
 
         internal void RenderRow(RenderContext ctx, RectangleF r, List<PageItem> items)
         {
@@ -637,7 +655,7 @@ namespace DevExpress.XtraReports.UI
 
             RectangleF inner = Inner(r);
             Font font = Font;
-            float textHeight = ShowText ? font.GetHeight(ctx.Measure) : 0;
+            float textHeight = ShowText ? font.GetHeight(72F) / 72F : 0;
             float total = 0;
             foreach (float w in widths) total += w;
             float module = AutoModule ? inner.Width / total : ctx.Inch(Module);
@@ -652,7 +670,7 @@ namespace DevExpress.XtraReports.UI
             }
             var bars = new RectangleF(left, inner.Y, barsWidth, Math.Max(0, inner.Height - textHeight));
             Color color = EffectiveForeColor;
-            items.Add(new PageItem(r, null, g =>
+            items.Add(new PageItem(r, null, c =>
             {
                 using (var b = new SolidBrush(color))
                 {
@@ -660,7 +678,7 @@ namespace DevExpress.XtraReports.UI
                     for (int i = 0; i < widths.Length; i++)
                     {
                         float w = widths[i] * module;
-                        if (i % 2 == 0) g.FillRectangle(b, x, bars.Y, w, bars.Height);
+                        if (i % 2 == 0) c.G.FillRectangle(b, c.R(new RectangleF(x, bars.Y, w, bars.Height)));
                         x += w;
                     }
                 }
@@ -669,10 +687,10 @@ namespace DevExpress.XtraReports.UI
             {
                 var tr = new RectangleF(inner.X, bars.Bottom, inner.Width, textHeight);
                 var format = new StringFormat { Alignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap };
-                items.Add(new PageItem(tr, shown, g =>
+                items.Add(new PageItem(tr, shown, c =>
                 {
                     using (var b = new SolidBrush(color))
-                        g.DrawString(shown, font, b, tr, format);
+                        c.G.DrawString(shown, font, b, c.R(tr), format);
                 }));
             }
         }
@@ -692,7 +710,7 @@ namespace DevExpress.XtraReports.UI
             float scale = Math.Min(inner.Width / image.Width, inner.Height / image.Height);
             float w = image.Width * scale, h = image.Height * scale;
             var target = new RectangleF(inner.X + (inner.Width - w) / 2, inner.Y + (inner.Height - h) / 2, w, h);
-            items.Add(new PageItem(r, null, g => g.DrawImage(image, target)));
+            items.Add(new PageItem(r, null, c => c.G.DrawImage(image, c.R(target))));
         }
     }
 }

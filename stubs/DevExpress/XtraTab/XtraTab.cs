@@ -22,13 +22,11 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page)
+        public TabPageChangedEventArgs(XtraTabPage page)
         {
-            PrevPage = prevPage;
             Page = page;
         }
 
-        public XtraTabPage PrevPage { get; }
         public XtraTabPage Page { get; }
     }
 
@@ -36,6 +34,7 @@ namespace DevExpress.XtraTab
     {
         private bool _pageVisible = true;
         private SuperToolTip _superTip;
+        private DefaultBoolean _showCloseButton = DefaultBoolean.Default;
 
         public XtraTabPage()
         {
@@ -57,7 +56,12 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public DefaultBoolean ShowCloseButton { get; set; } = DefaultBoolean.Default;
+        /// <summary>False hides the page's close box.</summary>
+        public DefaultBoolean ShowCloseButton
+        {
+            get { return _showCloseButton; }
+            set { _showCloseButton = value; TabControl?.Invalidate(); }
+        }
 
         public Image Image { get; set; }
 
@@ -176,7 +180,7 @@ namespace DevExpress.XtraTab
         [Browsable(false)]
         public XtraTabPage SelectedTabPage
         {
-            get { return base.SelectedTab as XtraTabPage; }
+            get { return ShownSelectedPage; }
             set
             {
                 if (value != null && !base.TabPages.Contains(value))
@@ -301,7 +305,8 @@ namespace DevExpress.XtraTab
             if (!_syncing && page != null && TabPages.List.Remove(page))
             {
                 if (page.TabControl == this) page.TabControl = null;
-                CheckSelection();
+                // the strip settles its selection only after this notification
+                if (IsHandleCreated) BeginInvoke((MethodInvoker)CheckSelection);
             }
         }
 
@@ -311,13 +316,23 @@ namespace DevExpress.XtraTab
             CheckSelection();
         }
 
+        /// <summary>The selected page of the strip, also while the strip is adjusting its selection.</summary>
+        private XtraTabPage ShownSelectedPage
+        {
+            get
+            {
+                int index = SelectedIndex;
+                return index >= 0 && index < base.TabPages.Count ? base.TabPages[index] as XtraTabPage : null;
+            }
+        }
+
         private void CheckSelection()
         {
-            var current = base.SelectedTab as XtraTabPage;
+            if (IsDisposed) return;
+            var current = ShownSelectedPage;
             if (current == _shownPage) return;
-            var previous = _shownPage;
             _shownPage = current;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, current));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(current));
             if (DrawMode == TabDrawMode.OwnerDrawFixed) Invalidate();
         }
 

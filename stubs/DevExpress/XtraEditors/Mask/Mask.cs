@@ -10,7 +10,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
-        public bool UseMaskAsDisplayFormat { get; set; }
 
         /// <summary>True when the text satisfies the mask (an empty text always does).</summary>
         internal bool IsMatch(string text)

@@ -1,0 +1,33 @@
+// Namespaces that files of 002 import but that hold nothing of their own. C# has no empty namespace,
+// so each holds one internal placeholder type.
+namespace OBDAVIA.Surgery.BusinessLogic { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.BusinessObjects.Visit_Helpers { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.CalendarComponent { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.ChangeVisitTypeForms { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Common.DataSets.FormDataSetTableAdapters { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Common.Properties { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Containers { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.DialogForms { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Dict { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.DocumentsFlow { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Ewus.GAD { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Exceptions { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.ExtensionMethods { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Extensions { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Find { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Logger { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Messages { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.NewForms { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.OfficeAssistant { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.PrintingTool { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.ProcedureHelpers { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.SQL { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Sql { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.ToolboxComponent { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Toolbox_Helpers.WSZ { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.UserControls { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Utils { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Validation { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Views.Komunikaty { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.Views.SearchLookUpWindow { internal static class NamespacePlaceholder { } }
+namespace OBDAVIA.Surgery.XMLGenerator { internal static class NamespacePlaceholder { } }

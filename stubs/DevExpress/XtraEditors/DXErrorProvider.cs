@@ -1,0 +1,66 @@
+// Stand-in for DevExpress (XtraEditors.DXErrorProvider): an error provider with error types, over the WinForms
+// ErrorProvider. An error shows while its type is not None; HasErrorsOfType looks at the shown errors.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+
+    public class DXErrorProvider : Component, ISupportInitialize
+    {
+        private readonly ErrorProvider _provider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        private readonly Dictionary<Control, KeyValuePair<string, ErrorType>> _errors = new Dictionary<Control, KeyValuePair<string, ErrorType>>();
+
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) { if (container != null) container.Add(this); }
+
+        public ContainerControl ContainerControl
+        {
+            get { return _provider.ContainerControl; }
+            set { _provider.ContainerControl = value; }
+        }
+
+        public void SetError(Control control, string errorText) { SetError(control, errorText, ErrorType.Default); }
+
+        public void SetError(Control control, string errorText, ErrorType errorType)
+        {
+            if (control == null) return;
+            _errors[control] = new KeyValuePair<string, ErrorType>(errorText ?? string.Empty, errorType);
+            Show(control);
+        }
+
+        public void SetErrorType(Control control, ErrorType errorType)
+        {
+            if (control == null) return;
+            KeyValuePair<string, ErrorType> e;
+            _errors.TryGetValue(control, out e);
+            _errors[control] = new KeyValuePair<string, ErrorType>(e.Key ?? string.Empty, errorType);
+            Show(control);
+        }
+
+        public bool HasErrorsOfType(ErrorType errorType)
+        {
+            return _errors.Values.Any(e => Shown(e) && e.Value == errorType);
+        }
+
+        private static bool Shown(KeyValuePair<string, ErrorType> e) { return e.Value != ErrorType.None && !string.IsNullOrEmpty(e.Key); }
+
+        private void Show(Control c)
+        {
+            var e = _errors[c];
+            _provider.SetError(c, Shown(e) ? e.Key : string.Empty);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) _provider.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
