@@ -41,6 +41,7 @@ namespace OBDAVIA.Surgery
             _instance = this;
 
             initializeActionAccessItens();
+            wireDocsItems();
 
             // Designer-made pages are removed, so the only tabs are those that views place at run
             // time.

@@ -762,7 +762,7 @@ namespace OBDAVIA.Surgery
             // 
             this.wgWyboruNavBarGroup.Caption = "Wg wyboru";
             this.wgWyboruNavBarGroup.ControlContainer = this.navBarGroupControlContainer1;
-            this.wgWyboruNavBarGroup.GroupClientHeight = 90;
+            this.wgWyboruNavBarGroup.GroupClientHeight = 110;
             this.wgWyboruNavBarGroup.GroupStyle = DevExpress.XtraNavBar.NavBarGroupStyle.ControlContainer;
             this.wgWyboruNavBarGroup.Expanded = true;
             this.wgWyboruNavBarGroup.Name = "wgWyboruNavBarGroup";
@@ -833,7 +833,7 @@ namespace OBDAVIA.Surgery
             // 
             this.navBarGroupControlContainer1.Controls.Add(this.layoutControl2);
             this.navBarGroupControlContainer1.Name = "navBarGroupControlContainer1";
-            this.navBarGroupControlContainer1.Size = new System.Drawing.Size(202, 90);
+            this.navBarGroupControlContainer1.Size = new System.Drawing.Size(200, 110);
             this.navBarGroupControlContainer1.TabIndex = 0;
             // 
             // layoutControl2
@@ -845,7 +845,7 @@ namespace OBDAVIA.Surgery
             this.layoutControl2.Location = new System.Drawing.Point(0, 0);
             this.layoutControl2.Name = "layoutControl2";
             this.layoutControl2.Root = this.layoutControlGroup2;
-            this.layoutControl2.Size = new System.Drawing.Size(202, 90);
+            this.layoutControl2.Size = new System.Drawing.Size(200, 110);
             this.layoutControl2.TabIndex = 0;
             this.layoutControl2.Text = "layoutControl2";
             // 
@@ -855,7 +855,7 @@ namespace OBDAVIA.Surgery
             this.dateEdit1.Name = "dateEdit1";
             this.dateEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit1.Size = new System.Drawing.Size(160, 20);
+            this.dateEdit1.Size = new System.Drawing.Size(150, 20);
             this.dateEdit1.StyleController = this.layoutControl2;
             this.dateEdit1.TabIndex = 0;
             // 
@@ -865,14 +865,14 @@ namespace OBDAVIA.Surgery
             this.dateEdit2.Name = "dateEdit2";
             this.dateEdit2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.dateEdit2.Size = new System.Drawing.Size(160, 20);
+            this.dateEdit2.Size = new System.Drawing.Size(150, 20);
             this.dateEdit2.StyleController = this.layoutControl2;
             this.dateEdit2.TabIndex = 1;
             // 
             // filterSimpleButton
             // 
             this.filterSimpleButton.Name = "filterSimpleButton";
-            this.filterSimpleButton.Size = new System.Drawing.Size(194, 24);
+            this.filterSimpleButton.Size = new System.Drawing.Size(176, 24);
             this.filterSimpleButton.StyleController = this.layoutControl2;
             this.filterSimpleButton.TabIndex = 2;
             this.filterSimpleButton.Text = "Filtruj";
@@ -888,7 +888,7 @@ namespace OBDAVIA.Surgery
             this.emptySpaceItem3});
             this.layoutControlGroup2.Location = new System.Drawing.Point(0, 0);
             this.layoutControlGroup2.Name = "Root";
-            this.layoutControlGroup2.Size = new System.Drawing.Size(202, 90);
+            this.layoutControlGroup2.Size = new System.Drawing.Size(200, 110);
             this.layoutControlGroup2.Text = "Root";
             this.layoutControlGroup2.TextVisible = false;
             // 
@@ -898,7 +898,7 @@ namespace OBDAVIA.Surgery
             this.layoutControlItem1.CustomizationFormText = "Od:";
             this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem1.Name = "layoutControlItem1";
-            this.layoutControlItem1.Size = new System.Drawing.Size(202, 24);
+            this.layoutControlItem1.Size = new System.Drawing.Size(180, 24);
             this.layoutControlItem1.Text = "Od:";
             this.layoutControlItem1.TextSize = new System.Drawing.Size(24, 13);
             // 
@@ -908,7 +908,7 @@ namespace OBDAVIA.Surgery
             this.layoutControlItem10.CustomizationFormText = "Do:";
             this.layoutControlItem10.Location = new System.Drawing.Point(0, 24);
             this.layoutControlItem10.Name = "layoutControlItem10";
-            this.layoutControlItem10.Size = new System.Drawing.Size(202, 24);
+            this.layoutControlItem10.Size = new System.Drawing.Size(180, 24);
             this.layoutControlItem10.Text = "Do:";
             this.layoutControlItem10.TextSize = new System.Drawing.Size(24, 13);
             // 
@@ -918,7 +918,7 @@ namespace OBDAVIA.Surgery
             this.layoutControlItem11.CustomizationFormText = "layoutControlItem11";
             this.layoutControlItem11.Location = new System.Drawing.Point(0, 48);
             this.layoutControlItem11.Name = "layoutControlItem11";
-            this.layoutControlItem11.Size = new System.Drawing.Size(202, 28);
+            this.layoutControlItem11.Size = new System.Drawing.Size(180, 28);
             this.layoutControlItem11.Text = "layoutControlItem11";
             this.layoutControlItem11.TextSize = new System.Drawing.Size(0, 0);
             this.layoutControlItem11.TextVisible = false;
@@ -929,7 +929,7 @@ namespace OBDAVIA.Surgery
             this.emptySpaceItem3.CustomizationFormText = "emptySpaceItem3";
             this.emptySpaceItem3.Location = new System.Drawing.Point(0, 76);
             this.emptySpaceItem3.Name = "emptySpaceItem3";
-            this.emptySpaceItem3.Size = new System.Drawing.Size(202, 14);
+            this.emptySpaceItem3.Size = new System.Drawing.Size(180, 14);
             this.emptySpaceItem3.Text = "emptySpaceItem3";
             this.emptySpaceItem3.TextSize = new System.Drawing.Size(0, 0);
             // 

@@ -318,7 +318,17 @@ CREATE TABLE [invoices] (
   [data_wystawienia] datetime NOT NULL,
   [patient_pesel] nvarchar(11),
   [brutto] decimal(12, 2) NOT NULL DEFAULT 0,
-  [zaplacono] decimal(12, 2) NOT NULL DEFAULT 0
+  [zaplacono] decimal(12, 2) NOT NULL DEFAULT 0,
+  [patient_id] integer,
+  [patient_nazwa] nvarchar(255),
+  [patient_adres] nvarchar(255),
+  [patient_nip] nvarchar(20),
+  [data_sprzedazy] datetime,
+  [rodzaj_platnosci] nvarchar(3),
+  [termin_platnosci] datetime,
+  [netto] decimal(12, 2) NOT NULL DEFAULT 0,
+  [vat] decimal(12, 2) NOT NULL DEFAULT 0,
+  [wystawil] nvarchar(255)
 );
 
 CREATE TABLE [invoice_details] (

@@ -462,6 +462,11 @@ namespace OBDAVIA.Surgery.BusinessObjects
         }
 
         /// <summary>
+        /// Wypełnia zapisaną kopię szablonu danymi wizyty (ustawia program, który ma serwer dokumentów).
+        /// </summary>
+        public static Action<Visit, FileToStore> WypelnijSzablon;
+
+        /// <summary>
         /// Dodanie wskazanych dokumentów do kartoteki pacjenta
         /// </summary>
         /// <param name="wizyta">Wizyta</param>
@@ -521,6 +526,10 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     model.SaveChanges();
 
                     plik.SaveToStorage(ProgramConfig.Folder_dokumentow, true, true);
+                    if (zSzablonu && WypelnijSzablon != null)
+                    {
+                        WypelnijSzablon(wizyta, plik);
+                    }
 
                     model.SaveChanges();
 

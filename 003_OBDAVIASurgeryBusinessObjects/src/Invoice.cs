@@ -10,7 +10,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
     /// Faktura albo rachunek z pozycjami (Invoice_Detail).
     /// </summary>
     [Table("invoices")]
-    public class Invoice : MainObject
+    public partial class Invoice : MainObject
     {
         public Invoice()
         {

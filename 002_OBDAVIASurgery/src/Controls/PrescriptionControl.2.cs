@@ -128,12 +128,12 @@ namespace OBDAVIA.Surgery.Controls
 
         private void textEditPacjentPesel_TextChanged(object sender, EventArgs e)
         {
-            PatientControl.ValidatePesel(sender, dxErrorProvider1);
+            Views.PatientView.ValidatePesel(sender, dxErrorProvider1);
         }
 
         private void textEditPacjentPesel_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            PatientControl.ValidatePesel(sender, dxErrorProvider1);
+            Views.PatientView.ValidatePesel(sender, dxErrorProvider1);
         }
 
         private void barButtonItemRefundacja_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -124,7 +124,7 @@ namespace OBDAVIA.Surgery.Helpers
                     else if (scheduler.SelectedInterval.End > interval.DoDaty)
                     {
                         OdDatyDoDaty tmpInterval = UserHelper.GetSlot(user,
-                            new OdDatyDoDaty { OdDaty = scheduler.SelectedInterval.Start, DoDaty = scheduler.SelectedInterval.End });
+                            new OdDatyDoDaty { OdDaty = scheduler.SelectedInterval.End, DoDaty = scheduler.SelectedInterval.End }, false);
                         // Extends the end to the slot that covers the selection end. If that slot
                         // begins exactly at the selection end, its start is used instead.
                         interval.DoDaty = tmpInterval.OdDaty == scheduler.SelectedInterval.End ? tmpInterval.OdDaty : tmpInterval.DoDaty;

@@ -429,7 +429,7 @@ namespace OBDAVIA.Surgery.Views
             this.peselButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Test eWuś", 58, true, true, false, DevExpress.XtraEditors.ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject10, "", null, null, true)});
             this.peselButtonEdit.Properties.ValidateOnEnterKey = true;
-            this.peselButtonEdit.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.nipTextEdit_Properties_Validating);
+            this.peselButtonEdit.Properties.Validating += new System.ComponentModel.CancelEventHandler(this.peselTextEdit_Validating);
             this.peselButtonEdit.Size = new System.Drawing.Size(220, 22);
             this.peselButtonEdit.StyleController = this.dataLayoutControl1;
             this.peselButtonEdit.TabIndex = 71;

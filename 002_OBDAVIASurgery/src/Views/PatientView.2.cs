@@ -276,7 +276,7 @@ namespace OBDAVIA.Surgery.Views {
                         // Only these detail kinds enable the open-detail button, and only when the
                         // view sits in a tab page attached to a tab control. The visit button
                         // needs only a tab page and a positive visit id.
-                        if (pozycja.Rodzaj == Visit_Detail.Typ.ZmianaRozpoznania || pozycja.Rodzaj == Visit_Detail.Typ.InfekcjaSzpitalna || pozycja.Rodzaj == Visit_Detail.Typ.ZamowienieKoszulek || pozycja.Rodzaj == Visit_Detail.Typ.WymazKwalifikujacy)
+                        if (pozycja.Rodzaj == Visit_Detail.Typ.Dokument || pozycja.Rodzaj == Visit_Detail.Typ.Recepta || pozycja.Rodzaj == Visit_Detail.Typ.Skierowanie || pozycja.Rodzaj == Visit_Detail.Typ.Zwolnienie)
                         {
                             barButtonItemOtworzDetal.Enabled = true;
                         }
@@ -328,7 +328,7 @@ namespace OBDAVIA.Surgery.Views {
             {
                 // A separate data model is created here for the new guardian form.
                 SurgeryDataModel model = new SurgeryDataModel();
-                Patient opiekun = PatientForm.NewPatientForm(model, null, null, null, null);
+                Patient opiekun = PatientForm.NewPatientForm(model);
 
                 if (opiekun != null)
                 {
@@ -352,7 +352,7 @@ namespace OBDAVIA.Surgery.Views {
             if (e.Button.Index == 1)
             {
                 SurgeryDataModel model = new SurgeryDataModel();
-                Patient opiekun = PatientForm.NewPatientForm(model, null, null, null, null);
+                Patient opiekun = PatientForm.NewPatientForm(model);
 
                 if (opiekun != null)
                 {
@@ -512,7 +512,8 @@ namespace OBDAVIA.Surgery.Views {
 
 		private void rodzajPeselLookUpEdit_EditValueChanging(object sender, ChangingEventArgs e)
 		{
-			// A non-string new value is validated as an empty PESEL.
+			// The kind being chosen is passed on, because the patient still holds the old kind
+			// here; a non-string new value counts as the PESEL kind.
 			string pesel = string.Empty;
 
 			string s = e.NewValue as string;

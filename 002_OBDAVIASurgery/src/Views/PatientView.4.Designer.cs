@@ -119,7 +119,6 @@ namespace OBDAVIA.Surgery.Views
             this.buttonEditNumerKarty.SuperTip.Items.Add((DevExpress.Utils.BaseToolTipItem)new DevExpress.Utils.ToolTipItem() { LeftIndent = 6, Text = "Dla pierwszego wprowadzanego pacjenta należy podać numer przed zapisaniem danych. Wszystkie kolejne numery będą tworzone automatycznie." });
             this.buttonEditNumerKarty.SuperTip.Items.Add((DevExpress.Utils.BaseToolTipItem)new DevExpress.Utils.ToolTipTitleItem() { LeftIndent = 6, Text = "Jest generowany automatycznie." });
             this.buttonEditNumerKarty.TabIndex = 3;
-            this.buttonEditNumerKarty.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit2_Properties_ButtonClick);
             // 
             // textEdit1
             // 

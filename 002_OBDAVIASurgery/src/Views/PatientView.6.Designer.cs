@@ -481,7 +481,6 @@ namespace OBDAVIA.Surgery.Views
             // 
             // layoutControlItem40
             // 
-            layoutControlItem40.Control = comboBoxEditJednostka;
             layoutControlItem40.CustomizationFormText = "Jednostka";
             layoutControlItem40.Location = new System.Drawing.Point(0, 0);
             layoutControlItem40.Name = "layoutControlItem36";

@@ -591,15 +591,14 @@ namespace OBDAVIA.Surgery.Views
 
         public void ButtonSaveClick()
         {
-            // The result of zapisz is ignored here, unlike in Save, so _saved is not updated on
-            // this path. The dialog is closed with OK even when saving fails.
-            zapisz();
+            Save();
 
             
-            // Only when hosted in an XtraForm, that is opened as a dialog, is DialogResult set. In
-            // a tab this method just saves.
+            // Only when hosted in an XtraForm, that is opened as a dialog, is DialogResult set, and
+            // only after a successful save; otherwise the dialog stays open with the errors shown.
+            // In a tab this method just saves.
             var tabPane = Parent as XtraForm;
-            if (tabPane != null) tabPane.DialogResult = DialogResult.OK;
+            if (tabPane != null && _saved) tabPane.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -351,7 +351,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 }
                                 break;
 
-                            case BusinessObjects.Visit_Detail.TypWywiadu.Szczepienia:
+                            case BusinessObjects.Visit_Detail.TypWywiadu.SzczepieniaIPodaneSurowice:
                                 memoEdit = this.szczecpianiaIPodaneSurowiceMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
@@ -375,7 +375,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 }
                                 break;
 
-                            case BusinessObjects.Visit_Detail.TypWywiadu.ObcizeniaDziedziczne:
+                            case BusinessObjects.Visit_Detail.TypWywiadu.ObciazeniaDziedziczne:
                                 memoEdit = this.obciazaniaDziedziczneMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
@@ -427,7 +427,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 ComboBoxEdit edit = sender as ComboBoxEdit;
                 if (((edit != null) && !string.IsNullOrEmpty(edit.Text.Trim())) && (MessageBox.Show("Czy dodać bieżący tekst do słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
-                    if (DictText.DodajNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Opis, edit.Text, null))
+                    if (DictText.DodajNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Wywiad, edit.Text, null))
                     {
                         edit.Properties.Items.Add(edit.Text);
                         MessageBox.Show("Dodanie tekstu do słownika zakończyło się powodzeniem.", "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -443,7 +443,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 ComboBoxEdit edit2 = sender as ComboBoxEdit;
                 if (((edit2 != null) && !string.IsNullOrEmpty(edit2.Text.Trim())) && (MessageBox.Show("Czy usunąć bieżący tekst ze słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
-                    if (DictText.UsunNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Opis, edit2.Text, null))
+                    if (DictText.UsunNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Wywiad, edit2.Text, null))
                     {
                         edit2.Properties.Items.Remove(edit2.Text);
                         MessageBox.Show("Usunięcie tekstu ze słownika zakończyło się powodzeniem.", "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -648,7 +648,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.opisTabControl.SuspendLayout();
             this.przebyteChorobyXtraTabPage.SuspendLayout();
             this.przebyteChorobyMemoEdit.Properties.BeginInit();
-            this.visitDetailBindingSource.BeginInit();
+            ((ISupportInitialize) this.visitDetailBindingSource).BeginInit();
             this.chorobyPrzewlekleXtraTabPage.SuspendLayout();
             this.chorobyPrzewlekleMemoEdit.Properties.BeginInit();
             this.hospitalizacjeXtraTabPage.SuspendLayout();
@@ -677,8 +677,8 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.layoutControlItemPriorytet.BeginInit();
             this.emptySpaceItem1.BeginInit();
             this.layoutControlItem12.BeginInit();
-            this.kodNazwaBindingSource.BeginInit();
-            this.typyWywiadowBindingSource.BeginInit();
+            ((ISupportInitialize) this.kodNazwaBindingSource).BeginInit();
+            ((ISupportInitialize) this.typyWywiadowBindingSource).BeginInit();
             base.SuspendLayout();
             this.layoutControl1.Appearance.Control.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
             this.layoutControl1.Appearance.Control.Options.UseFont = true;
@@ -997,7 +997,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.opisTabControl.ResumeLayout(false);
             this.przebyteChorobyXtraTabPage.ResumeLayout(false);
             this.przebyteChorobyMemoEdit.Properties.EndInit();
-            this.visitDetailBindingSource.EndInit();
+            ((ISupportInitialize) this.visitDetailBindingSource).EndInit();
             this.chorobyPrzewlekleXtraTabPage.ResumeLayout(false);
             this.chorobyPrzewlekleMemoEdit.Properties.EndInit();
             this.hospitalizacjeXtraTabPage.ResumeLayout(false);
@@ -1027,8 +1027,8 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.layoutControlItemPriorytet.EndInit();
             this.emptySpaceItem1.EndInit();
             this.layoutControlItem12.EndInit();
-            this.kodNazwaBindingSource.EndInit();
-            this.typyWywiadowBindingSource.EndInit();
+            ((ISupportInitialize) this.kodNazwaBindingSource).EndInit();
+            ((ISupportInitialize) this.typyWywiadowBindingSource).EndInit();
             base.ResumeLayout(false);
         }
     }

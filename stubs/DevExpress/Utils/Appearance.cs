@@ -83,7 +83,12 @@ namespace DevExpress.Utils
             if (c == null) return;
             if (_font != null) c.Font = _font;
             if (!_foreColor.IsEmpty) c.ForeColor = _foreColor;
-            if (!_backColor.IsEmpty) c.BackColor = _backColor;
+            if (!_backColor.IsEmpty)
+            {
+                // a control that takes no see-through colour (TextBox, ComboBox...) keeps its own
+                try { c.BackColor = _backColor; }
+                catch (ArgumentException) { }
+            }
         }
 
         private void OnChanged() { var h = Changed; if (h != null) h(this, EventArgs.Empty); }

@@ -2,6 +2,7 @@
 // Under Mono a Binding is not re-read when the BindingSource reports a changed item (ResetCurrentItem) or when the
 // bound object raises PropertyChanged; the editors rely on both, so their bindings are re-read here then.
 // Null values are written back as null (not DBNull), so nullable properties can be cleared.
+// Mono also raises no BindingSource.CurrentItemChanged when a binding writes a new value into the current item; it is raised here.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -33,26 +34,60 @@ namespace DevExpress.Utils
             {
                 if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == b.BindingMemberInfo.BindingField) Read(b);
             };
+            var bs = b.DataSource as BindingSource;
+            object current = null, seen = null;
+            PropertyDescriptor valueProp = null;
+            // the binding wrote into the current item: a new value is reported as .NET does, by CurrentItemChanged
+            // (Mono also writes a shown value back unchanged, which is no change)
+            System.EventHandler onWritten = (s, e) =>
+            {
+                if (s != current || valueProp == null) return;
+                var now = valueProp.GetValue(current);
+                if (Equals(now, seen)) return;
+                seen = now;
+                RaiseCurrentItemChanged(bs);
+            };
             System.EventHandler rehook = (s, e) =>
             {
                 var m = b.BindingManagerBase;
-                INotifyPropertyChanged cur = null;
+                object cur = null;
                 if (m != null && m.Count > 0 && m.Position >= 0)
                 {
-                    try { cur = m.Current as INotifyPropertyChanged; } catch (System.IndexOutOfRangeException) { }
+                    try { cur = m.Current; } catch (System.IndexOutOfRangeException) { }
                 }
-                if (cur == watched) return;
+                if (cur == current) return;
                 if (watched != null) watched.PropertyChanged -= onChange;
-                watched = cur;
+                if (valueProp != null) valueProp.RemoveValueChanged(current, onWritten);
+                current = cur;
+                watched = cur as INotifyPropertyChanged;
                 if (watched != null) watched.PropertyChanged += onChange;
+                valueProp = cur != null && bs != null && string.IsNullOrEmpty(b.BindingMemberInfo.BindingPath)
+                    ? TypeDescriptor.GetProperties(cur).Find(b.BindingMemberInfo.BindingField, true) : null;
+                if (valueProp != null)
+                {
+                    seen = valueProp.GetValue(cur);
+                    valueProp.AddValueChanged(cur, onWritten);
+                }
             };
             b.BindingComplete += (s, e) => rehook(s, e);
             if (list != null) list.ListChanged += (s, e) => rehook(s, e);
-            var bs = b.DataSource as BindingSource;
             if (bs != null) bs.CurrentChanged += (s, e) => rehook(s, e);
         }
 
-        private static bool _reading;
+        private static bool _reading, _raising;
+
+        private static readonly System.Reflection.MethodInfo OnCurrentItemChanged =
+            typeof(BindingSource).GetMethod("OnCurrentItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        private static void RaiseCurrentItemChanged(BindingSource bs)
+        {
+            // a write made by a CurrentItemChanged handler (e.g. through ResetBindings) raises no further one
+            if (_raising || OnCurrentItemChanged == null) return;
+            _raising = true;
+            try { OnCurrentItemChanged.Invoke(bs, new object[] { System.EventArgs.Empty }); }
+            catch (System.Reflection.TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            finally { _raising = false; }
+        }
 
         private static void Read(Binding b)
         {

@@ -651,7 +651,7 @@ namespace DevExpress.XtraBars
             int extent = 0;
             foreach (Control c in Controls)
             {
-                if (c is ToolStrip strip && strip.Visible) extent += vertical ? strip.Width : strip.Height;
+                if (c is ToolStrip strip) extent += vertical ? strip.Width : strip.Height;
             }
             if (vertical) Width = extent;
             else Height = extent;

@@ -94,6 +94,7 @@ namespace DevExpress.XtraEditors
         /// </summary>
         internal bool SetEditValue(object value, bool byUser)
         {
+            if (value is DBNull) value = null; // a binding showing a null hands DBNull; written back it would not fit a nullable property
             value = NormalizeValue(value);
             if (SameValue(_editValue, value))
             {
