@@ -4,7 +4,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using OBDAVIA.Surgery.BusinessObjects;
 using static OBDAVIA.Surgery.BusinessObjects.Consts;
 using OBDAVIA.Surgery.Common;
-using OBDAVIA.Surgery.Common.Properties;
+using OBDAVIA.Surgery.Properties;
 using OBDAVIA.Surgery.Ribbon;
 using System;
 using System.Collections.Generic;
@@ -126,7 +126,7 @@ namespace OBDAVIA.Surgery.Controls
                         var tabControl = (Parent as DevExpress.XtraTab.XtraTabPage).TabControl as DevExpress.XtraTab.XtraTabControl;
 
                         var tabPage = new DevExpress.XtraTab.XtraTabPage();
-                        var patientControl = new PatientControl(tabPage, (int)row.Id);
+                        var patientControl = new Views.PatientView(tabPage, (int)row.Id);
                         // The tab is added before UstawNazweZakladki is called, and only then
                         // selected.
                         tabControl.TabPages.Add(tabPage);
@@ -146,7 +146,7 @@ namespace OBDAVIA.Surgery.Controls
                     var tabControl = ((DevExpress.XtraTab.XtraTabPage)this.Parent).TabControl as DevExpress.XtraTab.XtraTabControl;
 
                     // An id of -1 opens the patient tab for a new record.
-                    PatientControl.OtworzPacjentaWTabie(tabControl, -1);
+                    GoogleLikeMenu.ShowPatientView(-1);
                 }
             }
         }

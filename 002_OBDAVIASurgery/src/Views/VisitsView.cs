@@ -207,7 +207,7 @@ namespace OBDAVIA.Surgery.Views
             if (visit != null)
             {
                 // Planned visits show their status name in bold.
-                if (visit.Status_id == Dict.Status.StatusIds.Planowane && e.Column == (GridColumn)this.colNazwaTypu)
+                if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowane && e.Column == (GridColumn)this.colNazwaTypu)
                 {
                     Font newFont = new Font(e.Appearance.Font, FontStyle.Bold);
                     e.Appearance.Font = newFont;
@@ -216,9 +216,9 @@ namespace OBDAVIA.Surgery.Views
                 // The amount due turns red only when it is above zero, the visit is not cancelled,
                 // and the visit is either being carried out or dated before today. A future
                 // planned visit with money due stays black.
-                if (visit.Do_zaplaty > 0 && visit.Status_id != Dict.Status.StatusIds.Odwolana)
+                if (visit.Do_zaplaty > 0 && visit.Status_id != BusinessObjects.Dict.Status.StatusIds.Odwolana)
                 {
-                    if((visit.Status_id == Dict.Status.StatusIds.Realizowane || visit.Data < DateTime.Today) && e.Column == this.colDo_zaplaty)
+                    if((visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Realizowane || visit.Data < DateTime.Today) && e.Column == this.colDo_zaplaty)
                     {
                         e.Appearance.ForeColor = Color.Red;
                     }

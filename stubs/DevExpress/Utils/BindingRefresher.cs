@@ -12,12 +12,13 @@ namespace DevExpress.Utils
     {
         public static void Attach(Control control)
         {
+            var followed = new System.Collections.Generic.HashSet<Binding>(); // Mono reports an added binding twice
             control.DataBindings.CollectionChanged += (s, e) =>
             {
                 var b = e.Element as Binding;
-                if (e.Action == CollectionChangeAction.Add && b != null) Follow(b);
+                if (e.Action == CollectionChangeAction.Add && b != null && followed.Add(b)) Follow(b);
             };
-            foreach (Binding b in control.DataBindings) Follow(b);
+            foreach (Binding b in control.DataBindings) if (followed.Add(b)) Follow(b);
         }
 
         private static void Follow(Binding b)
