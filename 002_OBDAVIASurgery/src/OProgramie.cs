@@ -53,7 +53,7 @@ namespace OBDAVIA.Surgery
             // These labels take license data from shared objects, so those must be set up before
             // this window is built.
             labelLicencja.Text = OBDAVIA.Surgery.BusinessObjects.Parameter.Instance.UzNazwa;
-            labelNrLicencji.Text = OBDAVIA.Surgery.BusinessObjects.CommonParams.WwwClient.ClientId.ToString();
+            labelNrLicencji.Text = OBDAVIA.Surgery.BusinessObjects.CommonParams.WwwClient?.ClientId.ToString();
             rodzajLicencjiLabel.Text = OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika.NazwaRodzajuLicencji;
             // The date is formatted as yyyy-MM-dd, so it looks the same under every culture.
             labelDataWaznosciSubskrypcji.Text = new DateTime(2099, 12, 31).ToString("yyyy-MM-dd");

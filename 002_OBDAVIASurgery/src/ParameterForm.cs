@@ -163,7 +163,7 @@ namespace OBDAVIA.Surgery
             bindingSourceParameter.DataSource = _parametr;
             bindingSourceProgramOwner.DataSource = ProgramOwner.Instance;
             _user = User.CurrentDoctor;
-            textEdit1.Text = CommonParams.WwwClient.ClientId.ToString();
+            textEdit1.Text = CommonParams.WwwClient?.ClientId.ToString();
             
             bindingSourceUser.DataSource = _user;
             bindingSourceUserParameters.DataSource = _user.ParametryUzytkownika;

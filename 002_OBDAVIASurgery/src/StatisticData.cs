@@ -114,7 +114,7 @@ namespace OBDAVIA.Surgery
           _wizytyRazem += kwotaWizyty.Brutto;
 
           // Only rows awaiting payment contribute to the amount still due.
-          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.CzekaPlatnosc )
+          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.ZakonczonaNiezaplacona )
           {
             _wizytyDoZaplaty += kwotaWizyty.Do_zaplaty;
           }
@@ -124,15 +124,15 @@ namespace OBDAVIA.Surgery
           _wizytyWszystkie += kwotaWizyty.Ilosc;
 
           // Completed means awaiting payment or already paid.
-          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.CzekaPlatnosc ||
-               kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Zapłacone )
+          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.ZakonczonaNiezaplacona ||
+               kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Zakonczona )
           {
             _wizytyOdbyte += kwotaWizyty.Ilosc;
           }
 
           // Remaining means reserved or confirmed.
-          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Zarezerwowane ||
-               kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Potwierzone )
+          if ( kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowana ||
+               kwotaWizyty.Status_id == BusinessObjects.Dict.Status.StatusIds.Wtrakcie )
           {
             _wizytyPozostale += kwotaWizyty.Ilosc;
           }

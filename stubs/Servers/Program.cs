@@ -19,6 +19,12 @@ namespace Obdavia.StandInServers
                     Console.WriteLine($"licence server stand-in listening on {((LicenceServer)server).Url}");
                     break;
                 case "ewus": server = new EwusServer(port); Console.WriteLine($"eWUŚ stand-in listening on {((EwusServer)server).Url}"); break;
+                case "update":
+                    if (args.Length < 3)
+                        return usage();
+                    server = new UpdateServer(port, args[2]);
+                    Console.WriteLine($"update server stand-in listening on {((UpdateServer)server).Url}, description at {((UpdateServer)server).SettingsUrl}");
+                    break;
                 default:
                     return usage();
             }
@@ -29,7 +35,7 @@ namespace Obdavia.StandInServers
 
         private static int usage()
         {
-            Console.Error.WriteLine("usage: Obdavia.StandInServers.exe licence <port>");
+            Console.Error.WriteLine("usage: Obdavia.StandInServers.exe licence <port> | ewus <port> | update <port> <folder>");
             return 1;
         }
     }

@@ -124,14 +124,14 @@ namespace OBDAVIA.Surgery.Controls
         }
 
         /// <summary>
-        /// Opens an empty certificate editor in a new tab next to this one. If the parent chain is
-        /// not a tab page inside a tab control, the new page is never added.
+        /// Opens an empty certificate editor in a new tab next to this one. Outside a tab page it
+        /// opens in its dialog instead.
         /// </summary>
         private void nowy()
         {
             var tp = new XtraTabPage();
             var le = new LeaveControl(tp);
-            var parent = (XtraTabPage)Parent;
+            var parent = Parent as XtraTabPage;
             if (parent != null && parent.Parent != null)
             {
                 var tc = (XtraTabControl)parent.Parent;
@@ -143,6 +143,14 @@ namespace OBDAVIA.Surgery.Controls
                     tc.SelectedTabPage = tp;
                     le.UstawNazweZakladki();
                 }
+            }
+            else
+            {
+                using (var form = new LeaveForm((SickLeave)null))
+                {
+                    form.ShowDialog();
+                }
+                odswiez();
             }
         }
 
@@ -164,8 +172,8 @@ namespace OBDAVIA.Surgery.Controls
         }
 
         /// <summary>
-        /// Opens the focused certificate by its Id in a new tab. It does nothing when no row is
-        /// focused or when this control is not inside a tab page.
+        /// Opens the focused certificate by its Id in a new tab, or in its dialog when this control
+        /// is not inside a tab page. It does nothing when no row is focused.
         /// </summary>
         private void otworz()
         {
@@ -187,6 +195,16 @@ namespace OBDAVIA.Surgery.Controls
                         le.UstawNazweZakladki();
                         le.Progress = false;
                     }
+                }
+                else
+                {
+                    // Inside a module view of the main window the certificate opens in its
+                    // dialog, and the list is reloaded after it closes.
+                    using (var form = new LeaveForm(srl))
+                    {
+                        form.ShowDialog();
+                    }
+                    odswiez();
                 }
             }
         }

@@ -55,6 +55,12 @@ namespace OBDAVIA.Surgery.Controls
 
         public bool Progress { get; set; }
 
+        /// <summary> Siatka listy; widok modułu głównego okna pokazuje i przeszukuje jej wiersze. </summary>
+        public GridView WidokListy
+        {
+            get { return _gridView; }
+        }
+
         public bool ZapisOk
         {
             get { return _zapisOK; }

@@ -8,6 +8,7 @@ using OBDAVIA.Surgery.Properties;
 using OBDAVIA.Surgery.Ribbon;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using EditorsRes = DevExpress.XtraEditors.Controls.Localizer;
@@ -16,10 +17,33 @@ namespace OBDAVIA.Surgery.Controls
 {
     public partial class PatientList : ObdaviaUserControl
     {
+        /// <summary>
+        /// Które osoby pokazuje lista (pozycje grupy "Pacjenci" głównego okna).
+        /// </summary>
+        public enum RodzajListy
+        {
+            Wszyscy,
+            Aktywni,
+            Nieaktywni,
+            Vip
+        }
+
+        /// <summary>
+        /// Rodzaj listy; nowy rodzaj obowiązuje od następnego odświeżenia.
+        /// </summary>
+        public RodzajListy Rodzaj { get; set; }
+
         public PatientList(Control parent)
+            : this(parent, RodzajListy.Wszyscy)
+        {
+        }
+
+        public PatientList(Control parent, RodzajListy rodzaj)
             : base(parent)
         {
             InitializeComponent();
+
+            Rodzaj = rodzaj;
 
             _gridView = this.GridViewPatients;
             // odswiez runs once here and, with this flag set, again when the list is entered.
@@ -95,7 +119,15 @@ namespace OBDAVIA.Surgery.Controls
                 pf.Show();
                 pf.Refresh();
 
-                _lista = Patient.Pacjenci(false);
+                _lista = Patient.Pacjenci(Rodzaj == RodzajListy.Aktywni);
+                if (Rodzaj == RodzajListy.Nieaktywni)
+                {
+                    _lista = _lista.Where(p => p.Aktywny == TakNie.Nie).ToList();
+                }
+                else if (Rodzaj == RodzajListy.Vip)
+                {
+                    _lista = _lista.Where(p => p.VipAsBool).ToList();
+                }
                 patientBindingSource.DataSource = _lista;
                 patientBindingSource.ResetBindings(false);
             }
@@ -110,8 +142,8 @@ namespace OBDAVIA.Surgery.Controls
         }
 
         /// <summary>
-        /// Does nothing when no row has focus or when the control is not hosted in a tab page of an
-        /// XtraTabControl.
+        /// Does nothing when no row has focus. Hosted in a tab page of an XtraTabControl, the card
+        /// opens on a new tab beside this one.
         /// </summary>
         private void otworz()
         {
@@ -134,6 +166,12 @@ namespace OBDAVIA.Surgery.Controls
                         tabControl.SelectedTabPage = tabPage;
                     }
                 }
+                else
+                {
+                    // Inside a module view of the main window the card opens on its own tab, or
+                    // the tab already showing this patient is selected.
+                    GoogleLikeMenu.ShowPatientView(row.Id);
+                }
             }
         }
 
@@ -148,6 +186,10 @@ namespace OBDAVIA.Surgery.Controls
                     // An id of -1 opens the patient tab for a new record.
                     GoogleLikeMenu.ShowPatientView(-1);
                 }
+            }
+            else
+            {
+                GoogleLikeMenu.ShowPatientView(-1);
             }
         }
 

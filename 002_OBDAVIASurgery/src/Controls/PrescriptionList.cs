@@ -51,6 +51,7 @@ namespace OBDAVIA.Surgery.Controls
             this.Nowy = new ObdaviaUserControl.New(nowy);
             this.Otworz = new ObdaviaUserControl.Open(otworz);
             this.Usun = new ObdaviaUserControl.Delete(usun);
+            this.Wydrukuj = wydruk;
             _odDaty = odDaty;
             _doDaty = doDaty;
 
@@ -166,8 +167,8 @@ namespace OBDAVIA.Surgery.Controls
 
         private void otworz()
         {
-            // Only the focused row is opened. Nothing happens unless this list sits on a tab page
-            // that belongs to a tab control.
+            // Only the focused row is opened: in a sibling tab when this list sits on a tab page,
+            // else in its dialog.
             if (gridView1.GetFocusedRow() is Prescription focusedRecepta)
             {
                 if (Parent is XtraTabPage parent)
@@ -183,6 +184,16 @@ namespace OBDAVIA.Surgery.Controls
                         ws.UstawNazweZakladki();
                         ws.Progress = false;
                     }
+                }
+                else
+                {
+                    // Inside a module view of the main window the prescription opens in its
+                    // dialog, and the list is reloaded after it closes.
+                    using (var form = new PrescriptionForm(focusedRecepta.Id))
+                    {
+                        form.ShowDialog();
+                    }
+                    odswiez();
                 }
             }
         }
@@ -216,7 +227,7 @@ namespace OBDAVIA.Surgery.Controls
         private void nowy()
         {
             // The new prescription is opened as a sibling tab. If this list is not hosted on a tab
-            // page inside a tab control, no tab is added.
+            // page, it opens in its dialog instead.
             var parent = Parent as XtraTabPage;
             if (parent!=null && parent.Parent!=null)
             {
@@ -229,6 +240,15 @@ namespace OBDAVIA.Surgery.Controls
                     tabCont.SelectedTabPage = tabPage;
                     pw.UstawNazweZakladki();
                 }
+            }
+            else
+            {
+                // Id 0 opens the dialog on a new prescription.
+                using (var form = new PrescriptionForm(0))
+                {
+                    form.ShowDialog();
+                }
+                odswiez();
             }
         }
 

@@ -137,9 +137,9 @@ namespace OBDAVIA.Surgery.Controls
 		{
 			XtraTabPage tabPage = new XtraTabPage();
 			RefferalControl refferalControl = new RefferalControl(tabPage);
-			// The direct cast throws if this control is not hosted directly in an XtraTabPage;
-			// otworz uses "as" instead and does nothing in that case.
-			XtraTabPage parent = (XtraTabPage)this.Parent;
+			// Outside an XtraTabPage (in a module view of the main window) the referral opens in
+			// its dialog instead.
+			XtraTabPage parent = this.Parent as XtraTabPage;
 			if (parent != null && parent.Parent != null)
 			{
 				XtraTabControl tabControl = (XtraTabControl)parent.Parent;
@@ -149,6 +149,11 @@ namespace OBDAVIA.Surgery.Controls
 					tabControl.SelectedTabPage = tabPage;
 					refferalControl.UstawNazweZakladki();
 				}
+			}
+			else
+			{
+				RefferalForm.ShowForm((Patient)null);
+				this.odswiez();
 			}
 		}
 
@@ -187,6 +192,13 @@ namespace OBDAVIA.Surgery.Controls
 						refferalControl.UstawNazweZakladki();
 						refferalControl.Progress = false;
 					}
+				}
+				else
+				{
+					// Inside a module view of the main window the referral opens in its dialog,
+					// and the list is reloaded after it closes.
+					RefferalForm.ShowForm(row.Id);
+					this.odswiez();
 				}
 			}
 		}

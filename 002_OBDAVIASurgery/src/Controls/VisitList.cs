@@ -197,6 +197,7 @@ namespace OBDAVIA.Surgery.Controls
             {
                 var parentTab = Parent as XtraTabPage;
                 var tabControl = parentTab?.TabControl;
+                GoogleLikeMenu.ShowVisitView(wizyta.Id);
             }
         }
 
@@ -228,6 +229,7 @@ namespace OBDAVIA.Surgery.Controls
             if (parentTab != null && parentTab.Parent != null)
             {
                 var parent = (XtraTabControl)parentTab.Parent;
+                GoogleLikeMenu.NowaWizyta(null);
             }
         }
 
@@ -388,7 +390,7 @@ namespace OBDAVIA.Surgery.Controls
             var wizyta = GridViewVisits.GetRow(e.RowHandle) as Visit;
             if (wizyta != null)
             {
-                if (wizyta.Status_id == Status.StatusIds.W_trakcie)
+                if (wizyta.Status_id == Status.StatusIds.Wtrakcie)
                 {
                     var boldFont = new Font(e.Appearance.Font, FontStyle.Bold);
                     e.Appearance.Font = boldFont;

@@ -69,11 +69,11 @@ namespace OBDAVIA.Surgery.Forms
         {
             InitializeComponent();
             _user = user;
-            if (user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.ROLA_ADMIN))
+            if (user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.A))
             {
                 _rightList = new List<Right>(Role.RoleAdmin(true).RightList);
             }
-            else if (user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.ROLA_REGISTRAR))
+            else if (user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.R))
             {
                 _rightList = new List<Right>(Role.RoleRegistrat(true).RightList);
             }
@@ -423,7 +423,7 @@ namespace OBDAVIA.Surgery.Forms
             uprawnieniaLayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             // The role is kept as the enum member name, the same form the constructor and
             // okSimpleButton_Click compare against. It is set on _user at once, before OK.
-            _user.Rola = Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.ROLA_INDYWIDUALNA);
+            _user.Rola = Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.I);
             dostosujLayoutControlItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
@@ -436,7 +436,7 @@ namespace OBDAVIA.Surgery.Forms
         {
             // Only an individual role writes its list back. For admin or registrar the dialog
             // still closes with OK, but SetPrawa is not called.
-            if (_user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.ROLA_INDYWIDUALNA))
+            if (_user.Rola == Enum.GetName(typeof(DefaultRole.RolesEnum), DefaultRole.RolesEnum.I))
             {
                 _user.SetPrawa(_rightList);
             }

@@ -439,8 +439,8 @@ namespace OBDAVIA.Surgery.Updates
 				using (WebClient client = new WebClient())
 				{
 					// Any failure to open this page, including DNS, proxy or TLS errors, is
-					// treated as having no internet connection.
-					using (var stream = client.OpenRead("https://www.google.com"))
+					// treated as having no internet connection. The page is a setting.
+					using (var stream = client.OpenRead(Properties.Settings.Default.InternetCheckAddress))
 					{
 						return true;
 					}

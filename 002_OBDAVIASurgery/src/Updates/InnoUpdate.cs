@@ -189,6 +189,9 @@ namespace OBDAVIA.Surgery.Updates
 
 	    private void ClientOnDownloadFileCompleted(object sender, AsyncCompletedEventArgs asyncCompletedEventArgs)
 	    {
+			// A failed or cancelled download is not recorded, so it is never offered for installation.
+			if (asyncCompletedEventArgs.Error != null || asyncCompletedEventArgs.Cancelled)
+				return;
 		    File.WriteAllText(_updateSettingsFileName, JsonConvert.SerializeObject(this.InternetUpdateSettings, Formatting.Indented));
 			DownloadedUpdateSettings = InternetUpdateSettings;
 		}

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Entity;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OBDAVIA.Surgery.Views
@@ -305,8 +306,8 @@ namespace OBDAVIA.Surgery.Views
 
         /// <summary>
         /// Skipped entirely while Progress is true. Only a change of OdDaty or DoDaty reloads data.
-        /// A change of only DodatkowyFiltr calls setFilter, without a reload. If both change, both
-        /// run, reload first.
+        /// A change of only DodatkowyFiltr calls SetFilter with the new filter, without a reload.
+        /// If both change, both run, reload first.
         /// </summary>
         protected void onOkresCzasuChangedChanged(object sender, OkresCzasu.TimePeriodEventArgs e)
         {
@@ -321,15 +322,10 @@ namespace OBDAVIA.Surgery.Views
                     }
                     if (e.OldDodatkowyFiltr != e.OkresCzasuAfterChange.DodatkowyFiltr)
                     {
-                        setFilter();
+                        SetFilter(e.OkresCzasuAfterChange.DodatkowyFiltr);
                     }
                 }
             }
-        }
-
-        protected void setFilter()
-        {
-
         }
 
         public void ShowData(List<object> listOfData)
@@ -456,7 +452,9 @@ namespace OBDAVIA.Surgery.Views
         {
             if (infoPanelControl.Controls.Count > 0)
             {
-                foreach (Control c in infoPanelControl.Controls)
+                // A copy is walked, because closing a panel disposes it and takes it out of
+                // infoPanelControl.Controls.
+                foreach (Control c in new List<Control>(infoPanelControl.Controls.Cast<Control>()))
                 {
                     // Every child of infoPanelControl is expected to be an InfoPanel. Any other
                     // control makes this cast throw.

@@ -69,7 +69,7 @@ namespace OBDAVIA.Surgery.Views
         protected override void setViewKind()
         {
             base.setViewKind();
-            _viewKind = BusinessObjects.BaseViewKind.ListViewInvisibleRecordsMarkAsDeleted;
+            _viewKind = BusinessObjects.BaseViewKind.List;
         }
 
         protected override void setColumnView()

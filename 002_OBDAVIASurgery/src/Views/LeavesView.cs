@@ -1,34 +1,32 @@
-using OBDAVIA.Surgery.BusinessObjects;
+using System.Windows.Forms;
 using OBDAVIA.Surgery.Controls;
 
 namespace OBDAVIA.Surgery.Views
 {
     /// <summary>
-    /// Moduł zwolnienia: lista zwolnień (LeaveList) pokazana jako widok głównego okna.
+    /// Moduł zwolnienia: zwolnienia lekarskie z okresu (LeaveList) pokazane jako widok głównego okna.
     /// </summary>
-    public class LeavesView : BaseView
+    public class LeavesView : ObdaviaListView
     {
-        private LeaveList _lista;
-
-        protected override void setViewKind()
+        public LeavesView()
         {
-            base.setViewKind();
-            _viewKind = BaseViewKind.List;
+            NewSickLeaveClicked += nowy;
         }
 
-        /// <summary> Lista jest budowana od nowa dla bieżącego okresu. </summary>
-        public override void RefreshData()
+        protected override ObdaviaUserControl utworzListe(Control rodzic)
         {
-            base.RefreshData();
-            _lista?.Dispose();
-            _lista = new LeaveList(this, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
-            _lista.BringToFront();
-            Title = "Zwolnienia" + " - " + OkresCzasu.Nazwa;
+            return new LeaveList(rodzic, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
         }
 
-        public override void OpenOne()
+        protected override void ustawOkres()
         {
-            _lista?.Otworz?.Invoke();
+            ((LeaveList)_lista).OdDaty = OkresCzasu.OdDaty;
+            ((LeaveList)_lista).DoDaty = OkresCzasu.DoDaty;
+        }
+
+        protected override string podajTytul()
+        {
+            return "Zwolnienia - " + OkresCzasu.Nazwa;
         }
     }
 }

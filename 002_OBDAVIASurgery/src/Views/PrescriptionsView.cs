@@ -1,34 +1,46 @@
+using System.Windows.Forms;
+using OBDAVIA.Surgery.ActionAccess;
 using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.Controls;
 
 namespace OBDAVIA.Surgery.Views
 {
     /// <summary>
-    /// Moduł recepty: lista recept (PrescriptionList) pokazana jako widok głównego okna.
+    /// Moduł recepty: recepty wystawione w okresie (PrescriptionList) pokazane jako widok głównego okna;
+    /// wydruk obejmuje zaznaczone recepty.
     /// </summary>
-    public class PrescriptionsView : BaseView
+    public class PrescriptionsView : ObdaviaListView
     {
-        private PrescriptionList _lista;
-
-        protected override void setViewKind()
+        public PrescriptionsView()
         {
-            base.setViewKind();
-            _viewKind = BaseViewKind.List;
+            NewPrescriptionClicked += nowy;
         }
 
-        /// <summary> Lista jest budowana od nowa dla bieżącego okresu. </summary>
-        public override void RefreshData()
+        protected override ObdaviaUserControl utworzListe(Control rodzic)
         {
-            base.RefreshData();
-            _lista?.Dispose();
-            _lista = new PrescriptionList(this, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
-            _lista.BringToFront();
-            Title = "Recepty" + " - " + OkresCzasu.Nazwa;
+            return new PrescriptionList(rodzic, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
         }
 
-        public override void OpenOne()
+        protected override void ustawOkres()
         {
-            _lista?.Otworz?.Invoke();
+            ((PrescriptionList)_lista).OdDaty = OkresCzasu.OdDaty;
+            ((PrescriptionList)_lista).DoDaty = OkresCzasu.DoDaty;
+        }
+
+        protected override string podajTytul()
+        {
+            return "Recepty - " + OkresCzasu.Nazwa;
+        }
+
+        protected override long podajPacjenta(object wiersz)
+        {
+            return (wiersz as Prescription)?.PacjentId ?? 0;
+        }
+
+        public override void SetItemsVisibleProperty()
+        {
+            base.SetItemsVisibleProperty();
+            MainMenuActionAccessItems.Instance.PrintButton.Visible = true;
         }
     }
 }

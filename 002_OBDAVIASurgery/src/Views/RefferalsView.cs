@@ -1,34 +1,38 @@
+using System.Windows.Forms;
 using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.Controls;
 
 namespace OBDAVIA.Surgery.Views
 {
     /// <summary>
-    /// Moduł skierowania: lista skierowań (RefferalList) pokazana jako widok głównego okna.
+    /// Moduł skierowania: skierowania wystawione w okresie (RefferalList) pokazane jako widok głównego okna.
     /// </summary>
-    public class RefferalsView : BaseView
+    public class RefferalsView : ObdaviaListView
     {
-        private RefferalList _lista;
-
-        protected override void setViewKind()
+        public RefferalsView()
         {
-            base.setViewKind();
-            _viewKind = BaseViewKind.List;
+            NewRefferalClicked += nowy;
         }
 
-        /// <summary> Lista jest budowana od nowa dla bieżącego okresu. </summary>
-        public override void RefreshData()
+        protected override ObdaviaUserControl utworzListe(Control rodzic)
         {
-            base.RefreshData();
-            _lista?.Dispose();
-            _lista = new RefferalList(this, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
-            _lista.BringToFront();
-            Title = "Skierowania" + " - " + OkresCzasu.Nazwa;
+            return new RefferalList(rodzic, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
         }
 
-        public override void OpenOne()
+        protected override void ustawOkres()
         {
-            _lista?.Otworz?.Invoke();
+            ((RefferalList)_lista).OdDaty = OkresCzasu.OdDaty;
+            ((RefferalList)_lista).DoDaty = OkresCzasu.DoDaty;
+        }
+
+        protected override string podajTytul()
+        {
+            return "Skierowania - " + OkresCzasu.Nazwa;
+        }
+
+        protected override long podajPacjenta(object wiersz)
+        {
+            return (wiersz as Refferal)?.PacjentId ?? 0;
         }
     }
 }

@@ -132,7 +132,7 @@ namespace OBDAVIA.Surgery.Views
             base.setViewKind();
 
             // The base call runs first, and then this view sets its own kind.
-            _viewKind = BaseViewKind.RejestrWizyt;
+            _viewKind = BaseViewKind.List;
         }
 
 
@@ -207,7 +207,7 @@ namespace OBDAVIA.Surgery.Views
             if (visit != null)
             {
                 // Planned visits show their status name in bold.
-                if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowane && e.Column == (GridColumn)this.colNazwaTypu)
+                if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowana && e.Column == (GridColumn)this.colNazwaTypu)
                 {
                     Font newFont = new Font(e.Appearance.Font, FontStyle.Bold);
                     e.Appearance.Font = newFont;
@@ -216,9 +216,9 @@ namespace OBDAVIA.Surgery.Views
                 // The amount due turns red only when it is above zero, the visit is not cancelled,
                 // and the visit is either being carried out or dated before today. A future
                 // planned visit with money due stays black.
-                if (visit.Do_zaplaty > 0 && visit.Status_id != BusinessObjects.Dict.Status.StatusIds.Odwolana)
+                if (visit.Do_zaplaty > 0 && visit.Status_id != BusinessObjects.Dict.Status.StatusIds.Anulowana)
                 {
-                    if((visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Realizowane || visit.Data < DateTime.Today) && e.Column == this.colDo_zaplaty)
+                    if((visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Wtrakcie || visit.Data < DateTime.Today) && e.Column == this.colDo_zaplaty)
                     {
                         e.Appearance.ForeColor = Color.Red;
                     }
@@ -550,9 +550,9 @@ namespace OBDAVIA.Surgery.Views
             if (sender is LabelControl)
             {
                 LabelControl label = (LabelControl)sender;
-                // The Tag is bound to PacjentId on ViewBindingSource and is unboxed as long. A
-                // value of 0 or less means there is no patient to open.
-                if (label != null && (long)label.Tag > 0)
+                // The Tag is bound to PacjentId on ViewBindingSource. A visit without a patient
+                // leaves it empty, and a value of 0 or less means there is no patient to open.
+                if (label != null && label.Tag is long && (long)label.Tag > 0)
                 {
                     // The popup control is detached and reattached before the patient view is
                     // opened.
