@@ -42,6 +42,7 @@ namespace OBDAVIA.Surgery
 
             initializeActionAccessItens();
             wireDocsItems();
+            wireListsItems();
 
             // Designer-made pages are removed, so the only tabs are those that views place at run
             // time.

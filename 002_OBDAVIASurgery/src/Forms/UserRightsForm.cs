@@ -97,9 +97,15 @@ namespace OBDAVIA.Surgery.Forms
         public static DialogResult ShowDialogForm(OBDAVIA.Surgery.BusinessObjects.User user)
         {
             DialogResult result = DialogResult.None;
+            // "Dostosuj" sets the role before OK; a cancelled dialog restores it.
+            string rola = user.Rola;
             using (UserRightsForm ef = new UserRightsForm(user))
             {
                 result = ef.ShowDialog();
+            }
+            if (result != DialogResult.OK)
+            {
+                user.Rola = rola;
             }
             return result;
         }

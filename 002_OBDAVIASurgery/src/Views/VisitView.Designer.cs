@@ -801,7 +801,7 @@ namespace OBDAVIA.Surgery.Views
             this.checkEditDomowa.Size = new System.Drawing.Size(150, 19);
             this.checkEditDomowa.TabIndex = 8;
             this.checkEditDomowa.CheckedChanged += new System.EventHandler(this.checkEditDomowa_CheckedChanged);
-            this.memoExEditDomAdres.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ViewBindingSource, "Domowa_adres", true));
+            this.memoExEditDomAdres.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ViewBindingSource, "DomAdres", true));
             this.memoExEditDomAdres.MenuManager = this.barManager1;
             this.memoExEditDomAdres.Name = "memoExEditDomAdres";
             this.memoExEditDomAdres.Properties.ReadOnly = true;
@@ -810,7 +810,6 @@ namespace OBDAVIA.Surgery.Views
             // 
             // checkEditWczesniejsza
             // 
-            this.checkEditWczesniejsza.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ViewBindingSource, "Wczesniejsza", true));
             this.checkEditWczesniejsza.MenuManager = this.barManager1;
             this.checkEditWczesniejsza.Name = "checkEditWczesniejsza";
             this.checkEditWczesniejsza.Properties.Caption = "Wcześniejsza";
@@ -822,7 +821,6 @@ namespace OBDAVIA.Surgery.Views
             // 
             // swiadczeniodawcaButtonEdit: the payer institution, chosen in VisitContainer (button 0)
             // 
-            this.swiadczeniodawcaButtonEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.ViewBindingSource, "Platnik.Nazwa", true));
             this.swiadczeniodawcaButtonEdit.MenuManager = this.barManager1;
             this.swiadczeniodawcaButtonEdit.Name = "swiadczeniodawcaButtonEdit";
             this.swiadczeniodawcaButtonEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -1626,6 +1624,7 @@ namespace OBDAVIA.Surgery.Views
             this.layoutControlItem10.Name = "layoutControlItem10";
             this.layoutControlItem10.Size = new System.Drawing.Size(160, 26);
             this.layoutControlItem10.TextVisible = false;
+            this.layoutControlItem10.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             this.layoutControlItem12.Control = this.swiadczeniodawcaButtonEdit;
             this.layoutControlItem12.Location = new System.Drawing.Point(160, 26);
             this.layoutControlItem12.Name = "layoutControlItem12";
