@@ -324,7 +324,12 @@ namespace OBDAVIA.Surgery.Controls
             // prescription, so validation and saving see what the user last typed.
             SelectNextControl(ActiveControl, true, true, true, true);
             string tekstBledow;
-            if (czyReceptySaPoprawne(out tekstBledow))
+            // A new prescription past the demo limit is refused (the check shows its own message).
+            if (_currentRecepta.Id == 0 && SurgeryDataModel.CzyPrzekroczonoOgraniczeniaIlosciReceptWersjiDemo())
+            {
+                _zapisOK = false;
+            }
+            else if (czyReceptySaPoprawne(out tekstBledow))
             {
                 // Only a prescription that was never saved, with Id 0, is attached as Added. One
                 // with an Id came through _model, which already tracks its changes.
@@ -418,11 +423,15 @@ namespace OBDAVIA.Surgery.Controls
             List<Prescription> recepty = new List<Prescription>();
             recepty.Add(_currentRecepta);
             // The prescription is saved before the print dialog opens. The list holds the same
-            // instance, so it carries the current edits.
+            // instance, so it carries the current edits. A prescription that failed to save is not
+            // printed.
             zapisz();
-            using (ReceptaWydrukParametry dialog = new ReceptaWydrukParametry(recepty))
+            if (_zapisOK)
             {
-                dialog.ShowDialog();
+                using (ReceptaWydrukParametry dialog = new ReceptaWydrukParametry(recepty))
+                {
+                    dialog.ShowDialog();
+                }
             }
         }
 

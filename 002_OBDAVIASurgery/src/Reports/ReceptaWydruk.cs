@@ -32,7 +32,7 @@ namespace OBDAVIA.Surgery.Reports
         /// Loads prescriptions by id and keeps only those that exist and have at least one detail
         /// line, in the order of the ids given. Missing ids are skipped silently.
         /// </summary>
-        public ReceptaWydruk(List<int> listaIdRecept, bool nadrukujSwiadczeniodawce)
+        public ReceptaWydruk(List<long> listaIdRecept, bool nadrukujSwiadczeniodawce)
         {
             InitializeComponent();
             _listaRecept = new List<Prescription>();
@@ -45,9 +45,9 @@ namespace OBDAVIA.Surgery.Reports
                 {
                     foreach (var idprescription in listaIdRecept)
                     {
-                        // Details are counted while the context is still open, before it is
-                        // disposed at the end of the using block.
-                        var prescription = data.Prescriptions.Find(idprescription);
+                        // The prescription is read with its details, which are counted while the
+                        // context is still open, before it is disposed at the end of the using block.
+                        var prescription = Prescription.Wyszukaj.Recepta((int)idprescription, data);
                         if (prescription != null && prescription.PrescriptionDetails.Count > 0)
                         {
                             _listaRecept.Add(prescription);

@@ -33,15 +33,15 @@ namespace OBDAVIA.Surgery.Reports {
         /// Builds the report from database ids. Ids that are not found, and prescriptions without
         /// any detail lines, are skipped; the rest keep the order of the ids.
         /// </summary>
-        public ReceptaWydruk2012(List<int> listaIdRecept, Boolean nadrukujSwiadczeniodawce, Boolean separacjaNazwyOdOpisu) {
+        public ReceptaWydruk2012(List<long> listaIdRecept, Boolean nadrukujSwiadczeniodawce, Boolean separacjaNazwyOdOpisu) {
             InitializeComponent();
             _separacjaNazwyOdOpisu = separacjaNazwyOdOpisu;
             _listaRecept = new List<Prescription>();
             parameterProducentProgramu.Value = "Wydruk z programu Doctor's Office - www.medsoft-app.example";
             if (listaIdRecept != null && listaIdRecept.Count > 0) {
                 using (SurgeryDataModel db = new SurgeryDataModel()) {
-                    foreach (int id in listaIdRecept) {
-                        Prescription p = db.Prescriptions.Find(id);
+                    foreach (long id in listaIdRecept) {
+                        Prescription p = Prescription.Wyszukaj.Recepta((int)id, db);
                         if (p != null && p.PrescriptionDetails.Count > 0) {
                             _listaRecept.Add(p);
                         }
@@ -50,7 +50,9 @@ namespace OBDAVIA.Surgery.Reports {
 
                 bindingSourceRecepty.DataSource = _listaRecept;
 
-                ustawLekarstwaIOdplatnosci(_listaRecept[0]);
+                if (_listaRecept.Count > 0) {
+                    ustawLekarstwaIOdplatnosci(_listaRecept[0]);
+                }
 
                 ustawNadrukSwiadczeniodawcy(nadrukujSwiadczeniodawce);
             }
@@ -135,13 +137,12 @@ namespace OBDAVIA.Surgery.Reports {
         }
 
         /// <summary>
-        /// Reads the first prescription, so the list must not be empty. The contract number and
-        /// identifier appear only when the provider is printed and the value is neither null nor
-        /// empty.
+        /// The contract number and identifier appear only when the provider is printed and the
+        /// first prescription's value is neither null nor empty; with no prescription they are hidden.
         /// </summary>
         private void ustawNadrukSwiadczeniodawcy(Boolean nadrukujSwiadczeniodawce) {
-            XrLabelSpNrUmowy.Visible = nadrukujSwiadczeniodawce && (_listaRecept[0].SpNrUmowy ?? "") != "";
-            XrLabelSpIdentyfiktor.Visible = nadrukujSwiadczeniodawce && (_listaRecept[0].SpIdentyfikator ?? "") != "";
+            XrLabelSpNrUmowy.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpNrUmowy ?? "") != "";
+            XrLabelSpIdentyfiktor.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpIdentyfikator ?? "") != "";
             xrLabelSpNazwa.Visible = nadrukujSwiadczeniodawce;
             xrLabelSpDaneAdresowe.Visible = nadrukujSwiadczeniodawce;
             xrLabelSpTelefon.Visible = nadrukujSwiadczeniodawce;
@@ -171,8 +172,8 @@ namespace OBDAVIA.Surgery.Reports {
             xrLabelWydrukWlasny.Visible = false;
             XrLabelLekarzDane.Visible = false;
 
-            XrLabelSpNrUmowy.Visible = nadrukujSwiadczeniodawce && (_listaRecept[0].SpNrUmowy ?? "") != "";
-            XrLabelSpIdentyfiktor.Visible = nadrukujSwiadczeniodawce && (_listaRecept[0].SpIdentyfikator ?? "") != "";
+            XrLabelSpNrUmowy.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpNrUmowy ?? "") != "";
+            XrLabelSpIdentyfiktor.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpIdentyfikator ?? "") != "";
             xrLabelSpNazwa.Visible = nadrukujSwiadczeniodawce;
             xrLabelSpDaneAdresowe.Visible = nadrukujSwiadczeniodawce;
             xrLabelSpTelefon.Visible = nadrukujSwiadczeniodawce;

@@ -264,7 +264,7 @@ namespace OBDAVIA.Surgery.Views
 
         /// <summary>
         /// The visit is finished and saved through its own model first; zapiszOk then runs
-        /// validation and saves the view's state.
+        /// validation and saves the view's state, and the visit's own tab is closed.
         /// </summary>
         public override void Finish()
         {
@@ -273,6 +273,7 @@ namespace OBDAVIA.Surgery.Views
             finish(Wizyta, _model);
 
             zapiszOk();
+            (Parent as XtraTabPage)?.TabControl.TabPages.Remove((XtraTabPage)Parent);
         }
 
         /// <summary>
@@ -282,7 +283,7 @@ namespace OBDAVIA.Surgery.Views
         /// <param name="model"></param>
         private static void finish(Visit visit, SurgeryDataModel model = null)
         {
-            visit.Status_id = OBDAVIA.Surgery.BusinessObjects.Dict.Status.StatusIds.ZakonczonaRealizacja;
+            visit.Status_id = OBDAVIA.Surgery.BusinessObjects.Dict.Status.StatusIds.Zakonczona;
 
             DateTime dt = DateTime.Now;
             if (visit.Data_godzina.Date > dt.Date)
@@ -319,9 +320,6 @@ namespace OBDAVIA.Surgery.Views
                 }
             }
 
-            // Finishing always closes the current page, including when called from the static
-            // Print.
-            GoogleLikeMenu.Instance.CloseCurrentPage();
         }
 
         private void wydrukuj()
@@ -333,14 +331,13 @@ namespace OBDAVIA.Surgery.Views
 
         /// <summary>
         /// Printing requires an assigned patient; an unfinished visit dated today is finished
-        /// first, which also saves it and closes the current page, before the card print dialog
-        /// opens.
+        /// first, which also saves it, before the card print dialog opens.
         /// </summary>
         public static void Print(Visit wizyta, SurgeryDataModel model = null)
         {
             if(wizyta.PacjentId != null && wizyta.PacjentId > 0)
             {
-                if (wizyta.Data_godzina.Date == DateTime.Today && wizyta.Status_id != Status.StatusIds.ZakonczonaRealizacja)
+                if (wizyta.Data_godzina.Date == DateTime.Today && wizyta.Status_id != Status.StatusIds.Zakonczona)
                 {
                     finish(wizyta,model);
                 }
@@ -514,7 +511,7 @@ namespace OBDAVIA.Surgery.Views
 
         private void barButtonWywiad_ItemClick(object sender, ItemClickEventArgs e)
         {
-            dodajDetail(BusinessObjects.Visit_Detail.Typ.WywiadInny);
+            dodajDetail(BusinessObjects.Visit_Detail.Typ.Wywiad);
         }
 
         private void editVisit_Detail()
@@ -532,7 +529,7 @@ namespace OBDAVIA.Surgery.Views
                 // rolled back so the grid shows the unchanged values.
                 if (vd.Objekt is null)
                 {
-                    if (vd.Typ_Id == Visit_Detail.Typ.WywiadInny)
+                    if (vd.Typ_Id == Visit_Detail.Typ.Wywiad)
                     {
                         using (VisitDetailWywiadForm df = new VisitDetailWywiadForm(vd))
                         {
@@ -559,7 +556,7 @@ namespace OBDAVIA.Surgery.Views
                         {
                             if (df.ShowDialog() == DialogResult.OK)
                             {
-                                if (vd.Typ_Id == Visit_Detail.Typ.Diagnoza)
+                                if (vd.Typ_Id == Visit_Detail.Typ.Rozpoznanie)
                                 {
                                     // A confirmed diagnosis adds its ICD-10 code to the list of
                                     // codes offered in the view.
@@ -646,8 +643,8 @@ namespace OBDAVIA.Surgery.Views
 
         /// <summary>
         /// Only a detail with Lp 0 is numbered. When details of the same type exist it gets the
-        /// highest Lp of that type plus one, and the loop also shifts every same-type detail with
-        /// Lp at or above 0 up by one. Otherwise it gets the highest Lp of any detail plus one, or
+        /// highest Lp of that type plus one, and every detail from that number on moves up by one,
+        /// so the new one follows the last of its type. Otherwise it gets the highest Lp of any detail plus one, or
         /// 1 when the visit has no details; with Lp values 1, 2 and 5, the new detail gets 6.
         /// </summary>
         private void ustawLp(Visit_Detail detail)
@@ -659,7 +656,7 @@ namespace OBDAVIA.Surgery.Views
                 if (detOstatni != null && detOstatni.Count() > 0)
                 {
                     ostatni  = detOstatni.Last().Lp + 1;
-                    foreach (Visit_Detail det in Wizyta.Visit_Details.Where(det => det.Typ_Id == detail.Typ_Id && det.Lp >= detail.Lp).OrderBy(det => det.Lp))
+                    foreach (Visit_Detail det in Wizyta.Visit_Details.Where(det => det.Lp >= ostatni))
                     {
                         det.Lp++;
                     }
@@ -682,7 +679,7 @@ namespace OBDAVIA.Surgery.Views
 
         private void barButtonBadanie_ItemClick(object sender, ItemClickEventArgs e)
         {
-            dodajDetail(BusinessObjects.Visit_Detail.Typ.BadaniePodmiotowe);
+            dodajDetail(BusinessObjects.Visit_Detail.Typ.Badanie);
         }
 
         private void dodajDetail(BusinessObjects.Visit_Detail.Typ typ)
@@ -705,11 +702,11 @@ namespace OBDAVIA.Surgery.Views
 					visitDetailBindingSource.ResetBindings(true);
 					gridViewBadania.RefreshData();
 
-					if (typ == Visit_Detail.Typ.Diagnoza)
+					if (typ == Visit_Detail.Typ.Rozpoznanie)
 					{
 						dodajIcd10DoListy(detail.Rozpoznanie_icd10_kod);
 					}
-					if (typ == Visit_Detail.Typ.Procedura)
+					if (typ == Visit_Detail.Typ.Usluga)
 					{
 						dodajIcd9DoListy(detail.Procedura_icd9_kod);
 					}

@@ -388,7 +388,7 @@ namespace OBDAVIA.Surgery.Views
 
         private void wprowadzLekarstwo()
         {
-            dodajDetail(BusinessObjects.Visit_Detail.Typ.Lekarstwo);
+            dodajDetail(BusinessObjects.Visit_Detail.Typ.Recepta);
         }
 
         private void newRecepta()

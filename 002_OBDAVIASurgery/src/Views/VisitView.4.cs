@@ -42,7 +42,7 @@ namespace OBDAVIA.Surgery.Views
                 visitPatientPopupContainerEdit_TextChanged();
                 // Button 1 shows the extra-data caption and a star icon for VIP patients. Its
                 // visibility is set separately in visitPatientPopupContainerEdit_TextChanged.
-                pacjentSearchLookUpEdit.Properties.Buttons[1].Image = pacjent.VipAsBool ? Common.Properties.Resources.FavoriteYello16 : null;
+                pacjentSearchLookUpEdit.Properties.Buttons[1].Image = pacjent.VipAsBool ? Properties.Resources.FavoriteYello16 : null;
                 pacjentSearchLookUpEdit.Properties.Buttons[1].Caption = Wizyta.DaneDodatkowe;
                 // Eligibility is looked up by PESEL and by the visit's calendar date only, so
                 // moving the visit to another time on the same day keeps the same result.
@@ -120,7 +120,7 @@ namespace OBDAVIA.Surgery.Views
             if (e.Button.Index == 1)
             {
                 object txtObj = null;
-                if (MemoTextFind.PobierzTekst(Visit_Detail.Typ.Uwagi, RodzajeTekstow.Uwagi, out txtObj))
+                if (MemoTextFind.PobierzTekst(Visit_Detail.Typ.Wizyta, RodzajeTekstow.Uwagi, out txtObj))
                 {
                     if (txtObj != null)
                     {
@@ -437,7 +437,7 @@ namespace OBDAVIA.Surgery.Views
                     zapelnijComboNazwa();
                     // Only the "Inny" history type allows a free-text name. Every other type uses
                     // a fixed name, so the column is locked.
-                    if (_currentDetail.WywiadTypId == (int)Visit_Detail.TypWywiadu.Inny)
+                    if (_currentDetail.WywiadTypId == (int)Visit_Detail.TypWywiadu.Inne)
                     {
                         this.colNazwaWywiad.OptionsColumn.ReadOnly = false;
                     }
@@ -837,7 +837,7 @@ namespace OBDAVIA.Surgery.Views
                     {
                         // The editor value must be a boxed TypWywiadu or int. A null value would
                         // throw on the cast.
-                        if ((Visit_Detail.TypWywiadu)lu.EditValue == Visit_Detail.TypWywiadu.Inny)
+                        if ((Visit_Detail.TypWywiadu)lu.EditValue == Visit_Detail.TypWywiadu.Inne)
                         {
                             this.colNazwaWywiad.OptionsColumn.ReadOnly = false;
                         }

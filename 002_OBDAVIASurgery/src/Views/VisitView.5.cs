@@ -139,7 +139,7 @@ namespace OBDAVIA.Surgery.Views
                     // progress, so that echo values produced by refreshing the row are ignored.
                     if (odRepositoryItemDateEdit.Tag == null && _currentDetail.Zwolnienie_do != (DateTime?)data)
                     {
-                        iloscRepositoryItemSpinEdit.Tag = 1;
+                        iloscDniRepositoryItemSpinEdit.Tag = 1;
                         // The same cleared-editor rule applies to the end date: 1/1/1 is stored as
                         // null.
                         if (data > new DateTime(1, 1, 1))
@@ -151,7 +151,7 @@ namespace OBDAVIA.Surgery.Views
                             this._currentDetail.Zwolnienie_do = (DateTime?)null;
                         }
                         visitDetailBindingSource.ResetCurrentItem();
-                        iloscRepositoryItemSpinEdit.Tag = null;
+                        iloscDniRepositoryItemSpinEdit.Tag = null;
                     }
                 }
             }
@@ -324,10 +324,10 @@ namespace OBDAVIA.Surgery.Views
             // is set the patient is not reassigned either.
             if (((int?)this.pacjentSearchLookUpEdit.Tag ?? 0) == 0 && !this.Progress)
             {
-                long pacjentId = this.ViewLayoutHelper.GetLookupEditValue(sender);
+                long pacjentId = ViewLayoutHelper.GetLookupEditValue(sender);
                 if (pacjentId >= 0L)
                 {
-                    this.Wizyta.PacjentId = new long?(pacjentId);
+                    this.Wizyta.PacjentId = pacjentId > 0 ? pacjentId : (long?)null;
                     // The survey control takes an int id, so the long patient id is narrowed here.
                     this._subjectiveSurveyControl1.PacjentId = (int)pacjentId;
                     // If no patient is found, a null PESEL is passed on. The verification result
@@ -444,9 +444,9 @@ namespace OBDAVIA.Surgery.Views
             {
                 // The office is stored first and then applied through SetGabinet before
                 // validation, so the error state reflects the value just chosen.
-                this.Wizyta.GabinetId = new long?(this.ViewLayoutHelper.GetLookupEditValue(sender));
+                this.Wizyta.GabinetId = new long?(ViewLayoutHelper.GetLookupEditValue(sender));
                 this.Wizyta.SetGabinet(this._model);
-                this.validateGabinet(new long?(this.ViewLayoutHelper.GetLookupEditValue(sender)));
+                this.validateGabinet(new long?(ViewLayoutHelper.GetLookupEditValue(sender)));
                 this.ViewBindingSource.ResetBindings(false);
             }
         }
@@ -567,7 +567,7 @@ namespace OBDAVIA.Surgery.Views
             List<Visit_Detail> visit_Details = null;
             if (e.Item == navigationBarItemUsluga)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Usługa).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Usluga).ToList<Visit_Detail>();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzUsluge);
             }
             else if (e.Item == navigationBarItemWywiad)

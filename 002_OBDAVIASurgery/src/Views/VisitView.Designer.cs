@@ -336,7 +336,12 @@ namespace OBDAVIA.Surgery.Views
             this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.pacjentBarButtonItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barSubItemVisitDetailAdd, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemWywiad),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemRozpoznanie),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3),
@@ -361,14 +366,8 @@ namespace OBDAVIA.Surgery.Views
             // barSubItemVisitDetailAdd
             // 
             this.barSubItemVisitDetailAdd.Caption = "Dodaj";
+            this.barSubItemVisitDetailAdd.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barSubItemVisitDetailAdd.Id = 0;
-            this.barSubItemVisitDetailAdd.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem5),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemWywiad),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem6),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemRozpoznanie),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem8),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem9)});
             this.barSubItemVisitDetailAdd.Name = "barSubItemVisitDetailAdd";
             // 
             // barButtonItem5
@@ -539,6 +538,8 @@ namespace OBDAVIA.Surgery.Views
             #endregion
 
             #region dockManager1, dockPanel1: the patient history panel (SubjectiveSurveyControl is put in by initSubjectiveSurveyControl)
+            // the patient summary popup (pcc, made in the constructors) keeps its content at 500 x 300
+            this.pcc.Resize += new System.EventHandler(this.visitPatientPopupContainerEdit_Resize);
             this.dockManager1.Form = this;
             this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
             this.dockPanel1});
@@ -586,7 +587,6 @@ namespace OBDAVIA.Surgery.Views
             this.pacjentSearchLookUpEdit.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.pacjentSearchLookUpEdit_EditValueChanging);
             this.pacjentSearchLookUpEdit.EditValueChanged += new System.EventHandler(this.pacjentSearchLookUpEdit_EditValueChanged);
             this.pacjentSearchLookUpEdit.EditValueChanged += new System.EventHandler(this.visitPatientPopupContainerEdit_EditValueChanged);
-            this.pacjentSearchLookUpEdit.Resize += new System.EventHandler(this.visitPatientPopupContainerEdit_Resize);
             // 
             // searchLookUpEdit1View: the patient list of the lookup
             // 

@@ -352,7 +352,7 @@ namespace OBDAVIA.Surgery.Views
 			// Finish stays enabled for any status except Finished, so a finished visit cannot be
 			// finished twice. Wizyta must already be set when this runs, or reading Status_id
 			// throws.
-			MainMenuActionAccessItems.Instance.FinishButton.Enabled = Wizyta.Status_id != Status.StatusIds.Finished;
+			MainMenuActionAccessItems.Instance.FinishButton.Enabled = Wizyta.Status_id != Status.StatusIds.Zakonczona;
 		}
 		#endregion
 
