@@ -43,6 +43,7 @@ namespace OBDAVIA.Surgery
             initializeActionAccessItens();
             wireDocsItems();
             wireListsItems();
+            wireSettingsItems();
 
             // Designer-made pages are removed, so the only tabs are those that views place at run
             // time.

@@ -171,7 +171,7 @@ namespace OBDAVIA.Surgery
             rodzajFakturyBindingSource.DataSource = Parameter.RodzajFaktury.RodzajeFaktur();
             bindingSourcePodstawyZwolnieniaVAT.DataSource = SlownikKodNazwa.PodstawyVat(false);
             // Only branch codes starting with "1" or "0" are offered.
-            nfzBindingSource.DataSource = SlownikKodNazwa.OddzialyNfz(true, false).Where(o => o.Kod.StartsWith("1") || o.Kod.StartsWith("0"));
+            nfzBindingSource.DataSource = SlownikKodNazwa.OddzialyNfz(true, false).Where(o => o.Kod.StartsWith("1") || o.Kod.StartsWith("0")).ToList();
             // Display and value members are set here: the editor shows KodNazwa and stores Kod.
             lookUpEditNFZ.Properties.DisplayMember = "KodNazwa";
             lookUpEditNFZ.Properties.ValueMember = "Kod";
@@ -184,6 +184,11 @@ namespace OBDAVIA.Surgery
             ewusTypeBindingSource.DataSource = SlownikKodNazwa.EwusTypeList();
             rodzajLicencjiTextEdit.Text = LicencjaUzytkownika.NazwaRodzajuLicencji;
             setPodstawaPrawnaOpis();
+            // The bound values are loaded here, before the visit length handlers are attached, so
+            // loading them is not taken for a change of the lengths.
+            BindingContext = new BindingContext();
+            spinEditDlugoscWizyty.EditValueChanged += spinEditDlugoscWizyty_ValueChanged;
+            spinEdit3.EditValueChanged += spinEdit3_ValueChanged;
         }
 
 

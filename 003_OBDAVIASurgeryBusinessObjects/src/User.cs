@@ -586,6 +586,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
         public System.Drawing.Size VisitDetailWywiadFormSize { get; set; }
         public System.Drawing.Point SkierowanieFormLocation { get; set; }
         public System.Drawing.Size SkierowanieFormSize { get; set; }
+        public System.Drawing.Point ReceptaFormLocation { get; set; }
+        public System.Drawing.Size ReceptaFormSize { get; set; }
         public bool? VisitHistoryBadaniaRazem { get; set; }
         public bool? VisitHistoryDokumenty { get; set; }
         public bool? VisitHistoryDokumentyRecepty { get; set; }

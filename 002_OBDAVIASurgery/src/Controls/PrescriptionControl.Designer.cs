@@ -127,7 +127,6 @@ namespace OBDAVIA.Surgery.Controls
             ((System.ComponentModel.ISupportInitialize)(this.odplatnoscRepositoryItemLookUpEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceRecepta)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.prescriptionDetailBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nfzBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uprawnieniaBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chorobyPrzewlekleBindingSource)).BeginInit();
@@ -234,21 +233,21 @@ namespace OBDAVIA.Surgery.Controls
             // 
             // barButtonItemLekDodajRecepture
             // 
-            this.barButtonItemLekDodajRecepture.Caption = "Dodaj lek recepturowy";
+            this.barButtonItemLekDodajRecepture.Caption = "Lek recepturowy";
             this.barButtonItemLekDodajRecepture.Id = 1;
             this.barButtonItemLekDodajRecepture.Name = "barButtonItemLekDodajRecepture";
             this.barButtonItemLekDodajRecepture.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
             // 
             // barButtonItemdodajNaPodstawieRecepty
             // 
-            this.barButtonItemdodajNaPodstawieRecepty.Caption = "Leki z innej recepty";
+            this.barButtonItemdodajNaPodstawieRecepty.Caption = "Z innej recepty";
             this.barButtonItemdodajNaPodstawieRecepty.Id = 2;
             this.barButtonItemdodajNaPodstawieRecepty.Name = "barButtonItemdodajNaPodstawieRecepty";
             this.barButtonItemdodajNaPodstawieRecepty.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemdodajNaPodstawieRecepty_ItemClick);
             // 
             // barButtonItemRefundacja
             // 
-            this.barButtonItemRefundacja.Caption = "Lek refundowany";
+            this.barButtonItemRefundacja.Caption = "Refundowany";
             this.barButtonItemRefundacja.Id = 3;
             this.barButtonItemRefundacja.Name = "barButtonItemRefundacja";
             this.barButtonItemRefundacja.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemRefundacja_ItemClick);
@@ -268,7 +267,7 @@ namespace OBDAVIA.Surgery.Controls
             // 
             // barEditItem1
             // 
-            this.barEditItem1.Caption = "Domyślna odpłatność";
+            this.barEditItem1.Caption = "Odpłatność:";
             this.barEditItem1.Edit = this.odplatnoscRepositoryItemLookUpEdit;
             this.barEditItem1.Id = 6;
             this.barEditItem1.Name = "barEditItem1";
@@ -1157,7 +1156,6 @@ namespace OBDAVIA.Surgery.Controls
             ((System.ComponentModel.ISupportInitialize)(this.odplatnoscRepositoryItemLookUpEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceRecepta)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.prescriptionDetailBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nfzBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.uprawnieniaBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chorobyPrzewlekleBindingSource)).EndInit();

@@ -5,7 +5,7 @@ namespace OBDAVIA.Surgery.Properties
     /// <summary>
     /// Ustawienia aplikacji (sekcja applicationSettings w App.config).
     /// </summary>
-    internal sealed class Settings : ApplicationSettingsBase
+    internal sealed partial class Settings : ApplicationSettingsBase
     {
         private static readonly Settings defaultInstance = (Settings)Synchronized(new Settings());
 

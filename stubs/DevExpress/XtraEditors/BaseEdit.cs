@@ -14,6 +14,10 @@ namespace DevExpress.XtraEditors
     [DefaultBindingProperty("EditValue")]
     public class BaseEdit : Control
     {
+        /// <summary>The editor's bindings (see EditorBindings for the wait on an initializing BindingSource).</summary>
+        public new EditorBindings DataBindings { get { return _bindings ?? (_bindings = new EditorBindings(base.DataBindings)); } }
+        private EditorBindings _bindings;
+
         private RepositoryItem _properties;
         private object _editValue;
         private bool _inChanging;

@@ -132,25 +132,9 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlString { get; set; }
 
         /// <summary>The label's bindings; the designers add them with AddRange.</summary>
-        public new LabelBindings DataBindings { get { return _bindings ?? (_bindings = new LabelBindings(base.DataBindings)); } }
-        private LabelBindings _bindings;
+        public new EditorBindings DataBindings { get { return _bindings ?? (_bindings = new EditorBindings(base.DataBindings)); } }
+        private EditorBindings _bindings;
 
-        /// <summary>The control's own binding collection, with AddRange.</summary>
-        public sealed class LabelBindings : IEnumerable
-        {
-            private readonly ControlBindingsCollection _inner;
-            internal LabelBindings(ControlBindingsCollection inner) { _inner = inner; }
-
-            public int Count { get { return _inner.Count; } }
-            public Binding this[int index] { get { return _inner[index]; } }
-            public Binding this[string propertyName] { get { return _inner[propertyName]; } }
-            public void Add(Binding binding) { _inner.Add(binding); }
-            public Binding Add(string propertyName, object dataSource, string dataMember) { return _inner.Add(propertyName, dataSource, dataMember); }
-            public void AddRange(Binding[] bindings) { foreach (var b in bindings) _inner.Add(b); }
-            public void Remove(Binding binding) { _inner.Remove(binding); }
-            public void Clear() { _inner.Clear(); }
-            public IEnumerator GetEnumerator() { return _inner.GetEnumerator(); }
-        }
         public object HtmlImages { get; set; }
 
         public new BorderStyles BorderStyle

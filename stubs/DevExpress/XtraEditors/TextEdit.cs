@@ -44,6 +44,7 @@ namespace DevExpress.XtraEditors
             {
                 Box.ReadOnly = base.Properties.ReadOnly;
                 if (p != null) Box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
+                if (p != null) Box.PasswordChar = p.PasswordChar;
             }
             base.OnPropertiesChanged();
         }
@@ -68,11 +69,13 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTextEdit : RepositoryItem
     {
         private int _maxLength;
+        private char _passwordChar;
 
         public RepositoryItemTextEdit() { Mask = new DevExpress.XtraEditors.Mask.MaskProperties(); }
 
         public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; private set; }
         public int MaxLength { get { return _maxLength; } set { _maxLength = value; OnPropertiesChanged(); } }
+        public char PasswordChar { get { return _passwordChar; } set { _passwordChar = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ValidateOnEnterKey { get; set; }
