@@ -44,6 +44,8 @@ namespace OBDAVIA.Surgery
             wireDocsItems();
             wireListsItems();
             wireSettingsItems();
+            wireNewItems();
+            wireEwusItems();
 
             // Designer-made pages are removed, so the only tabs are those that views place at run
             // time.
@@ -99,7 +101,7 @@ namespace OBDAVIA.Surgery
                     navBarControl.ActiveGroup = pastNavBarGroup;
                     // Each case selects a link by its position. The numbers must stay in step with
                     // the link order in pastNavBarGroup and with the index-to-period mapping in
-                    // pastNavBarGroup_ItemChanged. For example, PoprzedniTydzien is 4 in both
+                    // pastNavBarGroup_ItemChanged. For example, PoprzedniTydzien is 2 in both
                     // places. A period with no case leaves the current selection unchanged.
                     switch (domyslnyWidok.Okres)
                     {
@@ -109,17 +111,14 @@ namespace OBDAVIA.Surgery
                         case OkresCzasu.TypOkresu.NadchodząceDzien:
                             pastNavBarGroup.SelectedLinkIndex = 1;
                             break;
-                        case OkresCzasu.TypOkresu.Ten_tydzien:
+                        case OkresCzasu.TypOkresu.PoprzedniTydzien:
                             pastNavBarGroup.SelectedLinkIndex = 2;
                             break;
                         case OkresCzasu.TypOkresu.NadchodząceMiesiac:
                             pastNavBarGroup.SelectedLinkIndex = 3;
                             break;
-                        case OkresCzasu.TypOkresu.PoprzedniTydzien:
-                            pastNavBarGroup.SelectedLinkIndex = 4;
-                            break;
                         case OkresCzasu.TypOkresu.PoprzedniMiesiac:
-                            pastNavBarGroup.SelectedLinkIndex = 5;
+                            pastNavBarGroup.SelectedLinkIndex = 4;
                             break;
                         case OkresCzasu.TypOkresu.PoprzedniRok:
                             pastNavBarGroup.SelectedLinkIndex = 6;
@@ -498,7 +497,7 @@ namespace OBDAVIA.Surgery
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 2)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.Ten_tydzien);
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniTydzien);
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 3)
                 {
@@ -506,11 +505,11 @@ namespace OBDAVIA.Surgery
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 4)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniTydzien);
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniMiesiac);
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 5)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniMiesiac);
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.Unknown) { OdDaty = new DateTime(DateTime.Today.Year, 1, 1), DoDaty = new DateTime(DateTime.Today.Year, 12, 31) };
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 6)
                 {

@@ -173,5 +173,27 @@ namespace OBDAVIA.Surgery
                 changeUpdateBarButtonVisibility();
             }));
         }
+
+        /// <summary>
+        /// Nowy ▸ pacjent, recepta, skierowanie, zwolnienie: prośbę przyjmuje aktywny widok; gdy żaden jej nie
+        /// przyjmie, otwierana jest karta nowego pacjenta, a dla pozostałych nowa wizyta, która ją przyjmuje.
+        /// </summary>
+        private void wireNewItems()
+        {
+            nowyPacjentBarButtonItem.ItemClick += (s, e) => { if (ActiveView?.OnNewPatientClicked() != true) ShowPatientView(-1); };
+            nowaReceptaBarButtonItem.ItemClick += (s, e) => nowyWWizycie(v => v.OnNewPrescriptionClicked());
+            noweSkierowanieBarButtonItem.ItemClick += (s, e) => nowyWWizycie(v => v.OnNewRefferalClicked());
+            noweZwolnienieBarButtonItem.ItemClick += (s, e) => nowyWWizycie(v => v.OnNewSickLeaveClicked());
+        }
+
+        private void nowyWWizycie(Func<BaseView, bool> nowy)
+        {
+            if (ActiveView != null && nowy(ActiveView))
+            {
+                return;
+            }
+            nowaWizyta();
+            nowy(ActiveView);
+        }
     }
 }

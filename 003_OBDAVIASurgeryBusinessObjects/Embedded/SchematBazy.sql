@@ -1,6 +1,6 @@
 -- Schemat bazy danych nowej instalacji w wersji 0, czyli przed krokiem 1 aktualizacji struktury
 -- (SurgeryDataModel.AktualizacjaStrukturySQLite). Kolumny i tabele dodawane przez kroki 1-37 tu
--- nie występują; kroki dodają je przy pierwszym uruchomieniu i ustawiają wersję 37.
+-- nie występują; kroki dodają je przy pierwszym uruchomieniu i ustawiają wersję 37. Kolumnę rodzaj_faktury bazom starszym dodaje Parameter przy pierwszym odczycie.
 
 CREATE TABLE [parameters] (
   [id] integer PRIMARY KEY AUTOINCREMENT,
@@ -8,6 +8,7 @@ CREATE TABLE [parameters] (
   [Karta_pacjenta_auto] nvarchar(1),
   [Karta_pacjenta_numer_format] nvarchar(50),
   [Format_faktury] nvarchar(50),
+  [rodzaj_faktury] nvarchar(1) DEFAULT 'F',
   [Bank_konto] nvarchar(50),
   [Bank_nazwa] nvarchar(255),
   [ilosc_minut_wizyty] int NOT NULL DEFAULT 15,
@@ -75,7 +76,6 @@ CREATE TABLE [patients] (
   [uprawnienia] nvarchar(10),
   [choroby_przewlekle] nvarchar(10),
   [ubezpieczony_w] nvarchar(10),
-  [data_obowiazywania_ubezpieczenia] datetime,
   [nr_karty] int,
   [nr_karty_tekst] nvarchar(50),
   [pracodawca_nazwa] nvarchar(255),

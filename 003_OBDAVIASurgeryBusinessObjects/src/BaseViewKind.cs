@@ -48,12 +48,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// <summary>
         /// Widok szczegółów dokumentów
         /// </summary>
-        DetailDokument,
-
-        // Nazwy tych samych rodzajów używane w widokach programu
-        RejestrWizyt = List,
-        ListViewInvisibleRecordsMarkAsDeleted = List,
-        Visit = DetailWizyta,
-        Pacjent = DetailPacjent
+        DetailDokument
     }
 }

@@ -292,24 +292,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             BezUprawnien = 2,
             BrakOsoby = 3,
             NiepoprawnyNumerPesel = 4,
-            PeselNieaktualny = 5,
-
-            // Nazwy tych samych wyników używane w widokach programu
-            BRAK_PESELA = BrakPesela,
-            BrakKodu = BrakPesela,
-            BrakDostępuDoPortalu = BladWeryfikacji,
-            BrakOdpowiedzi = None,
-            VNone = None,
-            DANE_WAZNE = ZUprawnieniami,
-            OK = ZUprawnieniami,
-            VValid = ZUprawnieniami,
-            DANE_WAZNE_OD = BezUprawnien,
-            BrakUprawnień = BezUprawnien,
-            VLack = BezUprawnien,
-            YHE501D_ERROR_102 = BrakOsoby,
-            VIncorrectNumber = NiepoprawnyNumerPesel,
-            DaneTechniczne = NiepoprawnyNumerPesel,
-            NieaktualnyPesel = PeselNieaktualny
+            PeselNieaktualny = 5
         }
         /*
         0 Weryfikacja nie jest wykonywana

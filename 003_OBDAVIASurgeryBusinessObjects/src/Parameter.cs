@@ -49,6 +49,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 {
                     lock (SyncRoot)
                     {
+                        DodajKolumneRodzajuFaktury();
                         // If the table is empty, the first call inserts and saves a row, so every
                         // later read finds exactly that row. If there are several rows, only the
                         // first is used.
@@ -74,6 +75,16 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
                 return _instance;
             }
+        }
+
+        /// <summary>
+        /// Baza sprzed kolumny rodzaju faktury (nowa instalacja ma ją w schemacie) dostaje ją przed
+        /// pierwszym odczytem parametrów.
+        /// </summary>
+        private static void DodajKolumneRodzajuFaktury()
+        {
+            if (Model.Database.SqlQuery<int>("select count(*) from pragma_table_info('parameters') where name = 'rodzaj_faktury'").First() == 0)
+                Model.Database.ExecuteSqlCommand("ALTER TABLE parameters ADD rodzaj_faktury nvarchar(1) DEFAULT 'F'");
         }
 
         [Key]
@@ -130,6 +141,22 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 return _format_faktury;
             }
             set { _format_faktury = value; }
+        }
+
+        private string _rodzaj_faktury;
+
+        /// <summary>
+        ///     Rodzaj dokumentu sprzedaży (Consts.RodzajeFaktury): faktura albo rachunek; ustawia teksty.
+        /// </summary>
+        [Column("rodzaj_faktury")]
+        public string Rodzaj_faktury
+        {
+            get { return _rodzaj_faktury; }
+            set
+            {
+                _rodzaj_faktury = value;
+                Teksty.UstawTeksty(value);
+            }
         }
 
         public string Bank_konto { get; set; }

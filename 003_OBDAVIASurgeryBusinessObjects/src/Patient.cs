@@ -114,8 +114,14 @@ namespace OBDAVIA.Surgery.BusinessObjects
         [Column("data_ubezpieczenia")]
         public DateTime? DataUbezpieczenia { get; set; }
 
-        [Column("data_obowiazywania_ubezpieczenia")]
-        public DateTime? DataObowiazywaniaUbezpieczenia { get; set; }
+        /// <summary>
+        /// Do kiedy obowiązuje potwierdzenie prawa do świadczeń: dokument jest ważny przez 30 dni od daty potwierdzenia.
+        /// </summary>
+        [NotMapped]
+        public DateTime? DataObowiazywaniaUbezpieczenia
+        {
+            get { return DataUbezpieczenia?.AddDays(30); }
+        }
 
         [Column("nr_karty")]
         public int? Nr_karty { get; set; }

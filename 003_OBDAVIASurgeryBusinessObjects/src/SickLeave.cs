@@ -308,7 +308,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             public static List<SickLeave> WgDaty(DateTime? odDaty, DateTime? doDaty)
             {
                 var od = (odDaty ?? DateTime.MinValue).Date;
-                var doDnia = doDaty.HasValue ? doDaty.Value.Date.AddDays(1) : DateTime.MaxValue;
+                var doDnia = doDaty.HasValue && doDaty.Value != DateTime.MinValue ? doDaty.Value.Date.AddDays(1) : DateTime.MaxValue;
                 using (var model = new SurgeryDataModel())
                 {
                     return model.SickLeaves.Where(s => s.Data >= od && s.Data < doDnia).OrderBy(s => s.Data).ToList();

@@ -48,20 +48,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
             Wizyta = 13,
             FakturRachunek = 14,
             Pacjent = 15,
-
-            // Nazwy tych samych rodzajów używane w widokach programu (słowniki tekstów wg rodzaju)
-            Diagnoza = Rozpoznanie,
-            Procedura = Usluga,
-            Usługa = Usluga,
-            WywiadInny = Wywiad,
-            Opis = Wywiad,
-            BadaniePodmiotowe = Badanie,
-            Lekarstwo = Recepta,
-            Medicine = Recepta,
-            Uwagi = Wizyta,
-            Dict_UserText = Pacjent,
-            PLISTA = Pacjent,
-            INNE = Pacjent,
         }
 
         public enum TypWywiadu
@@ -74,12 +60,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             SzczepieniaIPodaneSurowice = 5,
             Uczulenia = 6,
             ObciazeniaDziedziczne = 7,
-            Inne = 99,
-
-            // Nazwy tych samych rodzajów używane w widokach programu
-            Szczepienia = SzczepieniaIPodaneSurowice,
-            ObcizeniaDziedziczne = ObciazeniaDziedziczne,
-            Inny = Inne
+            Inne = 99
         }
 
         /// <summary>
@@ -854,6 +835,37 @@ namespace OBDAVIA.Surgery.BusinessObjects
         [NotMapped]
         [XmlIgnore]
         public Object Objekt { get; set; }
+
+        private PrescriptionDetail _lek;
+
+        /// <summary>
+        /// Pozycja recepty wskazująca ten detal (lekarstwo, visit_detail_id); trzyma jego recepturę.
+        /// Bez takiej pozycji nowa, jeszcze bez recepty.
+        /// </summary>
+        [NotMapped]
+        [XmlIgnore]
+        public PrescriptionDetail Lek
+        {
+            get
+            {
+                if (_lek == null)
+                {
+                    long id = Id;
+                    using (var model = new SurgeryDataModel())
+                    {
+                        _lek = (id > 0 ? model.PrescriptionDetails.FirstOrDefault(p => p.VisitDetailId == id) : null) ?? new PrescriptionDetail(null) { VisitDetail = this };
+                    }
+                }
+                return _lek;
+            }
+        }
+
+        /// <summary> Receptura leku ("T"/"N") i jej składniki: z pozycji recepty tego detalu (Lek). </summary>
+        [NotMapped, XmlIgnore] public string LekReceptura { get => Lek.Receptura; set => Lek.Receptura = value; }
+        [NotMapped, XmlIgnore] public string LekRecepturaBasis { get => Lek.RecepturaBasis; set => Lek.RecepturaBasis = value; }
+        [NotMapped, XmlIgnore] public string LekRecepturaRemedium { get => Lek.RecepturaRemedium; set => Lek.RecepturaRemedium = value; }
+        [NotMapped, XmlIgnore] public string LekRecepturaCorrigens { get => Lek.RecepturaCorrigens; set => Lek.RecepturaCorrigens = value; }
+        [NotMapped, XmlIgnore] public string LekRecepturaVehiculum { get => Lek.RecepturaVehiculum; set => Lek.RecepturaVehiculum = value; }
 
         [NotMapped]
         public ClientDataSetValue DataSetValue { get; set; }

@@ -12,6 +12,7 @@ namespace OBDAVIA.Tests
     /// The eWUŚ client (OBDAVIA.Ewus.Ewus) against the stand-in on a free port. The client is a
     /// singleton, so every test starts and ends logged out.
     /// </summary>
+    [Collection("Database")]
     public class EwusTests : IDisposable
     {
         private const string InsuredPesel = "44051401304";

@@ -24,6 +24,12 @@ namespace OBDAVIA.Tests
         internal static GoogleLikeMenu OpenMainWindow(SelectedActionKind action)
         {
             var db = TestDataFolder.Shared;
+            // As Program does before the login: the licence from the data folder (none here: the demo).
+            if (OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika == null)
+            {
+                OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika = new OBDAVIA.Surgery.Common.Licencja();
+                OBDAVIA.Surgery.Common.Licencja.OtworzZPliku(OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika, OBDAVIA.Surgery.Common.ProgramConfig.CopyLicToAppDataFolder());
+            }
             Assert.True(UserHelper.SetUser("Admin", ""));
             var menu = new GoogleLikeMenu { SelectedActionKind = action };
             menu.Show();

@@ -409,6 +409,7 @@ namespace OBDAVIA.Surgery.Controls
             // 
             this.dateEditDataOd.EditValueChanged += new EventHandler(this.dateEditDataOdDo_EditValueChanged);
             this.dateEditDataDo.EditValueChanged += new EventHandler(this.dateEditDataOdDo_EditValueChanged);
+            this.spinEditIloscDni.Name = "spinEditIloscDni";
             this.spinEditIloscDni.Properties.MinValue = 0;
             this.spinEditIloscDni.Properties.MaxValue = 999;
             this.spinEditIloscDni.EditValueChanged += new EventHandler(this.spinEditIloscDni_EditValueChanged);

@@ -217,7 +217,7 @@ namespace OBDAVIA.Surgery.Controls
 
             CurrentRecepta = recepta;
             bindingSourceRecepta.DataSource = CurrentRecepta;
-            foreach (string lekarstwo in DictText.ListaNazw(Visit_Detail.Typ.Medicine))
+            foreach (string lekarstwo in DictText.ListaNazw(Visit_Detail.Typ.Recepta))
             {
                 repositoryItemComboBoxNazwa.Items.Add(lekarstwo);
             }
@@ -354,7 +354,7 @@ namespace OBDAVIA.Surgery.Controls
                         // Every medicine name on a saved prescription is offered to the name
                         // dictionary. The dictionary handlers below show that DodajNazwe returns
                         // false for a name already present.
-                        DictText.DodajNazwe(Visit_Detail.Typ.Medicine, lekarstwo.Nazwa);
+                        DictText.DodajNazwe(Visit_Detail.Typ.Recepta, lekarstwo.Nazwa);
                     }
                 }
 
@@ -586,7 +586,7 @@ namespace OBDAVIA.Surgery.Controls
                                 MessageBoxIcon.Question) ==
                             DialogResult.Yes)
                         {
-                            if(DictText.DodajNazwe(Visit_Detail.Typ.Medicine,combo.Text))
+                            if(DictText.DodajNazwe(Visit_Detail.Typ.Recepta,combo.Text))
                             {
                                 // The combo list is changed only after the dictionary accepts the
                                 // change, so the list and the dictionary hold the same names.
@@ -618,7 +618,7 @@ namespace OBDAVIA.Surgery.Controls
                                 MessageBoxIcon.Question) ==
                             DialogResult.Yes)
                         {
-                            if (DictText.UsunNazwe(Visit_Detail.Typ.Medicine,combo.Text))
+                            if (DictText.UsunNazwe(Visit_Detail.Typ.Recepta,combo.Text))
                             {
                                 combo.Properties.Items.Remove(combo.Text);
                                 MessageBox.Show(

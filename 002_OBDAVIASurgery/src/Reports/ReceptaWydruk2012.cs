@@ -140,6 +140,13 @@ namespace OBDAVIA.Surgery.Reports {
         /// The contract number and identifier appear only when the provider is printed and the
         /// first prescription's value is neither null nor empty; with no prescription they are hidden.
         /// </summary>
+        // Each prescription printed gets its own drugs and payment levels.
+        private void Detail_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e) {
+            if (GetCurrentRow() is Prescription recepta) {
+                ustawLekarstwaIOdplatnosci(recepta);
+            }
+        }
+
         private void ustawNadrukSwiadczeniodawcy(Boolean nadrukujSwiadczeniodawce) {
             XrLabelSpNrUmowy.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpNrUmowy ?? "") != "";
             XrLabelSpIdentyfiktor.Visible = nadrukujSwiadczeniodawce && _listaRecept?.Count > 0 && (_listaRecept[0].SpIdentyfikator ?? "") != "";

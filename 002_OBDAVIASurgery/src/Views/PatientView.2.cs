@@ -401,26 +401,26 @@ namespace OBDAVIA.Surgery.Views {
                 if(ever != null)
                     switch ((EwusVerification.Verification)(ever.VerificationCode ?? 0))
                     {
-                        case EwusVerification.Verification.BrakKodu:
+                        case EwusVerification.Verification.BrakPesela:
                             val = "Brak Pesela";
                             break;
-                        case EwusVerification.Verification.BrakDostępuDoPortalu:
-                        case EwusVerification.Verification.BrakOdpowiedzi:
+                        case EwusVerification.Verification.BladWeryfikacji:
+                        case EwusVerification.Verification.None:
                             val = "Błąd przetwarzania";
                             break;
-                        case EwusVerification.Verification.OK:
+                        case EwusVerification.Verification.ZUprawnieniami:
                             val = "Osoba z uprawnieniami";
                             break;
-                        case EwusVerification.Verification.BrakUprawnień:
+                        case EwusVerification.Verification.BezUprawnien:
                             val = "Bez uprawnień";
                             break;
                         case EwusVerification.Verification.BrakOsoby:
                             val = "Brak osoby";
                             break;
-                        case EwusVerification.Verification.DaneTechniczne:
+                        case EwusVerification.Verification.NiepoprawnyNumerPesel:
                             val = "Błąd przetwarzania";
                             break;
-                        case EwusVerification.Verification.NieaktualnyPesel:
+                        case EwusVerification.Verification.PeselNieaktualny:
                             val = "Nieaktualny Pesel";
                             break;
                         default:
@@ -467,7 +467,7 @@ namespace OBDAVIA.Surgery.Views {
                     {
                         // A false return is reported as an already-existing entry, and the combo
                         // items are left unchanged.
-                        if (DictText.DodajNazwe(Visit_Detail.Typ.Dict_UserText, cbEdit.Text, POD_RODZAJ_VIP))
+                        if (DictText.DodajNazwe(Visit_Detail.Typ.Pacjent, cbEdit.Text, POD_RODZAJ_VIP))
                         {
                             cbEdit.Properties.Items.Add(cbEdit.Text);
                             MessageBox.Show(Resources.DICT_ADD_SUCCESS, Resources.DIALOG_COMMIT_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -489,7 +489,7 @@ namespace OBDAVIA.Surgery.Views {
                     {
                         // The combo item is removed only when the dictionary removal reports
                         // success.
-                        if (DictText.UsunNazwe(Visit_Detail.Typ.Dict_UserText, cbEdit.Text, POD_RODZAJ_VIP))
+                        if (DictText.UsunNazwe(Visit_Detail.Typ.Pacjent, cbEdit.Text, POD_RODZAJ_VIP))
                         {
                             cbEdit.Properties.Items.Remove(cbEdit.Text);
                             MessageBox.Show(Resources.DICT_DELETE_FAIL, Resources.DIALOG_COMMIT_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -534,19 +534,19 @@ namespace OBDAVIA.Surgery.Views {
 
         private void comboBoxEditJednostka_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Dict_UserText,
+            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Pacjent,
                               MUNDUROWKA_JEDNOSTKA);
         }
 
         private void comboBoxEditStopien_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Dict_UserText,
+            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Pacjent,
                               MUNDUROWKA_STOPIEN);
         }
 
         private void comboBoxEditStanowisko_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Dict_UserText,
+            DictHelpers.ComboBoxEditorButtonClick(sender as ComboBoxEdit, e.Button, Visit_Detail.Typ.Pacjent,
                               MUNDUROWKA_STANOWISKO);
         }
 

@@ -340,7 +340,7 @@ namespace OBDAVIA.Surgery.Views
         protected override void setViewKind()
         {
             base.setViewKind();
-            _viewKind = BaseViewKind.Pacjent;
+            _viewKind = BaseViewKind.DetailPacjent;
         }
 
         /// <summary>
@@ -500,12 +500,12 @@ namespace OBDAVIA.Surgery.Views
             Progress = true;
 
             //Rodzaj VIP pacjenta
-            DictHelpers.LoadComboBoxItems(vipComboBoxEdit, Visit_Detail.Typ.PLISTA, POD_RODZAJ_VIP);
-            // Each combo box is filled from the PLISTA dictionary by its subtype code, so the
+            DictHelpers.LoadComboBoxItems(vipComboBoxEdit, Visit_Detail.Typ.Pacjent, POD_RODZAJ_VIP);
+            // Each combo box is filled from the patient texts dictionary by its subtype code, so the
             // entries can be changed in the dictionary without changing this screen.
-            DictHelpers.LoadComboBoxItems(comboBoxEditJednostka, Visit_Detail.Typ.PLISTA, MUNDUROWKA_JEDNOSTKA);
-            DictHelpers.LoadComboBoxItems(comboBoxEditStopien, Visit_Detail.Typ.PLISTA, MUNDUROWKA_STOPIEN);
-            DictHelpers.LoadComboBoxItems(comboBoxEditStanowisko, Visit_Detail.Typ.PLISTA, MUNDUROWKA_STANOWISKO);
+            DictHelpers.LoadComboBoxItems(comboBoxEditJednostka, Visit_Detail.Typ.Pacjent, MUNDUROWKA_JEDNOSTKA);
+            DictHelpers.LoadComboBoxItems(comboBoxEditStopien, Visit_Detail.Typ.Pacjent, MUNDUROWKA_STOPIEN);
+            DictHelpers.LoadComboBoxItems(comboBoxEditStanowisko, Visit_Detail.Typ.Pacjent, MUNDUROWKA_STANOWISKO);
 
 
             // With no id (zero, negative or the default -1) the screen starts on a blank Patient

@@ -56,15 +56,15 @@ namespace OBDAVIA.Surgery.Views
                     {
                         switch ((EwusVerification.Verification)weryfikacja.VerificationCode)
                         {
-                            case EwusVerification.Verification.VNone:
+                            case EwusVerification.Verification.None:
                                 break;
-                            case EwusVerification.Verification.VValid:
+                            case EwusVerification.Verification.ZUprawnieniami:
                                 dxErrorProvider1.SetError(pacjentSearchLookUpEdit, "Pacjent posiada uprawnienia NFZ!", ErrorType.Information);
                                 break;
-                            case EwusVerification.Verification.VLack:
+                            case EwusVerification.Verification.BezUprawnien:
                                 dxErrorProvider1.SetError(pacjentSearchLookUpEdit, "Pacjent nie posiada uprawnień NFZ!", ErrorType.Warning);
                                 break;
-                            case EwusVerification.Verification.VIncorrectNumber:
+                            case EwusVerification.Verification.NiepoprawnyNumerPesel:
                                 dxErrorProvider1.SetError(pacjentSearchLookUpEdit, "Niepoprawny numer PESEL!", ErrorType.Warning);
                                 break;
                             default:
@@ -225,7 +225,7 @@ namespace OBDAVIA.Surgery.Views
             {
                 // The colour follows the stored verification code, not the label text. Any value
                 // other than VValid, including null, is shown in red.
-                if ((int?)Wizyta.EwusVerificationCode == (int)EwusVerification.Verification.VValid)
+                if ((int?)Wizyta.EwusVerificationCode == (int)EwusVerification.Verification.ZUprawnieniami)
                 {
                     labelEwusStatus.ForeColor = Color.Green;
                 }

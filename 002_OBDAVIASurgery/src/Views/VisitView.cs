@@ -310,7 +310,7 @@ namespace OBDAVIA.Surgery.Views
 		{
 			base.setViewKind();
 			// Set after the base call so the base cannot overwrite the kind with its own value.
-			_viewKind = BaseViewKind.Visit;
+			_viewKind = BaseViewKind.DetailWizyta;
 		}
 		#endregion
 

@@ -77,19 +77,7 @@ namespace OBDAVIA.Surgery.BusinessObjects.Dict
             /// <summary>
             /// Zakończona bez pełnej płatności
             /// </summary>
-            ZakonczonaNiezaplacona = 5,
-
-            // Nazwy tych samych statusów używane w widokach programu
-            Planowane = Planowana,
-            Zarezerwowane = Planowana,
-            Realizowane = Wtrakcie,
-            W_trakcie = Wtrakcie,
-            Potwierzone = Wtrakcie,
-            ZakonczonaRealizacja = Zakonczona,
-            Finished = Zakonczona,
-            Zapłacone = Zakonczona,
-            Odwolana = Anulowana,
-            CzekaPlatnosc = ZakonczonaNiezaplacona
+            ZakonczonaNiezaplacona = 5
         }
         #endregion
 

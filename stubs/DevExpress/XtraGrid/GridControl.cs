@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid
             }
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorChanged
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted) return;
-            view.RefreshData();
+            view.RefreshData(e.ListChangedType == ListChangedType.Reset);
         }
 
         /// <summary>A BindingSource moved to another item: the grid focuses its row.</summary>

@@ -354,7 +354,10 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsShown && IsValidRowHandle(rowHandle)) GridControl.InvalidateRow(rowHandle);
         }
 
-        public override void RefreshData()
+        public override void RefreshData() => RefreshData(false);
+
+        /// <summary>'reset': the data source was reloaded, which reports the row count even when it is unchanged.</summary>
+        internal void RefreshData(bool reset)
         {
             if (RefreshSuspended()) return;
             if (IsShown) GridControl.CloseEditor(true);
@@ -382,7 +385,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
             if (IsShown) GridControl.OnViewRowsChanged(this);
 
-            if (oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
+            if (reset || oldCount != rows.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
             if (oldFocus != newFocus || !ReferenceEquals(focusedRow, GetFocusedRow()))
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(oldFocus, newFocus));
         }

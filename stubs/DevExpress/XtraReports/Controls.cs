@@ -215,6 +215,14 @@ namespace DevExpress.XtraReports.UI
 
         public string Name { get; set; }
         public object Tag { get; set; }
+        /// <summary>Raised before the control prints; for a band, once for each data row before its bindings take the row's values.</summary>
+        public event System.Drawing.Printing.PrintEventHandler BeforePrint;
+
+        internal void OnBeforePrint()
+        {
+            BeforePrint?.Invoke(this, new System.Drawing.Printing.PrintEventArgs());
+        }
+
         public bool Visible { get; set; }
         public virtual string Text { get { return _text; } set { _text = value ?? string.Empty; } }
 

@@ -130,6 +130,8 @@ namespace DevExpress.XtraReports.UI
                     int col = 0;
                     foreach (object row in rows)
                     {
+                        _report.CurrentRow = row;
+                        detail.OnBeforePrint();
                         detail.ApplyBindings(row);
                         float h = ctx.Inch(detail.GrownHeight(ctx));
                         if (current == null)

@@ -66,6 +66,14 @@ namespace DevExpress.XtraReports.UI
         public string Version { get; set; }
         public BandCollection Bands { get; private set; }
         public object DataSource { get; set; }
+
+        internal object CurrentRow { get; set; }
+
+        /// <summary>The data row being printed.</summary>
+        public object GetCurrentRow()
+        {
+            return CurrentRow;
+        }
         public string DataMember { get; set; }
         public ParameterCollection Parameters { get; private set; }
         public ReportUnit ReportUnit { get; set; }

@@ -1,0 +1,390 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraNavBar;
+using DevExpress.XtraTab;
+using OBDAVIA.Surgery;
+using OBDAVIA.Surgery.BusinessObjects;
+using OBDAVIA.Surgery.BusinessObjects.Dict;
+using OBDAVIA.Surgery.Common;
+using OBDAVIA.Surgery.Views;
+using OBDAVIA.Surgery.WPF.Model;
+using Xunit;
+
+namespace OBDAVIA.Tests
+{
+    /// <summary> The main window's visits and examinations lists, periods, search and tabs (issue 8). </summary>
+    [Collection("Database")]
+    public class MainWindowListsTests
+    {
+        /// <summary> A visit of a new patient 'nazwisko' at 'start' with the given status and amount due. </summary>
+        private static long wizyta(string nazwisko, DateTime start, Status.StatusIds status = Status.StatusIds.Planowana, decimal doZaplaty = 0)
+        {
+            long id;
+            _ = TestDataFolder.Shared;
+            using (var model = new SurgeryDataModel())
+            {
+                var pacjent = new Patient(nazwisko, "Anna");
+                model.Patients.Add(pacjent);
+                model.SaveChanges();
+                var w = new Visit(pacjent) { Data_godzina = start };
+                Assert.True(w.Zapisz(model));
+                model.SaveChanges();
+                id = w.Id;
+            }
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET status_id = " + (int)status
+                + ", do_zaplaty = " + doZaplaty.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE id = " + id);
+            return id;
+        }
+
+        private static GoogleLikeMenu okno()
+        {
+            _ = TestDataFolder.Shared;
+            Licencja.LicencjaUzytkownika = new Licencja();
+            Licencja.OtworzZPliku(Licencja.LicencjaUzytkownika, ProgramConfig.CopyLicToAppDataFolder());
+            return StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin);
+        }
+
+        private static T kontrolka<T>(Control okno, string nazwa) where T : Control
+        {
+            return StartTests.All(okno).OfType<T>().First(c => c.Name == nazwa);
+        }
+
+        /// <summary> Clicks link 'indeks' of the navigation group 'grupa' (first away from it, so the click counts). </summary>
+        private static void wybierz(GoogleLikeMenu menu, string grupa, int indeks)
+        {
+            var g = StartTests.All(menu).OfType<NavBarControl>().First().Groups.First(x => x.Name == grupa);
+            g.SelectedLinkIndex = -1;
+            g.SelectedLinkIndex = indeks;
+            Application.DoEvents();
+        }
+
+        /// <summary> Ids of the visits the active list shows (after its filters). </summary>
+        private static List<long> pokazane(GoogleLikeMenu menu)
+        {
+            var widok = ((BaseView)StartTests.ActiveView(menu)).ColumnView;
+            return Enumerable.Range(0, widok.RowCount).Select(i => widok.GetRow(i)).OfType<Visit>().Select(v => v.Id).ToList();
+        }
+
+        private static void ustawWiersz(BaseView view, long idWizyty)
+        {
+            var widok = view.ColumnView;
+            widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit)widok.GetRow(i)).Id == idWizyty);
+        }
+
+        [Fact]
+        public void This_week_and_last_week_show_the_visits_of_their_days()
+        {
+            var poniedzialek = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            long pon = wizyta("Tydzien", poniedzialek.AddHours(9));
+            long niedz = wizyta("Tydzien", poniedzialek.AddDays(6).AddHours(9));
+            long poprz = wizyta("Tydzien", poniedzialek.AddDays(-1).AddHours(9));
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 1);
+                var ten = pokazane(menu);
+                Assert.Contains(pon, ten);
+                Assert.Contains(niedz, ten);
+                Assert.DoesNotContain(poprz, ten);
+
+                wybierz(menu, "pastNavBarGroup", 2);
+                var poprzedni = pokazane(menu);
+                Assert.Contains(poprz, poprzedni);
+                Assert.DoesNotContain(pon, poprzedni);
+            }
+        }
+
+        [Fact]
+        public void The_extra_filter_keeps_finished_or_unpaid_finished_visits()
+        {
+            var dzis = DateTime.Today.AddHours(8);
+            long niezaplacona = wizyta("Filtr", dzis, Status.StatusIds.Zakonczona, 50);
+            long zaplacona = wizyta("Filtr", dzis, Status.StatusIds.Zakonczona, 0);
+            long planowana = wizyta("Filtr", dzis, Status.StatusIds.Planowana, 50);
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var filtr = kontrolka<LookUpEdit>(menu, "dodatkowyWarunekLookUpEdit");
+
+                filtr.EditValue = OkresCzasu.DodatkowyFiltrEnum.DoZapłaty;
+                Application.DoEvents();
+                var doZaplaty = pokazane(menu);
+                Assert.Contains(niezaplacona, doZaplaty);
+                Assert.DoesNotContain(zaplacona, doZaplaty);
+                Assert.DoesNotContain(planowana, doZaplaty);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                var widoczne = Enumerable.Range(0, view.ColumnView.RowCount).Select(i => (Visit)view.ColumnView.GetRow(i)).ToList();
+                Assert.Equal(widoczne.Count.ToString(), kontrolka<LabelControl>(view, "liczbaPozycjiLabelControl").Text);
+                Assert.Equal(widoczne.Sum(v => v.Do_zaplaty).ToString("#,0.00"), kontrolka<LabelControl>(view, "doZaplatyLabelControl").Text);
+
+                filtr.EditValue = OkresCzasu.DodatkowyFiltrEnum.Realizacja;
+                Application.DoEvents();
+                var zakonczone = pokazane(menu);
+                Assert.Contains(zaplacona, zakonczone);
+                Assert.DoesNotContain(planowana, zakonczone);
+            }
+        }
+
+        [Fact]
+        public void Search_narrows_the_list_by_patient_name_and_the_clear_button_restores_it()
+        {
+            var dzis = DateTime.Today.AddHours(7);
+            long szukana = wizyta("Szukajewska", dzis);
+            long inna = wizyta("Innowska", dzis);
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var szukaj = kontrolka<ButtonEdit>(menu, "searchTextEdit");
+                szukaj.Text = "szukajewska";
+                Application.DoEvents();
+                Assert.Contains(szukana, pokazane(menu));
+                Assert.DoesNotContain(inna, pokazane(menu));
+
+                StartTests.All(szukaj).OfType<Button>().First(b => b.Tag == szukaj.Properties.Buttons[0]).PerformClick();
+                Application.DoEvents();
+                Assert.Contains(inna, pokazane(menu));
+            }
+        }
+
+        [Fact]
+        public void Refresh_shows_a_visit_added_after_the_list_was_loaded()
+        {
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                long id = wizyta("Odswiezana", DateTime.Today.AddHours(2));
+                Assert.DoesNotContain(id, pokazane(menu));
+
+                kontrolka<SimpleButton>(menu, "refreshSimpleButton").PerformClick();
+                Application.DoEvents();
+                Assert.Contains(id, pokazane(menu));
+            }
+        }
+
+        [Fact]
+        public void Deleting_a_visit_removes_it_from_the_list_and_the_database()
+        {
+            long id = wizyta("Usuwana", DateTime.Today.AddHours(6));
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                ustawWiersz(view, id);
+                odpowiadajac(DialogResult.Yes, () => view.Usun());
+
+                Assert.DoesNotContain(id, pokazane(menu));
+                Assert.Null(Visit.Wyszukaj.Wizyta(id));
+            }
+        }
+
+        [Fact]
+        public void Opening_the_same_visit_twice_gives_one_tab()
+        {
+            long id = wizyta("Otwierana", DateTime.Today.AddHours(5));
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                var zakladki = StartTests.All(menu).OfType<XtraTabControl>().First();
+                int przed = zakladki.TabPages.Count;
+
+                ustawWiersz(view, id);
+                view.OpenOne();
+                Application.DoEvents();
+                Assert.Equal(id, ((VisitView)StartTests.ActiveView(menu)).Wizyta.Id);
+
+                zakladki.SelectedTabPageIndex = 0;
+                ustawWiersz(view, id);
+                view.OpenOne();
+                Application.DoEvents();
+                Assert.Equal(przed + 1, zakladki.TabPages.Count);
+            }
+        }
+
+        [Fact]
+        public void By_chosen_dates_an_empty_period_shows_the_new_visit_panel_and_a_period_with_visits_hides_it()
+        {
+            long id = wizyta("Wybrana", new DateTime(2001, 3, 5, 10, 0, 0));
+            using (var menu = okno())
+            {
+                var nawigacja = StartTests.All(menu).OfType<NavBarControl>().First();
+                nawigacja.ActiveGroup = nawigacja.Groups.First(g => g.Name == "wgWyboruNavBarGroup");
+                Application.DoEvents();
+                kontrolka<DateEdit>(menu, "dateEdit1").DateTime = new DateTime(1990, 1, 1);
+                kontrolka<DateEdit>(menu, "dateEdit2").DateTime = new DateTime(1990, 1, 31);
+                kontrolka<SimpleButton>(menu, "filterSimpleButton").PerformClick();
+                Application.DoEvents();
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                Assert.Empty(pokazane(menu));
+                Assert.True(view.InfoPanelControlVisible);
+                Assert.Single(StartTests.All(view).OfType<OBDAVIA.Surgery.InfoPanel.InfoPanelVisits>());
+
+                kontrolka<DateEdit>(menu, "dateEdit1").DateTime = new DateTime(2001, 3, 1);
+                kontrolka<DateEdit>(menu, "dateEdit2").DateTime = new DateTime(2001, 3, 31);
+                kontrolka<SimpleButton>(menu, "filterSimpleButton").PerformClick();
+                Application.DoEvents();
+                Assert.Contains(id, pokazane(menu));
+                Assert.Empty(StartTests.All(view).OfType<OBDAVIA.Surgery.InfoPanel.InfoPanelVisits>());
+            }
+        }
+
+        [Fact]
+        public void Examinations_module_lists_the_examinations_of_the_period_opens_their_visit_and_reuses_the_list_tab()
+        {
+            long id = wizyta("Badana", DateTime.Today.AddHours(4));
+            using (var model = new SurgeryDataModel())
+            {
+                var w = Visit.Wyszukaj.Wizyta(id, model);
+                w.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Badanie, w) { Nazwa = "RTG", Lp = 1 });
+                Assert.True(w.Zapisz(model));
+                model.SaveChanges();
+            }
+            using (var menu = okno())
+            {
+                var zakladki = StartTests.All(menu).OfType<XtraTabControl>().First();
+                int przed = zakladki.TabPages.Count;
+                kliknij(menu, "modulBadaniaBarButtonItem");
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (ExaminationsView)StartTests.ActiveView(menu);
+                Assert.Equal(przed, zakladki.TabPages.Count);
+                var widok = view.ColumnView;
+                widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit_Detail)widok.GetRow(i)).VisitId == id);
+
+                view.OpenOne();
+                Application.DoEvents();
+                Assert.Equal(id, ((VisitView)StartTests.ActiveView(menu)).Wizyta.Id);
+
+                kliknij(menu, "modulWizytyBarButtonItem");
+                Assert.IsType<VisitsView>(StartTests.ActiveView(menu));
+                Assert.Equal(przed + 1, zakladki.TabPages.Count);
+            }
+        }
+
+        [Fact]
+        public void The_view_set_as_default_opens_at_the_next_login()
+        {
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 2);
+                kliknij(menu, "barButtonItemDefault");
+            }
+            try
+            {
+                using (var menu = okno())
+                {
+                    var view = (VisitsView)StartTests.ActiveView(menu);
+                    Assert.Equal(OkresCzasu.TypOkresu.PoprzedniTydzien, view.OkresCzasu.Typ);
+                }
+            }
+            finally
+            {
+                User.CurrentUser.ParametryUzytkownika.DomyslnyWidok = null;
+                User.CurrentUser.Zapisz();
+            }
+        }
+
+        [Fact]
+        public void The_patient_link_of_the_visit_popup_opens_the_visits_patient()
+        {
+            long id = wizyta("Popupowa", DateTime.Today.AddHours(3));
+            long pacjentId = Visit.Wyszukaj.Wizyta(id).PacjentId.Value;
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                ustawWiersz(view, id);
+                var link = kontrolka<LabelControl>(view, "patientLabelControl");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                Application.DoEvents();
+
+                var pacjent = (PatientView)StartTests.ActiveView(menu);
+                Assert.Equal(pacjentId, pacjent.DetailId);
+            }
+        }
+
+        [Fact]
+        public void The_extended_filtering_toggle_switches_the_list_and_is_kept_for_the_user()
+        {
+            bool przed = User.CurrentUser?.ParametryUzytkownika.FilterExtended ?? false;
+            try
+            {
+                using (var menu = okno())
+                {
+                    przed = User.CurrentUser.ParametryUzytkownika.FilterExtended;
+                    kliknij(menu, "barCheckItemFilterExtended");
+                    Assert.Equal(!przed, ((VisitsView)StartTests.ActiveView(menu)).FilterExtended);
+                }
+                using (var menu = okno())
+                {
+                    Assert.Equal(!przed, ((VisitsView)StartTests.ActiveView(menu)).FilterExtended);
+                }
+            }
+            finally
+            {
+                User.CurrentUser.ParametryUzytkownika.FilterExtended = przed;
+                User.CurrentUser.Zapisz();
+            }
+        }
+
+        [Fact]
+        public void Closing_an_edited_visit_tab_asks_first_cancel_keeps_it_and_no_closes_it()
+        {
+            long id = wizyta("Zamykana", DateTime.Today.AddHours(1));
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var lista = (VisitsView)StartTests.ActiveView(menu);
+                ustawWiersz(lista, id);
+                lista.OpenOne();
+                Application.DoEvents();
+                var karta = (VisitView)StartTests.ActiveView(menu);
+                karta.InEdit = true;
+                var zakladki = StartTests.All(menu).OfType<XtraTabControl>().First();
+                int ile = zakladki.TabPages.Count;
+
+                odpowiadajac(DialogResult.Cancel, () => kliknijZamknij(zakladki, zakladki.SelectedTabPageIndex));
+                Assert.Equal(ile, zakladki.TabPages.Count);
+
+                odpowiadajac(DialogResult.No, () => kliknijZamknij(zakladki, zakladki.SelectedTabPageIndex));
+                Assert.Equal(ile - 1, zakladki.TabPages.Count);
+                Assert.DoesNotContain(karta, StartTests.All(menu));
+            }
+        }
+
+        /// <summary> A left click on the close box of tab 'indeks' (right end of the tab header). </summary>
+        private static void kliknijZamknij(XtraTabControl zakladki, int indeks)
+        {
+            var tab = zakladki.GetTabRect(indeks);
+            var klik = new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + tab.Height / 2, 0);
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(zakladki, new object[] { klik });
+            Application.DoEvents();
+        }
+
+        /// <summary> Clicks the main window's bar item 'nazwa' (the items sit in popup menus the test cannot open). </summary>
+        private static void kliknij(GoogleLikeMenu menu, string nazwa)
+        {
+            var flagi = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var item = typeof(GoogleLikeMenu).GetField(nazwa, flagi).GetValue(menu);
+            typeof(DevExpress.XtraBars.BarItem).GetMethod("OnLinkClicked", flagi).Invoke(item, null);
+            Application.DoEvents();
+        }
+
+        /// <summary> Runs 'akcja' and answers each message box it shows with 'odpowiedz'. </summary>
+        private static void odpowiadajac(DialogResult odpowiedz, System.Action akcja)
+        {
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (okno != null) okno.DialogResult = odpowiedz;
+                };
+                timer.Start();
+                akcja();
+                timer.Stop();
+            }
+        }
+    }
+}
