@@ -1,152 +1,17 @@
-using System;
-using System.Collections.Generic;
+using OBDAVIA.Surgery.BusinessObjects;
 using System.Data.Entity;
 using System.Linq;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using OBDAVIA.Surgery.BusinessObjects;
 
 namespace OBDAVIA.Surgery.Dict
 {
     /// <summary>
     /// Słownik ICD-9: wybór kodu procedury (lub kilku, gdy wieleKodow) z tabeli icd9s.
-    /// Po OK wybrane kody są w Wybrane.
     /// </summary>
-    public class Icd9Dict : XtraForm
+    public class Icd9Dict : IcdDict<Icd9>
     {
-        private PanelControl panelControlSzukaj;
-        private LabelControl labelControlSzukaj;
-        private TextEdit textEditSzukaj;
-        private GridControl gridControlIcd9;
-        private GridView gridViewIcd9;
-        private GridColumn colKod;
-        private GridColumn colNazwa;
-        private PanelControl panelControlPrzyciski;
-        private SimpleButton simpleButtonOK;
-        private SimpleButton simpleButtonAnuluj;
-
         public Icd9Dict(bool wieleKodow)
+            : base(wieleKodow, "Słownik ICD-9", model => model.Icd9s.AsNoTracking().OrderBy(i => i.KodSort).ToList())
         {
-            InitializeComponent();
-            gridViewIcd9.OptionsSelection.MultiSelect = wieleKodow;
-            using (SurgeryDataModel model = new SurgeryDataModel())
-            {
-                gridControlIcd9.DataSource = model.Icd9s.AsNoTracking().OrderBy(i => i.KodSort).ToList();
-            }
-        }
-
-        /// <summary>
-        /// Kody wybrane w słowniku (zaznaczone wiersze albo wiersz bieżący); null, gdy nic nie wybrano.
-        /// </summary>
-        public List<Icd9> Wybrane { get; private set; }
-
-        private void textEditSzukaj_EditValueChanged(object sender, EventArgs e)
-        {
-            gridViewIcd9.ApplyFindFilter(textEditSzukaj.Text);
-        }
-
-        private void simpleButtonOK_Click(object sender, EventArgs e)
-        {
-            List<Icd9> wybrane = gridViewIcd9.GetSelectedRows().Select(h => gridViewIcd9.GetRow(h)).OfType<Icd9>().ToList();
-            if (wybrane.Count == 0 && gridViewIcd9.GetFocusedRow() is Icd9 biezacy)
-            {
-                wybrane.Add(biezacy);
-            }
-            if (wybrane.Count > 0)
-            {
-                Wybrane = wybrane;
-                DialogResult = DialogResult.OK;
-            }
-        }
-
-        private void gridViewIcd9_DoubleClick(object sender, EventArgs e)
-        {
-            simpleButtonOK_Click(sender, e);
-        }
-
-        private void InitializeComponent()
-        {
-            this.panelControlSzukaj = new PanelControl();
-            this.labelControlSzukaj = new LabelControl();
-            this.textEditSzukaj = new TextEdit();
-            this.gridControlIcd9 = new GridControl();
-            this.gridViewIcd9 = new GridView();
-            this.colKod = new GridColumn();
-            this.colNazwa = new GridColumn();
-            this.panelControlPrzyciski = new PanelControl();
-            this.simpleButtonOK = new SimpleButton();
-            this.simpleButtonAnuluj = new SimpleButton();
-            this.panelControlSzukaj.Size = new System.Drawing.Size(684, 36);
-            this.panelControlSzukaj.SuspendLayout();
-            this.panelControlPrzyciski.Size = new System.Drawing.Size(684, 40);
-            this.panelControlPrzyciski.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // panelControlSzukaj
-            // 
-            this.panelControlSzukaj.Controls.Add(this.textEditSzukaj);
-            this.panelControlSzukaj.Controls.Add(this.labelControlSzukaj);
-            this.panelControlSzukaj.Dock = DockStyle.Top;
-            this.labelControlSzukaj.Location = new System.Drawing.Point(8, 10);
-            this.labelControlSzukaj.Text = "Szukaj:";
-            this.textEditSzukaj.Location = new System.Drawing.Point(60, 7);
-            this.textEditSzukaj.Size = new System.Drawing.Size(400, 20);
-            this.textEditSzukaj.EditValueChanged += new EventHandler(this.textEditSzukaj_EditValueChanged);
-            // 
-            // gridControlIcd9
-            // 
-            this.gridControlIcd9.Dock = DockStyle.Fill;
-            this.gridControlIcd9.MainView = this.gridViewIcd9;
-            this.gridControlIcd9.ViewCollection.Add(this.gridViewIcd9);
-            this.gridViewIcd9.GridControl = this.gridControlIcd9;
-            this.gridViewIcd9.Columns.AddRange(new GridColumn[] { this.colKod, this.colNazwa });
-            this.gridViewIcd9.OptionsBehavior.Editable = false;
-            this.gridViewIcd9.OptionsView.ShowGroupPanel = false;
-            this.gridViewIcd9.DoubleClick += new EventHandler(this.gridViewIcd9_DoubleClick);
-            this.colKod.Caption = "Kod";
-            this.colKod.FieldName = "Kod";
-            this.colKod.Visible = true;
-            this.colKod.VisibleIndex = 0;
-            this.colKod.Width = 80;
-            this.colNazwa.Caption = "Nazwa";
-            this.colNazwa.FieldName = "Nazwa";
-            this.colNazwa.Visible = true;
-            this.colNazwa.VisibleIndex = 1;
-            this.colNazwa.Width = 500;
-            // 
-            // panelControlPrzyciski
-            // 
-            this.panelControlPrzyciski.Controls.Add(this.simpleButtonOK);
-            this.panelControlPrzyciski.Controls.Add(this.simpleButtonAnuluj);
-            this.panelControlPrzyciski.Dock = DockStyle.Bottom;
-            this.simpleButtonOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.simpleButtonOK.Location = new System.Drawing.Point(500, 8);
-            this.simpleButtonOK.Size = new System.Drawing.Size(85, 24);
-            this.simpleButtonOK.Text = "Wybierz";
-            this.simpleButtonOK.Click += new EventHandler(this.simpleButtonOK_Click);
-            this.simpleButtonAnuluj.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.simpleButtonAnuluj.DialogResult = DialogResult.Cancel;
-            this.simpleButtonAnuluj.Location = new System.Drawing.Point(592, 8);
-            this.simpleButtonAnuluj.Size = new System.Drawing.Size(85, 24);
-            this.simpleButtonAnuluj.Text = "Anuluj";
-            // 
-            // Icd9Dict
-            // 
-            this.CancelButton = this.simpleButtonAnuluj;
-            this.ClientSize = new System.Drawing.Size(684, 461);
-            this.Controls.Add(this.gridControlIcd9);
-            this.Controls.Add(this.panelControlSzukaj);
-            this.Controls.Add(this.panelControlPrzyciski);
-            this.MinimizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Słownik ICD-9";
-            this.panelControlSzukaj.ResumeLayout(false);
-            this.panelControlPrzyciski.ResumeLayout(false);
-            this.ResumeLayout(false);
         }
     }
 }
