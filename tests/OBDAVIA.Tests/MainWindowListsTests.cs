@@ -39,12 +39,12 @@ namespace OBDAVIA.Tests
             return id;
         }
 
-        private static GoogleLikeMenu okno()
+        private static GoogleLikeMenu okno(string login = "Admin")
         {
             _ = TestDataFolder.Shared;
             Licencja.LicencjaUzytkownika = new Licencja();
             Licencja.OtworzZPliku(Licencja.LicencjaUzytkownika, ProgramConfig.CopyLicToAppDataFolder());
-            return StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin);
+            return StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin, login);
         }
 
         private static T kontrolka<T>(Control okno, string nazwa) where T : Control
@@ -176,6 +176,28 @@ namespace OBDAVIA.Tests
 
                 Assert.DoesNotContain(id, pokazane(menu));
                 Assert.Null(Visit.Wyszukaj.Wizyta(id));
+            }
+        }
+
+        [Fact]
+        public void A_user_without_the_right_to_delete_visits_is_refused_and_the_visit_stays()
+        {
+            long id = wizyta("Nieusuwana", DateTime.Today.AddHours(6));
+            string login = "r" + id;
+            var prawa = OBDAVIA.Surgery.BusinessObjects.Rights.Role.RoleRegistrat(true).RightList;
+            prawa.First(p => p.RightEnum == OBDAVIA.Surgery.BusinessObjects.Rights.RightsEnum.Wizyta).Deletable = false;
+            var user = new User(login, null);
+            user.SetPrawa(prawa);
+            user.Zapisz();
+            using (var menu = okno(login))
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                ustawWiersz(view, id);
+                var usun = kontrolka<LabelControl>(view, "usunWizyteLabelControl");
+                odpowiadajac(DialogResult.Yes, () => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(usun, new object[] { EventArgs.Empty }));
+                Assert.Contains(id, pokazane(menu));
+                Assert.NotNull(Visit.Wyszukaj.Wizyta(id));
             }
         }
 

@@ -21,7 +21,7 @@ namespace OBDAVIA.Tests
     [Collection("Database")]
     public class StartTests
     {
-        internal static GoogleLikeMenu OpenMainWindow(SelectedActionKind action)
+        internal static GoogleLikeMenu OpenMainWindow(SelectedActionKind action, string login = "Admin")
         {
             var db = TestDataFolder.Shared;
             // As Program does before the login: the licence from the data folder (none here: the demo).
@@ -30,7 +30,7 @@ namespace OBDAVIA.Tests
                 OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika = new OBDAVIA.Surgery.Common.Licencja();
                 OBDAVIA.Surgery.Common.Licencja.OtworzZPliku(OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika, OBDAVIA.Surgery.Common.ProgramConfig.CopyLicToAppDataFolder());
             }
-            Assert.True(UserHelper.SetUser("Admin", ""));
+            Assert.True(UserHelper.SetUser(login, ""));
             var menu = new GoogleLikeMenu { SelectedActionKind = action };
             menu.Show();
             Application.DoEvents();

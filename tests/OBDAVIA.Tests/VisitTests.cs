@@ -320,5 +320,399 @@ namespace OBDAVIA.Tests
                 Assert.Equal(3, lp.Distinct().Count());
             }
         }
-    }
+    
+        private static T edytor<T>(Control okno, string nazwa) where T : Control
+        {
+            return StartTests.All(okno).OfType<T>().First(c => c.Name == nazwa);
+        }
+
+        /// <summary> Presses the editor's side button 'indeks' as a user does (the stand-in's button at the right). </summary>
+        private static void nacisnij(ButtonEdit edit, int indeks)
+        {
+            StartTests.All(edit).OfType<Button>().First(b => ((DevExpress.XtraEditors.Controls.EditorButton)b.Tag).Index == indeks).PerformClick();
+        }
+
+        /// <summary> Opens the collapsed "Szczegóły wizyty" group as its header's expand button does. </summary>
+        private static void rozwinSzczegoly(VisitView view)
+        {
+            var grupa = StartTests.All(view).OfType<DevExpress.XtraLayout.LayoutControl>().SelectMany(l => l.Items).OfType<DevExpress.XtraLayout.LayoutControlGroup>().First(g => g.Name == "layoutControlGroupProperties");
+            grupa.Expanded = true;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void A_new_visit_from_the_main_window_is_refused_in_the_demo_past_ten_visits()
+        {
+            using (var menu = otworzOkno())
+            {
+                var db = TestDataFolder.NewDatabase();
+                Assert.True(TestDataFolder.With(db, SurgeryDataModel.AktualizacjaStrukturySQLite));
+                for (int i = 0; i < 11; i++) TestDataFolder.Execute(db, "insert into visits (data_godzina) values (datetime('now'))");
+                var zakladki = StartTests.All(menu).OfType<XtraTabControl>().First().TabPages;
+                int przed = zakladki.Count;
+                Cursor.Position = System.Drawing.Point.Empty;
+
+                var okna = TestDataFolder.With(db, () => zamykajac(() => kliknij(menu, "newDropDownButton")));
+
+                Assert.Single(okna);
+                Assert.Equal(przed, zakladki.Count);
+                Assert.IsNotType<VisitView>(StartTests.ActiveView(menu));
+            }
+        }
+
+        [Fact]
+        public void A_home_visit_fills_the_patients_address_and_saves_it()
+        {
+            using (var menu = otworzOkno())
+            {
+                int id;
+                using (var model = new SurgeryDataModel())
+                {
+                    var pacjent = new Patient("Jeż", "Anna") { Ulica = "Polna", NrDomu = "3", KodPocztowy = "00-950", Miejscowosc = "Warszawa" };
+                    model.Patients.Add(pacjent);
+                    model.SaveChanges();
+                    id = (int)pacjent.Id;
+                }
+                var view = nowaWizyta(menu, id, DateTime.Today.AddHours(15));
+                rozwinSzczegoly(view);
+
+                edytor<CheckEdit>(view, "checkEditDomowa").Checked = true;
+
+                Assert.Contains("Polna 3", edytor<MemoExEdit>(view, "memoExEditDomAdres").Text);
+                zamykajac(view.Save, "Zapisz mimo to");
+                var zapisana = Visit.Wyszukaj.Wizyta(view.Wizyta.Id);
+                Assert.Equal(Consts.TakNie.Tak, zapisana.Domowa);
+                Assert.Contains("00-950 Warszawa", zapisana.DomAdres);
+            }
+        }
+
+        [Fact]
+        public void The_payer_chosen_from_the_contractors_is_saved_with_the_visit()
+        {
+            using (var menu = otworzOkno())
+            {
+                long platnik;
+                using (var model = new SurgeryDataModel())
+                {
+                    var kontrahent = new Patient(null, null) { Rodzaj = Consts.RodzajeKlientow.Kontrahent, Nazwa = "Zakład Pracy Sp. z o.o." };
+                    model.Patients.Add(kontrahent);
+                    model.SaveChanges();
+                    platnik = kontrahent.Id;
+                }
+                var view = nowaWizyta(menu, nowyPacjent("Dudek"), DateTime.Today.AddHours(14));
+                rozwinSzczegoly(view);
+
+                zamykajac(() => nacisnij(edytor<ButtonEdit>(view, "swiadczeniodawcaButtonEdit"), 0), "Wybierz");
+
+                Assert.Equal(platnik, view.Wizyta.PlatnikId);
+                zamykajac(view.Save, "Zapisz mimo to");
+                Assert.Equal(platnik, Visit.Wyszukaj.Wizyta(view.Wizyta.Id).PlatnikId);
+            }
+        }
+
+        [Fact]
+        public void A_text_snippet_is_appended_to_the_remarks()
+        {
+            using (var menu = otworzOkno())
+            {
+                DictText.DodajMemoText(Visit_Detail.Typ.Wizyta, "kontrola za tydzień", Consts.RodzajeTekstow.Uwagi);
+                var view = nowaWizyta(menu, nowyPacjent("Zięba"), DateTime.Today.AddHours(13));
+                rozwinSzczegoly(view);
+                var uwagi = edytor<MemoExEdit>(view, "memoExEditUwagi");
+                uwagi.EditValue = "ból głowy";
+                uwagi.DoValidate();
+
+                var okna = zamykajac(() => nacisnij(uwagi, 1), "Wstaw");
+
+                Assert.Equal(new[] { "MemoTextFind" }, okna);
+                Assert.Equal("ból głowy kontrola za tydzień", view.Wizyta.Uwagi);
+                Assert.Equal("ból głowy kontrola za tydzień", uwagi.Text);
+            }
+        }
+
+        [Fact]
+        public void Cancel_drops_the_edits_of_a_saved_visit()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Kos"), DateTime.Today.AddHours(12));
+                zamykajac(view.Save, "Zapisz mimo to");
+                rozwinSzczegoly(view);
+                var uwagi = edytor<MemoExEdit>(view, "memoExEditUwagi");
+                uwagi.EditValue = "do odrzucenia";
+                uwagi.DoValidate();
+                Assert.True(view.InEdit);
+
+                zamykajac(() => kliknij(menu, "cancelSimpleButton"));
+
+                Assert.False(view.InEdit);
+                Assert.Null(view.Wizyta.Uwagi);
+                Assert.Equal("", uwagi.Text);
+                Assert.Null(Visit.Wyszukaj.Wizyta(view.Wizyta.Id).Uwagi);
+            }
+        }
+
+        /// <summary> Pumps the window's messages until 'warunek' holds (the history panel loads off the UI thread). </summary>
+        private static void czekaj(Func<bool> warunek)
+        {
+            var koniec = DateTime.Now.AddSeconds(15);
+            while (!warunek() && DateTime.Now < koniec)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(warunek());
+        }
+
+        /// <summary> A visit of patient 'pacjentId' 'dniWstecz' days ago with the given details, saved as a list would have it. </summary>
+        private static Visit wczesniejszaWizyta(int pacjentId, int dniWstecz, params Visit_Detail[] szczegoly)
+        {
+            using (var model = new SurgeryDataModel())
+            {
+                var wizyta = new Visit(model.Patients.Find((long)pacjentId)) { Data_godzina = DateTime.Today.AddDays(-dniWstecz).AddHours(9), Komentarze = "pacjent spóźniony" };
+                foreach (var s in szczegoly)
+                {
+                    s.Visit = wizyta;
+                    wizyta.Visit_Details.Add(s);
+                }
+                Assert.True(wizyta.Zapisz(model));
+                model.SaveChanges();
+                return wizyta;
+            }
+        }
+
+        private static DevExpress.XtraGrid.Views.Base.ColumnView siatka(Control panel, string nazwa)
+        {
+            return (DevExpress.XtraGrid.Views.Base.ColumnView)edytor<DevExpress.XtraGrid.GridControl>(panel, nazwa).MainView;
+        }
+
+        /// <summary> The entries of the history panel's settings menu (its drop-down button's popup menu). </summary>
+        private static List<ToolStripItem> ustawieniaHistorii(Control panel)
+        {
+            var przycisk = StartTests.All(panel).OfType<DropDownButton>().First();
+            var menu = (ContextMenuStrip)przycisk.DropDownControl;
+            menu.Show(przycisk, System.Drawing.Point.Empty);
+            Application.DoEvents();
+            return menu.Items.Cast<ToolStripItem>().ToList();
+        }
+
+        private static XtraTabPage strona(Control panel, string nazwa)
+        {
+            return StartTests.All(panel).OfType<XtraTabControl>().SelectMany(t => t.TabPages.Cast<XtraTabPage>()).First(t => t.Name == nazwa);
+        }
+
+        [Fact]
+        public void The_history_panel_loads_the_patients_earlier_visits_and_finds_in_them()
+        {
+            using (var menu = otworzOkno())
+            {
+                int pacjent = nowyPacjent("Czajka");
+                wczesniejszaWizyta(pacjent, 1,
+                    new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Kaszel", Opis = "od tygodnia" },
+                    new Visit_Detail(Visit_Detail.Typ.Badanie) { Nazwa = "Osłuchiwanie", Opis = "szmery" });
+
+                var view = nowaWizyta(menu, pacjent, DateTime.Today.AddHours(11));
+                var panel = StartTests.All(view).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                var podmiotowe = siatka(panel, "gridControl1");
+                var przedmiotowe = siatka(panel, "gridControl2");
+                var komentarze = siatka(panel, "gridControl3");
+                czekaj(() => podmiotowe.RowCount == 1 && przedmiotowe.RowCount == 1 && komentarze.RowCount == 1);
+                Assert.Equal("Kaszel", ((Visit_Detail)podmiotowe.GetRow(0)).Nazwa);
+
+                edytor<TextEdit>(panel, "textEditFind").EditValue = "szmery";
+                Application.DoEvents();
+
+                Assert.Equal(0, podmiotowe.RowCount);
+                Assert.Equal(1, przedmiotowe.RowCount);
+                Assert.Equal(0, komentarze.RowCount);
+            }
+        }
+
+        [Fact]
+        public void The_history_panels_sort_font_size_and_document_kinds_are_saved_for_the_doctor()
+        {
+            using (var menu = otworzOkno())
+            {
+                int pacjent = nowyPacjent("Mewa");
+                wczesniejszaWizyta(pacjent, 3, new Visit_Detail(Visit_Detail.Typ.Badanie) { Nazwa = "Pierwsze" });
+                wczesniejszaWizyta(pacjent, 1, new Visit_Detail(Visit_Detail.Typ.Badanie) { Nazwa = "Drugie" });
+                var view = nowaWizyta(menu, pacjent, DateTime.Today.AddHours(10));
+                var panel = StartTests.All(view).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                var badania = siatka(panel, "gridControl2");
+                czekaj(() => badania.RowCount == 2);
+                var ustawienia = ustawieniaHistorii(panel);
+                Func<string, ToolStripMenuItem> pozycja = tekst => ustawienia.OfType<ToolStripMenuItem>().First(i => i.Text == tekst);
+                var dokumenty = pozycja("Pokaż dokumenty");
+                if (!dokumenty.Checked) dokumenty.PerformClick();
+                if (pozycja("Recepty").Checked) pozycja("Recepty").PerformClick();
+                var edytory = ustawienia.OfType<ToolStripControlHost>().SelectMany(h => StartTests.All(h.Control)).OfType<BaseEdit>().ToList();
+                edytory.OfType<ComboBoxEdit>().First().SelectedIndex = 1;
+                edytory.OfType<SpinEdit>().First().EditValue = 11m;
+                dokumenty.Owner.Hide();
+
+                Assert.Equal("Drugie", ((Visit_Detail)badania.GetRow(0)).Nazwa);
+
+                var lekarz = User.GetUser((int)User.CurrentDoctor.Id);
+                Assert.Equal(1, lekarz.BadaniePodPanelOrder);
+                Assert.Equal(11m, lekarz.ParametryUzytkownika.FontSizeHistoriaWizyty);
+                Assert.True(lekarz.ParametryUzytkownika.VisitHistoryDokumenty);
+                Assert.False(lekarz.ParametryUzytkownika.VisitHistoryDokumentyRecepty);
+
+                var nastepna = nowaWizyta(menu, nowyPacjent("Mewa"), DateTime.Today.AddHours(10));
+                var nowyPanel = StartTests.All(nastepna).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                var noweUstawienia = ustawieniaHistorii(nowyPanel);
+                Assert.True(noweUstawienia.OfType<ToolStripMenuItem>().First(i => i.Text == "Pokaż dokumenty").Checked);
+                Assert.False(noweUstawienia.OfType<ToolStripMenuItem>().First(i => i.Text == "Recepty").Checked);
+                Assert.True(strona(nowyPanel, "xtraTabPageDokumenty").PageVisible);
+                noweUstawienia[0].Owner.Hide();
+                Assert.Equal(11f, ((DevExpress.XtraGrid.Views.Grid.GridView)siatka(nowyPanel, "gridControl2")).Appearance.Row.Font.Size);
+            }
+        }
+
+        [Fact]
+        public void A_referral_in_the_history_panel_opens_in_its_form()
+        {
+            using (var menu = otworzOkno())
+            {
+                int pacjent = nowyPacjent("Bocian");
+                using (var model = new SurgeryDataModel())
+                {
+                    model.Refferals.Add(new Refferal(model.Patients.Find((long)pacjent)) { Data = DateTime.Today.AddDays(-2), Lekarz = "lek. Jan Nowak" });
+                    model.SaveChanges();
+                }
+                User.CurrentDoctor.ParametryUzytkownika.VisitHistoryDokumenty = true;
+                User.CurrentDoctor.ParametryUzytkownika.VisitHistoryDokumentySkierowania = true;
+                var view = nowaWizyta(menu, pacjent, DateTime.Today.AddHours(9));
+                var panel = StartTests.All(view).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                var dokumenty = siatka(panel, "gridControl4");
+                czekaj(() => dokumenty.RowCount == 1);
+                var dokumentyStrona = strona(panel, "xtraTabPageDokumenty");
+                dokumentyStrona.TabControl.SelectedTabPage = dokumentyStrona;
+                Application.DoEvents();
+                var tabela = StartTests.All(edytor<DevExpress.XtraGrid.GridControl>(panel, "gridControl4")).OfType<DataGridView>().First();
+                var komorka = tabela.GetCellDisplayRectangle(tabela.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, tabela.Rows.Cast<DataGridViewRow>().First(r => r.Visible).Index, false);
+
+                var okna = zamykajac(() => typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(tabela, new object[] { new MouseEventArgs(MouseButtons.Left, 2, komorka.X + 2, komorka.Y + 2, 0) }));
+
+                Assert.Contains("RefferalForm", okna);
+            }
+        }
+
+        [Fact]
+        public void The_data_set_values_tab_stays_hidden_in_the_demo()
+        {
+            using (var menu = otworzOkno())
+            {
+                int pacjent = nowyPacjent("Pliszka");
+                var szczegol = new Visit_Detail(Visit_Detail.Typ.Badanie) { Nazwa = "Ciśnienie" };
+                wczesniejszaWizyta(pacjent, 1, szczegol);
+                ClientDataSet zestaw;
+                using (var model = new SurgeryDataModel())
+                {
+                    zestaw = model.ClientDataSets.Add(new ClientDataSet { Code = "RR", Name = "Ciśnienie", DataOrg = "{\"Items\":[{\"Name\":\"RR\"}]}", Active = Consts.TakNie.Tak });
+                    model.SaveChanges();
+                    model.ClientDataSetValues.Add(new ClientDataSetValue { DataSetId = zestaw.Id, VisitDetailId = szczegol.Id, DataValues = "{\"Values\":{\"RR\":\"120/80\"}}", Active = Consts.TakNie.Tak });
+                    model.SaveChanges();
+                }
+                Assert.Single(ClientDataSetValue.Wyszukaj.UserDataObjectList(pacjent, zestaw));
+                Assert.False(Licencja.LicencjaUzytkownika.CzyOptimum);
+
+                var view = nowaWizyta(menu, pacjent, DateTime.Today.AddHours(8));
+
+                var panel = StartTests.All(view).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                Assert.False(strona(panel, "xtraTabPageDataSetValues").PageVisible);
+            }
+        }
+
+        [Fact]
+        public void The_peek_list_of_a_navigation_item_shows_the_visits_entries_and_adds_a_new_one()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Kania"), DateTime.Today.AddHours(7));
+                view.Wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Zalecenie, view.Wizyta) { Nazwa = "Dieta" });
+                zamykajac(view.Save, "Zapisz mimo to");
+                var pasek = StartTests.All(view).OfType<DevExpress.XtraBars.Navigation.OfficeNavigationBar>().Single();
+                var zalecenie = StartTests.All(pasek).OfType<Button>().First(b => b.Text == "Zalecenie");
+
+                OBDAVIA.Surgery.Controls.PeekVisitDetailControl podglad = null;
+                pasek.QueryPeekFormContent += (s, e) => podglad = e.Control as OBDAVIA.Surgery.Controls.PeekVisitDetailControl;
+
+                typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(zalecenie, new object[] { EventArgs.Empty });
+                czekaj(() => podglad != null && podglad.Visible);
+
+                Assert.Equal(new[] { "Dieta" }, podglad.Details.Select(d => d.Nazwa));
+                var okna = zamykajac(() => StartTests.All(podglad).OfType<SimpleButton>().First().PerformClick(), "OK");
+
+                Assert.Equal(new[] { "VisitDetailForm" }, okna);
+                Assert.Equal(2, Visit.Wyszukaj.Wizyta(view.Wizyta.Id).Visit_Details.Count(d => d.Typ_Id == Visit_Detail.Typ.Zalecenie));
+            }
+        }
+
+        [Fact]
+        public void The_visit_screens_groups_panel_and_referral_details_choice_are_remembered_for_the_doctor()
+        {
+            using (var menu = otworzOkno())
+            {
+                User.CurrentDoctor.ParametryUzytkownika.VisitExpandGroupsProperties = false;
+                User.CurrentDoctor.BadaniePodmiotoweWizytaPanelExpanded = false;
+                User.CurrentDoctor.BadaniePodmiotoweWizytaPanelWidth = 300;
+                var view = nowaWizyta(menu, nowyPacjent("Wilga"), DateTime.Today.AddHours(6));
+                var historia = StartTests.All(view).OfType<DevExpress.XtraBars.Docking.DockPanel>().Single();
+                Assert.Equal(DevExpress.XtraBars.Docking.DockVisibility.AutoHide, historia.Visibility);
+                rozwinSzczegoly(view);
+                historia.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                StartTests.All(view).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(b => b.Text == "Szczegóły skierowań").PerformClick();
+                menu.Activate();
+                edytor<MemoExEdit>(view, "memoExEditUwagi").Focus();
+                Application.DoEvents();
+                Assert.True(view.ContainsFocus);
+                StartTests.All(menu).OfType<SimpleButton>().First(b => b.Name == "refreshSimpleButton").Focus();
+                Application.DoEvents();
+                Assert.False(view.ContainsFocus);
+
+                var lekarz = User.GetUser((int)User.CurrentDoctor.Id);
+                Assert.True(lekarz.ParametryUzytkownika.VisitExpandGroupsProperties);
+                Assert.True(lekarz.BadaniePodmiotoweWizytaPanelExpanded);
+                Assert.True(lekarz.ParametryUzytkownika.VisitDetailsShowRefferalDetails);
+            }
+        }
+
+        [Fact]
+        public void The_card_print_options_give_the_new_layout_with_only_the_items_for_the_patient_and_are_remembered()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Puszczyk"), DateTime.Today.AddHours(5));
+                view.Wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Zalecenie, view.Wizyta) { Nazwa = "Spacer", Opis = "dla pacjenta", WydrukDlaPacjenta = Consts.TakNie.Tak });
+                view.Wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Zalecenie, view.Wizyta) { Nazwa = "Notatka", Opis = "tylko lekarz", WydrukDlaPacjenta = Consts.TakNie.Nie });
+                zamykajac(view.Save, "Zapisz mimo to");
+                string strona = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var okno = Application.OpenForms.OfType<OBDAVIA.Surgery.Reports.KartaPacjentaWydrukParametry>().FirstOrDefault();
+                        if (okno == null) return;
+                        timer.Stop();
+                        StartTests.All(okno).OfType<RadioButton>().First(r => r.Text.StartsWith("Karta nowa")).Checked = true;
+                        StartTests.All(okno).OfType<CheckEdit>().First().Checked = true;
+                        using (var wydruk = okno.UtworzWydruk())
+                        {
+                            strona = wydruk.GetPageText(0);
+                        }
+                        okno.Close();
+                    };
+                    timer.Start();
+                    kliknij(menu, "printSimpleButton");
+                }
+
+                Assert.Contains("dla pacjenta", strona);
+                Assert.DoesNotContain("tylko lekarz", strona);
+                Assert.Contains(DateTime.Today.ToString("d"), strona);
+                Assert.Equal(Visit.RodzajeWydrukowKarty.Rozszerzony, User.GetUser((int)User.CurrentDoctor.Id).ParametryUzytkownika.VisitRodzajWydrukuKarty);
+            }
+        }
+}
 }

@@ -458,8 +458,9 @@ namespace OBDAVIA.Surgery.Controls
                 colData.SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
             }
             // A null list shows as empty. Visits whose comment is null or empty are left out, so
-            // only visits with a comment appear.
-            visitBindingSource.DataSource = (_komentarze ?? new List<Visit>()).Where(k => (k.Komentarze ?? "") != "");
+            // only visits with a comment appear. A list, not a query: Mono's BindingSource shows no
+            // rows of a plain IEnumerable.
+            visitBindingSource.DataSource = (_komentarze ?? new List<Visit>()).Where(k => (k.Komentarze ?? "") != "").ToList();
             visitBindingSource.ResumeBinding();
         }
         private void sortByDokumenty(int itemIndex)

@@ -164,14 +164,15 @@ namespace OBDAVIA.Surgery.Views
             // Read-only must be set before setKolorDomowej, because the colour is worked out from
             // the ReadOnly flag.
             memoExEditDomAdres.Properties.ReadOnly = !checkEditDomowa.Checked;
+            checkEditDomowa.DoValidate();
             if (checkEditDomowa.Checked)
             {
                 // A missing patient id is passed as 0. The home address is filled in only when the
                 // box is being checked; unchecking keeps the text and only makes it read-only.
                 Wizyta.UstawAdresDomowy((int)(Wizyta.PacjentId ?? 0));
+                memoExEditDomAdres.EditValue = Wizyta.DomAdres;
             }
             setKolorDomowej();
-            checkEditDomowa.DoValidate();
         }
 
         private void setKolorDomowej()

@@ -471,6 +471,12 @@ namespace OBDAVIA.Surgery.Views
 
         private void usunWizyteLabelControl_Click(object sender, EventArgs e)
         {
+            // Wizytę usuwa tylko użytkownik z prawem usuwania wizyt.
+            if (User.CurrentUser != null && User.CurrentUser.Prawa != null && User.CurrentUser.Prawa.Any(p => p.RightEnum == BusinessObjects.Rights.RightsEnum.Wizyta && !p.Deletable))
+            {
+                MessageBox.Show("Brak uprawnień do usuwania wizyt.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             Usun();
         }
 
