@@ -251,6 +251,13 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     p.StartInfo.FileName = plik;
                     p.StartInfo.Verb = "Open";
                     p.StartInfo.CreateNoWindow = false;
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        // Mono uruchamia plik z Verb "Open" jak program; domyślny program systemu daje xdg-open.
+                        p.StartInfo.FileName = "xdg-open";
+                        p.StartInfo.Arguments = "\"" + plik + "\"";
+                        p.StartInfo.UseShellExecute = false;
+                    }
                     p.Start();
                     
                 }

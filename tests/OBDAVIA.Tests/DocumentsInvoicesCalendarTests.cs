@@ -248,12 +248,85 @@ namespace OBDAVIA.Tests
             Assert.True(inny.NieZapisany);
         }
     
-        [Fact]
-        public void The_documents_module_lists_the_days_documents_and_deletes_one_with_its_file()
+        /// <summary>
+        /// Systemowy program do otwierania plików (xdg-open) zastąpiony na PATH skryptem, który zapisuje,
+        /// co miał otworzyć; zwraca plik z tym zapisem.
+        /// </summary>
+        private static readonly Lazy<string> otwarte = new Lazy<string>(() =>
         {
-            var wizyta = nowaWizyta("Dokumentowa", DateTime.Today.AddHours(8).AddMinutes(15));
-            string zrodlo = Path.Combine(TestDataFolder.NewFolder(), "opis.txt");
-            File.WriteAllText(zrodlo, "opis");
+            string folder = TestDataFolder.NewFolder();
+            string zapis = Path.Combine(folder, "otwarte.txt");
+            string skrypt = Path.Combine(folder, "xdg-open");
+            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> '" + zapis + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + skrypt + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return zapis;
+        });
+
+        /// <summary> Czeka, aż xdg-open dostanie plik 'plik'. </summary>
+        private static bool otwarto(string plik)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                if (File.Exists(otwarte.Value) && File.ReadAllLines(otwarte.Value).Contains(plik)) return true;
+                System.Threading.Thread.Sleep(50);
+            }
+            return false;
+        }
+
+        /// <summary> Wybiera plik w oknie wyboru plików tak jak użytkownik: wpisuje nazwę i klika Otwórz. </summary>
+        private static bool wybierzPlik(Form okno, string plik)
+        {
+            StartTests.All(okno).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+            ((Button)okno.AcceptButton).PerformClick();
+            return true;
+        }
+
+        private static SimpleButton przycisk(Control okno, string tekst)
+        {
+            return StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == tekst);
+        }
+
+        /// <summary>
+        /// Wykonuje akcję; pierwsze otwarte obok głównego okno dostaje 'odpowiedz' (false: jeszcze niegotowe), następne są zamykane.
+        /// </summary>
+        private static void odpowiadajac(System.Action akcja, Func<Form, bool> odpowiedz)
+        {
+            bool odpowiedziano = false;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => !(f is GoogleLikeMenu) && f.Visible);
+                    if (okno == null) return;
+                    if (odpowiedziano) { okno.Close(); return; }
+                    odpowiedziano = odpowiedz(okno);
+                };
+                timer.Start();
+                akcja();
+                Application.DoEvents();
+            }
+            Assert.True(odpowiedziano);
+        }
+
+        private static VisitView otworzWizyte(GoogleLikeMenu menu, Visit wizyta)
+        {
+            GoogleLikeMenu.ShowVisitView(wizyta.Id);
+            Application.DoEvents();
+            return (VisitView)StartTests.ActiveView(menu);
+        }
+
+        /// <summary> Klika pozycję paska wizyty (Dokument, Skan, Dokument z szablonu...). </summary>
+        private static void kliknijPasek(VisitView widok, string pozycja)
+        {
+            StartTests.All(widok).OfType<Button>().First(b => b.Tag is DevExpress.XtraBars.Navigation.NavigationBarItem && b.Text == pozycja).PerformClick();
+        }
+
+        /// <summary> Dokument wizyty z plikiem zapisanym w folderze dokumentów. </summary>
+        private static Document zapisanyDokument(Visit wizyta, string nazwaPliku, string tresc)
+        {
+            string zrodlo = Path.Combine(TestDataFolder.NewFolder(), nazwaPliku);
+            File.WriteAllText(zrodlo, tresc);
             var plik = new FileToStore(zrodlo);
             var dokument = new Document(wizyta.Id) { FileToStore = plik };
             using (var model = new SurgeryDataModel())
@@ -263,8 +336,154 @@ namespace OBDAVIA.Tests
                 plik.SaveToStorage(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, true, true);
                 model.SaveChanges();
             }
-            string kopia = Path.Combine(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, plik.Nazwa_repo);
-            Assert.True(File.Exists(kopia));
+            return dokument;
+        }
+
+        private static string kopia(Document dokument)
+        {
+            return Path.Combine(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, dokument.FileToStore.Nazwa_repo);
+        }
+
+        [Fact]
+        public void A_file_chosen_in_the_file_dialog_is_added_to_the_visit_opened_with_xdg_open_and_listed_on_its_Documents_tab()
+        {
+            var wizyta = nowaWizyta("Plikowa", DateTime.Today.AddHours(8).AddMinutes(30));
+            string folder = TestDataFolder.NewFolder();
+            string zrodlo = Path.Combine(folder, "wynik.txt");
+            File.WriteAllText(zrodlo, "wynik badania");
+            _ = otwarte.Value;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                var widok = otworzWizyte(menu, wizyta);
+                odpowiadajac(() => kliknijPasek(widok, "Dokument"), okno => wybierzPlik(okno, zrodlo));
+
+                var dokument = Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single();
+                Assert.Equal("wynik", dokument.Nazwa);
+                Assert.Equal("wynik badania", File.ReadAllText(kopia(dokument)));
+                Assert.True(otwarto(kopia(dokument)));
+                // Folder, z którego wybrano plik, jest zapamiętany na następny raz.
+                Assert.Equal(folder, User.CurrentDoctor.ParametryUzytkownika.DocumentFolder);
+
+                var lista = (BindingSource)StartTests.All(widok).OfType<DevExpress.XtraGrid.GridControl>().First(g => g.Name == "detaleGridControl").DataSource;
+                Assert.Equal("Dokumenty", StartTests.All(widok).OfType<DevExpress.XtraTab.XtraTabControl>().First(t => t.Name == "xtraTabControl1").SelectedTabPage.Text);
+                Assert.Equal(dokument.Id, ((Document)lista.Cast<Visit_Detail>().Single().Objekt).Id);
+            }
+        }
+
+        [Fact]
+        public void A_template_chosen_for_a_visit_is_stored_with_the_visits_and_patients_data_and_the_template_is_kept()
+        {
+            var wizyta = nowaWizyta("Zszablonu", DateTime.Today.AddHours(8).AddMinutes(45));
+            string szablon = Path.Combine(TestDataFolder.NewFolder(), "zaswiadczenie.txt");
+            File.WriteAllText(szablon, "<<Pacjent.Nazwisko>> <<Wizyta.Data>>");
+            _ = otwarte.Value;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                var widok = otworzWizyte(menu, wizyta);
+                odpowiadajac(() => kliknijPasek(widok, "Dokument z szablonu"), okno => wybierzPlik(okno, szablon));
+
+                var dokument = Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single();
+                Assert.Equal("Zszablonu " + DateTime.Today.ToString("yyyy-MM-dd"), File.ReadAllText(kopia(dokument)).Trim());
+                Assert.Equal("<<Pacjent.Nazwisko>> <<Wizyta.Data>>", File.ReadAllText(szablon));
+            }
+        }
+
+        [Fact]
+        public void A_document_based_on_an_earlier_one_of_the_patient_gets_its_own_copy_of_the_file()
+        {
+            var wizyta = nowaWizyta("Napodstawie", DateTime.Today.AddHours(9));
+            var wzor = zapisanyDokument(wizyta, "wzor.txt", "wzór opinii");
+            _ = otwarte.Value;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                var widok = otworzWizyte(menu, wizyta);
+                odpowiadajac(() => kliknijPasek(widok, "Dokument na podstawie innego"), okno =>
+                {
+                    var grid = StartTests.All(okno).OfType<DevExpress.XtraGrid.GridControl>().First();
+                    var dokumenty = grid.DataSource as System.Collections.Generic.List<Document>;
+                    if (dokumenty == null) return false;
+                    ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = dokumenty.FindIndex(d => d.Id == wzor.Id);
+                    przycisk(okno, "Wybierz").PerformClick();
+                    return true;
+                });
+
+                var nowy = Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single(d => d.Id != wzor.Id);
+                Assert.Equal("wzor.txt", nowy.FileToStore.Nazwa_oryg);
+                Assert.NotEqual(kopia(Document.Wyszukaj.Dokument((int)wzor.Id)), kopia(nowy));
+                Assert.Equal("wzór opinii", File.ReadAllText(kopia(nowy)));
+            }
+        }
+
+        [Fact]
+        public void Pages_scanned_in_a_visit_are_stored_as_its_documents()
+        {
+            var wizyta = nowaWizyta("Skanowana", DateTime.Today.AddHours(9).AddMinutes(15));
+            string podajnik = TestDataFolder.NewFolder();
+            foreach (int szerokosc in new[] { 300, 400 })
+            {
+                using (var strona = new System.Drawing.Bitmap(szerokosc, 500))
+                {
+                    strona.Save(Path.Combine(podajnik, szerokosc + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            Environment.SetEnvironmentVariable("OBDAVIA_SCANNER_FEEDER", podajnik);
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                var widok = otworzWizyte(menu, wizyta);
+                odpowiadajac(() => kliknijPasek(widok, "Skan"), okno =>
+                {
+                    przycisk(okno, "Skanuj").PerformClick();
+                    przycisk(okno, "Wstaw").PerformClick();
+                    return true;
+                });
+
+                var skany = Document.Wyszukaj.WgWizyty((int)wizyta.Id).OrderBy(d => d.Id).ToList();
+                Assert.Equal(new[] { "Skan 1", "Skan 2" }, skany.Select(d => d.Nazwa));
+                Assert.Equal(new[] { 300, 400 }, skany.Select(d => { using (var obraz = System.Drawing.Image.FromFile(kopia(d))) return obraz.Width; }));
+                Assert.Equal("Dokumenty", StartTests.All(widok).OfType<DevExpress.XtraTab.XtraTabControl>().First(t => t.Name == "xtraTabControl1").SelectedTabPage.Text);
+            }
+        }
+
+        [Fact]
+        public void The_document_dialog_shows_and_saves_a_documents_data_and_opens_its_file()
+        {
+            var wizyta = nowaWizyta("Danedokumentu", DateTime.Today.AddHours(9).AddMinutes(30));
+            var dokument = zapisanyDokument(wizyta, "karta.txt", "karta");
+            _ = otwarte.Value;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                kliknij(menu, "modulPlikiBarButtonItem");
+                var modul = (DocumentsView)StartTests.ActiveView(menu);
+                var grid = StartTests.All(modul).OfType<DevExpress.XtraGrid.GridControl>().First();
+                var lista = ((System.Collections.IEnumerable)modul.ViewBindingSource.DataSource).Cast<Document>().ToList();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = lista.FindIndex(d => d.Id == dokument.Id);
+                string pokazana = null;
+                odpowiadajac(() => grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Dane dokumentu...").PerformClick(), okno =>
+                {
+                    var nazwa = StartTests.All(okno).OfType<TextEdit>().First(t => !(t is MemoEdit) && !(t is DateEdit) && !(t is LookUpEdit));
+                    pokazana = nazwa.Text;
+                    nazwa.Text = "Karta informacyjna";
+                    StartTests.All(okno).OfType<MemoEdit>().First().Text = "do kontroli";
+                    przycisk(okno, "Otwórz plik").PerformClick();
+                    przycisk(okno, "OK").PerformClick();
+                    return true;
+                });
+
+                Assert.Equal("karta", pokazana);
+                Assert.True(otwarto(kopia(dokument)));
+                var zapisany = Document.Wyszukaj.Dokument((int)dokument.Id);
+                Assert.Equal(new[] { "Karta informacyjna", "do kontroli" }, new[] { zapisany.Nazwa, zapisany.Uwagi });
+                Assert.Contains(((System.Collections.IEnumerable)modul.ViewBindingSource.DataSource).Cast<Document>(), d => d.Nazwa == "Karta informacyjna");
+            }
+        }
+
+        [Fact]
+        public void The_documents_module_lists_the_days_documents_opens_one_and_deletes_one_with_its_file()
+        {
+            var wizyta = nowaWizyta("Dokumentowa", DateTime.Today.AddHours(8).AddMinutes(15));
+            var dokument = zapisanyDokument(wizyta, "opis.txt", "opis");
+            string sciezka = kopia(dokument);
+            Assert.True(File.Exists(sciezka));
 
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
@@ -274,14 +493,41 @@ namespace OBDAVIA.Tests
                 var grid = StartTests.All(modul).OfType<DevExpress.XtraGrid.GridControl>().First();
                 ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = lista.FindIndex(d => d.Id == dokument.Id);
                 Assert.Equal(dokument.Id, ((Document)modul.FocusedObject).Id);
+                _ = otwarte.Value;
+                grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Otwórz plik").PerformClick();
+                Assert.True(otwarto(sciezka));
 
                 var usun = grid.ContextMenuStrip;
                 Assert.Equal(1, zamykajacOkna(() => usun.Items.Cast<ToolStripItem>().First(i => i.Text == "Usuń").PerformClick(), DialogResult.Yes));
             }
             Assert.DoesNotContain(Document.Wyszukaj.WgDaty(DateTime.Today, DateTime.Today), d => d.Id == dokument.Id);
-            Assert.False(File.Exists(kopia));
+            Assert.False(File.Exists(sciezka));
         }
     
+        [Fact]
+        public void Opening_a_document_whose_stored_file_is_missing_warns_that_it_could_not_be_opened()
+        {
+            var wizyta = nowaWizyta("Bezpliku", DateTime.Today.AddHours(8).AddMinutes(20));
+            var dokument = zapisanyDokument(wizyta, "zgubiony.txt", "zgubiony");
+            File.Delete(kopia(dokument));
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                kliknij(menu, "modulPlikiBarButtonItem");
+                var modul = (DocumentsView)StartTests.ActiveView(menu);
+                var lista = ((System.Collections.IEnumerable)modul.ViewBindingSource.DataSource).Cast<Document>().ToList();
+                var grid = StartTests.All(modul).OfType<DevExpress.XtraGrid.GridControl>().First();
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = lista.FindIndex(d => d.Id == dokument.Id);
+                string tytul = null;
+                odpowiadajac(() => grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Otwórz plik").PerformClick(), okno =>
+                {
+                    tytul = okno.Text;
+                    okno.Close();
+                    return true;
+                });
+                Assert.Equal("Nie udało się otworzyć wybranego pliku", tytul);
+            }
+        }
+
         [Fact]
         public void A_new_invoice_from_the_menu_saves_its_items_with_net_vat_and_gross_totals()
         {
