@@ -20,6 +20,11 @@ namespace OBDAVIA.Surgery
         /// </summary>
         public static bool Restart = false;
 
+        /// <summary>
+        /// Ponowne uruchomienie programu (po odtworzeniu kopii, zmianie folderu danych lub licencji).
+        /// </summary>
+        public static Action UruchomPonownie = System.Windows.Forms.Application.Restart;
+
         public BackupForm()
         {
             this.InitializeComponent();
@@ -135,7 +140,7 @@ namespace OBDAVIA.Surgery
                             Restart = true;
                             // The restart is required because data is replaced under a running
                             // program.
-                            System.Windows.Forms.Application.Restart();
+                            UruchomPonownie();
                         }
                         else
                         {

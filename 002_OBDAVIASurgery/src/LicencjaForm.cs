@@ -73,7 +73,7 @@ namespace OBDAVIA.Surgery
             MessageBox.Show("Licencja została wczytana. Program zostanie uruchomiony ponownie.", "Informacja",
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
             BackupForm.Restart = true;
-            Application.Restart();
+            BackupForm.UruchomPonownie();
             return true;
         }
 

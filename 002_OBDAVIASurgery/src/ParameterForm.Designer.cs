@@ -424,6 +424,7 @@ namespace OBDAVIA.Surgery
             this.labelControl5.Location = new System.Drawing.Point(12, 15);
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Text = "Rodzaj dokumentu:";
+            this.lookUpEdit1.DataBindings.Add(new Binding("EditValue", this.bindingSourceParameter, "Rodzaj_faktury", true, DataSourceUpdateMode.OnPropertyChanged));
             this.lookUpEdit1.Location = new System.Drawing.Point(190, 12);
             this.lookUpEdit1.Name = "lookUpEdit1";
             this.lookUpEdit1.Properties.DataSource = this.rodzajFakturyBindingSource;

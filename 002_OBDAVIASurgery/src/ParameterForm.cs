@@ -329,7 +329,7 @@ namespace OBDAVIA.Surgery
                     // The flag is set before Application.Restart so it is in place while the
                     // program shuts down.
                     BackupForm.Restart = true;
-                    Application.Restart();
+                    BackupForm.UruchomPonownie();
                     return;
                 }
 

@@ -64,6 +64,9 @@ namespace OBDAVIA.Tests
         /// other than the main window); a step returns true when it is done with its dialog. What is
         /// left open afterwards is closed. Returns the titles of the message boxes shown.
         /// </summary>
+        /// <summary> Message boxes asking a question are answered Yes (else closed). </summary>
+        private static bool answerYes;
+
         private static List<string> click(GoogleLikeMenu menu, string caption, params Func<Form, bool>[] steps)
         {
             var messages = new List<string>();
@@ -78,6 +81,7 @@ namespace OBDAVIA.Tests
                     if (top.GetType().Name.Contains("MessageBox"))
                     {
                         messages.Add(top.Text);
+                        if (answerYes) top.DialogResult = DialogResult.Yes;
                         top.Close();
                     }
                     else if (step < steps.Length && (DateTime.Now - start).TotalSeconds < 30)
@@ -162,6 +166,215 @@ namespace OBDAVIA.Tests
                 click(menu, "Kreator konfiguracji", f => { wizard = f is ConfigurationWizard; f.Close(); return true; });
                 Assert.True(wizard);
             }
+        }
+
+        // ---- parameters, backup, about, licence
+
+        /// <summary> Clicks a link of the form's navigation bar (a page of the form). </summary>
+        private static void page(Form form, string caption)
+        {
+            var link = StartTests.All(form).OfType<LinkLabel>().First(l => l.Text == caption);
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+        }
+
+        /// <summary> Clicks the side button of a ButtonEdit once the timer's tick is over. </summary>
+        private static void pressEllipsis(Form form, string name)
+        {
+            var button = StartTests.All(field<ButtonEdit>(form, name)).OfType<Button>().Single();
+            form.BeginInvoke(new System.Action(() => button.PerformClick()));
+        }
+
+        /// <summary> The folder dialog's step: the folder is chosen and OK pressed. </summary>
+        private static Func<Form, bool> chooseFolder(Form owner, string folder)
+        {
+            return f =>
+            {
+                ((FolderBrowserDialog)owner.GetType().GetField("folderBrowserDialog1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner)).SelectedPath = folder;
+                StartTests.All(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary> The file dialog's step: the file name is typed and Open pressed. </summary>
+        private static Func<Form, bool> openFile(string file)
+        {
+            return f =>
+            {
+                StartTests.All(f).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).OrderBy(c => c.Top).First().Text = file;
+                StartTests.All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                return true;
+            };
+        }
+
+        /// <summary> The program's restart replaced by nothing: counts the restarts asked for. </summary>
+        private static int restarts;
+
+        static SettingsUpdatesTests()
+        {
+            BackupForm.UruchomPonownie = () => restarts++;
+        }
+
+        [Fact]
+        public void Parameters_edited_on_each_page_are_saved_by_OK_shown_on_reopening_and_closing_cancels()
+        {
+            string name = "Gabinet " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                ObdaviaSpellChecker.Instance.Active = true;
+                click(menu, "Parametry programu", ok(f =>
+                {
+                    field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue = name;
+                    page(f, "Faktury/Rachunki");
+                    field<LookUpEdit>(f, "lookUpEdit1").EditValue = Consts.RodzajeFaktury.Rachunek;
+                    page(f, "Pozostałe");
+                    StartTests.All(field<CheckEdit>(f, "checkEditSpellCheckingActive")).OfType<CheckBox>().Single().Checked = false;
+                    page(f, "Logowanie eWUŚ");
+                    field<TextEdit>(f, "textEditEwusLogin").EditValue = "login-" + name;
+                }, "buttonOK"));
+                Assert.False(ObdaviaSpellChecker.Instance.Active);
+                menuItem(menu, "Rachunki");
+
+                var shown = new List<object>();
+                click(menu, "Parametry programu", f =>
+                {
+                    shown.Add(field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue);
+                    shown.Add(field<LookUpEdit>(f, "lookUpEdit1").EditValue);
+                    shown.Add(field<CheckEdit>(f, "checkEditSpellCheckingActive").Checked);
+                    shown.Add(field<TextEdit>(f, "textEditEwusLogin").EditValue);
+                    field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue = "inna nazwa";
+                    f.Close();
+                    return true;
+                });
+                Assert.Equal(new object[] { name, Consts.RodzajeFaktury.Rachunek, false, "login-" + name }, shown);
+                Assert.Equal(name, Parameter.Instance.UzNazwa);
+            }
+            using (var model = new SurgeryDataModel())
+            {
+                Assert.Equal(name, model.Parameters.First().UzNazwa);
+                Assert.Equal(Consts.RodzajeFaktury.Rachunek, model.Parameters.First().Rodzaj_faktury);
+                var doctor = model.Users.Find(User.CurrentDoctor.Id);
+                Assert.False(UserParameters.GetUserParameters(doctor.ParametryJson).SpellCheckerActive);
+            }
+        }
+
+        private static void newUser(string login)
+        {
+            var user = new User(null, null) { Login = login, Imie = "Jan", Nazwisko = "Kopia", Rola = "A" };
+            user.SetHashPassword("x");
+            user.Zapisz();
+        }
+
+        private static bool userExists(string login)
+        {
+            using (var model = new SurgeryDataModel()) return model.Users.Any(u => u.Login == login);
+        }
+
+        [Fact]
+        public void A_backup_made_from_the_menu_into_a_chosen_folder_is_restored_from_the_menu_then_the_program_restarts()
+        {
+            var db = TestDataFolder.Shared;
+            string folder = TestDataFolder.NewFolder(), before = "przed" + Guid.NewGuid().ToString("N").Substring(0, 6), after = "po" + before;
+            newUser(before);
+            int restarted = restarts;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                Form backupForm = null;
+                var messages = click(menu, "Wykonaj kopię zapasową",
+                    f => { backupForm = f; pressEllipsis(f, "buttonEditFolderKopii"); return true; },
+                    f => chooseFolder(backupForm, folder)(f),
+                    f => { press(f, "simpleButtonWykonaj"); return true; });
+                Assert.Equal(new[] { "Informacja" }, messages);
+                Assert.Equal(folder, Parameter.Instance.FolderKopiiZapasowej);
+                string archive = Directory.GetFiles(folder).Single();
+
+                newUser(after);
+                System.Threading.Thread.Sleep(1000);
+                messages = click(menu, "Odtwórz kopię zapasową", openFile(archive));
+                Assert.Equal(new[] { "Informacja" }, messages);
+            }
+            Assert.Equal(restarted + 1, restarts);
+            Assert.True(userExists(before));
+            Assert.False(userExists(after));
+        }
+
+        [Fact]
+        public void The_data_folder_is_moved_from_the_parameters_with_its_data_then_the_program_restarts()
+        {
+            var db = TestDataFolder.Shared;
+            string old = ProgramConfig.ProgramDataFolder, target = TestDataFolder.NewFolder();
+            string setting = Path.Combine(ProgramConfig.GetAppDataFolder(), "folder_danych.txt");
+            string previous = File.Exists(setting) ? File.ReadAllText(setting) : null;
+            File.WriteAllText(Path.Combine(ProgramConfig.Folder_dokumentow, "skan.txt"), "S");
+            int restarted = restarts;
+            answerYes = true;
+            try
+            {
+                using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                {
+                    Form parameters = null;
+                    var messages = click(menu, "Parametry programu",
+                        f => { parameters = f; page(f, "Folder danych"); pressEllipsis(f, "dataFolderButtonEdit"); return true; },
+                        f => chooseFolder(parameters, target)(f));
+                    Assert.Equal(new[] { "Potwierdzenie", "Uwaga", "Uwaga" }, messages);
+                }
+                Assert.Equal(restarted + 1, restarts);
+                Assert.Equal(target, ProgramConfig.ProgramDataFolder);
+                Assert.Equal("S", File.ReadAllText(Path.Combine(target, "Dokumenty", "skan.txt")));
+                Assert.True(File.Exists(Path.Combine(target, "data.db3")));
+            }
+            finally
+            {
+                answerYes = false;
+                if (previous == null) File.Delete(setting);
+                else File.WriteAllText(setting, previous);
+                ProgramConfig.ProgramDataFolder = old;
+                ProgramConfig.InitProgramDataFolder();
+            }
+        }
+
+        [Fact]
+        public void About_shows_the_demo_licence_and_opens_the_licence_agreement()
+        {
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                string kind = null, number = null, agreement = null;
+                click(menu, "O programie",
+                    f =>
+                    {
+                        kind = field<Label>(f, "rodzajLicencjiLabel").Text;
+                        number = field<Label>(f, "labelNrLicencji").Text;
+                        var link = field<LabelControl>(f, "labelControl4");
+                        f.BeginInvoke(new System.Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty })));
+                        return true;
+                    },
+                    f => { agreement = f.Text + ": " + StartTests.All(f).OfType<MemoEdit>().Single().Text; f.Close(); return true; });
+                Assert.Equal("Wersja demonstracyjna", kind);
+                Assert.Equal("", number);
+                Assert.StartsWith("Umowa licencyjna: ", agreement);
+                Assert.Contains("wersji demonstracyjnej", agreement);
+            }
+        }
+
+        [Fact]
+        public void A_licence_file_that_cannot_be_verified_leaves_the_demo()
+        {
+            string file = Path.Combine(TestDataFolder.NewFolder(), "nowa.lic");
+            File.WriteAllText(file, "LICENCJA");
+            string installed = Path.Combine(ProgramConfig.GetAppDataFolder(), ProgramConfig.LicFileName);
+            int restarted = restarts;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                string kind = null;
+                var messages = click(menu, "Wczytaj nową licencję",
+                    f => { kind = field<LabelControl>(f, "labelControlRodzaj").Text; press(f, "simpleButtonWczytaj"); return true; },
+                    openFile(file));
+                Assert.Equal("Rodzaj licencji: Wersja demonstracyjna", kind);
+                Assert.Equal(new[] { "Uwaga" }, messages);
+            }
+            Assert.True(Licencja.LicencjaUzytkownika.CzyDemo);
+            Assert.False(File.Exists(installed) && File.ReadAllText(installed) == "LICENCJA");
+            Assert.Equal(restarted, restarts);
         }
 
         // ---- updates

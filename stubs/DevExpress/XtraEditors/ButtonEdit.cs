@@ -43,7 +43,7 @@ namespace DevExpress.XtraEditors
             var style = Properties.TextEditStyle;
             if (Inner is TextBox) ((TextBox)Inner).ReadOnly = Properties.ReadOnly || style == TextEditStyles.DisableTextEditor;
             Inner.Visible = style != TextEditStyles.HideTextEditor;
-            _buttonPanel.Dock = Inner.Visible ? DockStyle.Right : DockStyle.Fill;
+            _buttonPanel.Dock = style != TextEditStyles.HideTextEditor ? DockStyle.Right : DockStyle.Fill;
             RebuildButtons();
         }
 
