@@ -248,32 +248,6 @@ namespace OBDAVIA.Tests
             Assert.True(inny.NieZapisany);
         }
     
-        /// <summary>
-        /// Systemowy program do otwierania plików (xdg-open) zastąpiony na PATH skryptem, który zapisuje,
-        /// co miał otworzyć; zwraca plik z tym zapisem.
-        /// </summary>
-        private static readonly Lazy<string> otwarte = new Lazy<string>(() =>
-        {
-            string folder = TestDataFolder.NewFolder();
-            string zapis = Path.Combine(folder, "otwarte.txt");
-            string skrypt = Path.Combine(folder, "xdg-open");
-            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> '" + zapis + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x \"" + skrypt + "\"").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
-            return zapis;
-        });
-
-        /// <summary> Czeka, aż xdg-open dostanie plik 'plik'. </summary>
-        private static bool otwarto(string plik)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                if (File.Exists(otwarte.Value) && File.ReadAllLines(otwarte.Value).Contains(plik)) return true;
-                System.Threading.Thread.Sleep(50);
-            }
-            return false;
-        }
-
         /// <summary> Wybiera plik w oknie wyboru plików tak jak użytkownik: wpisuje nazwę i klika Otwórz. </summary>
         private static bool wybierzPlik(Form okno, string plik)
         {
@@ -351,7 +325,7 @@ namespace OBDAVIA.Tests
             string folder = TestDataFolder.NewFolder();
             string zrodlo = Path.Combine(folder, "wynik.txt");
             File.WriteAllText(zrodlo, "wynik badania");
-            _ = otwarte.Value;
+            _ = TestDataFolder.Otwarte;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 var widok = otworzWizyte(menu, wizyta);
@@ -360,7 +334,7 @@ namespace OBDAVIA.Tests
                 var dokument = Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single();
                 Assert.Equal("wynik", dokument.Nazwa);
                 Assert.Equal("wynik badania", File.ReadAllText(kopia(dokument)));
-                Assert.True(otwarto(kopia(dokument)));
+                Assert.True(TestDataFolder.Otwarto(kopia(dokument)));
                 // Folder, z którego wybrano plik, jest zapamiętany na następny raz.
                 Assert.Equal(folder, User.CurrentDoctor.ParametryUzytkownika.DocumentFolder);
 
@@ -376,7 +350,7 @@ namespace OBDAVIA.Tests
             var wizyta = nowaWizyta("Zszablonu", DateTime.Today.AddHours(8).AddMinutes(45));
             string szablon = Path.Combine(TestDataFolder.NewFolder(), "zaswiadczenie.txt");
             File.WriteAllText(szablon, "<<Pacjent.Nazwisko>> <<Wizyta.Data>>");
-            _ = otwarte.Value;
+            _ = TestDataFolder.Otwarte;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 var widok = otworzWizyte(menu, wizyta);
@@ -393,7 +367,7 @@ namespace OBDAVIA.Tests
         {
             var wizyta = nowaWizyta("Napodstawie", DateTime.Today.AddHours(9));
             var wzor = zapisanyDokument(wizyta, "wzor.txt", "wzór opinii");
-            _ = otwarte.Value;
+            _ = TestDataFolder.Otwarte;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 var widok = otworzWizyte(menu, wizyta);
@@ -449,7 +423,7 @@ namespace OBDAVIA.Tests
         {
             var wizyta = nowaWizyta("Danedokumentu", DateTime.Today.AddHours(9).AddMinutes(30));
             var dokument = zapisanyDokument(wizyta, "karta.txt", "karta");
-            _ = otwarte.Value;
+            _ = TestDataFolder.Otwarte;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 kliknij(menu, "modulPlikiBarButtonItem");
@@ -470,7 +444,7 @@ namespace OBDAVIA.Tests
                 });
 
                 Assert.Equal("karta", pokazana);
-                Assert.True(otwarto(kopia(dokument)));
+                Assert.True(TestDataFolder.Otwarto(kopia(dokument)));
                 var zapisany = Document.Wyszukaj.Dokument((int)dokument.Id);
                 Assert.Equal(new[] { "Karta informacyjna", "do kontroli" }, new[] { zapisany.Nazwa, zapisany.Uwagi });
                 Assert.Contains(((System.Collections.IEnumerable)modul.ViewBindingSource.DataSource).Cast<Document>(), d => d.Nazwa == "Karta informacyjna");
@@ -493,9 +467,9 @@ namespace OBDAVIA.Tests
                 var grid = StartTests.All(modul).OfType<DevExpress.XtraGrid.GridControl>().First();
                 ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).FocusedRowHandle = lista.FindIndex(d => d.Id == dokument.Id);
                 Assert.Equal(dokument.Id, ((Document)modul.FocusedObject).Id);
-                _ = otwarte.Value;
+                _ = TestDataFolder.Otwarte;
                 grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Otwórz plik").PerformClick();
-                Assert.True(otwarto(sciezka));
+                Assert.True(TestDataFolder.Otwarto(sciezka));
 
                 var usun = grid.ContextMenuStrip;
                 Assert.Equal(1, zamykajacOkna(() => usun.Items.Cast<ToolStripItem>().First(i => i.Text == "Usuń").PerformClick(), DialogResult.Yes));

@@ -168,6 +168,17 @@ namespace OBDAVIA.Tests
             }
         }
 
+        [Fact]
+        public void Help_opens_the_help_page_in_the_systems_browser()
+        {
+            _ = TestDataFolder.Otwarte;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                click(menu, "Pomoc");
+                Assert.True(TestDataFolder.Otwarto(GoogleLikeMenu.ADRES_POMOCY));
+            }
+        }
+
         // ---- parameters, backup, about, licence
 
         /// <summary> Clicks a link of the form's navigation bar (a page of the form). </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using OBDAVIA.Surgery.BusinessObjects;
 using OBDAVIA.Surgery.Common;
@@ -29,6 +30,35 @@ namespace OBDAVIA.Tests
         public static string Shared
         {
             get { return _shared.Value; }
+        }
+
+        /// <summary>
+        /// Systemowy program do otwierania plików (xdg-open) zastąpiony na PATH skryptem, który zapisuje,
+        /// co miał otworzyć; zwraca plik z tym zapisem.
+        /// </summary>
+        private static readonly Lazy<string> _otwarte = new Lazy<string>(() =>
+        {
+            string folder = TestDataFolder.NewFolder();
+            string zapis = Path.Combine(folder, "otwarte.txt");
+            string skrypt = Path.Combine(folder, "xdg-open");
+            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> '" + zapis + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + skrypt + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return zapis;
+        });
+
+        /// <summary> Plik z tym, co dostał xdg-open. </summary>
+        public static string Otwarte => _otwarte.Value;
+
+        /// <summary> Czeka, aż xdg-open dostanie plik 'plik'. </summary>
+        public static bool Otwarto(string plik)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                if (File.Exists(Otwarte) && File.ReadAllLines(Otwarte).Contains(plik)) return true;
+                System.Threading.Thread.Sleep(50);
+            }
+            return false;
         }
 
         public static string NewFolder()
