@@ -74,6 +74,8 @@ namespace OBDAVIA.Surgery
             // The handler was suppressed above, so the saved filter mode is applied here
             // explicitly.
             changeFilterExtended();
+            // Sprawdzanie pisowni wg ustawienia lekarza, jak po zapisie parametrów.
+            ObdaviaSpellChecker.Instance.Active = User.CurrentDoctor.ParametryUzytkownika.SpellCheckerActive ?? true;
 
             LoadSplashScreen.HideLoadSplashScreen();
         }

@@ -205,7 +205,8 @@ namespace OBDAVIA.Tests
                 var view = nowaWizyta(menu, nowyPacjent("Kruk"), DateTime.Today.AddHours(20));
                 zamykajac(view.Save, "Zapisz mimo to");
 
-                zPaska(view, "Rozpoznanie", okno =>
+                // Twice: a code already in the visit's diagnosis list is not listed again.
+                for (int i = 0; i < 2; i++) zPaska(view, "Rozpoznanie", okno =>
                 {
                     if (okno is OBDAVIA.Surgery.Dict.Icd10Dict)
                     {
@@ -223,6 +224,9 @@ namespace OBDAVIA.Tests
 
                 var zapisana = Visit.Wyszukaj.Wizyta(view.Wizyta.Id);
                 Assert.Contains(zapisana.Visit_Details, d => d.Typ_Id == Visit_Detail.Typ.Rozpoznanie && d.Rozpoznanie_icd10_kod == "J06");
+                var rozpoznania = StartTests.All(view).OfType<DevExpress.XtraGrid.GridControl>().SelectMany(g => g.RepositoryItems.OfType<DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit>())
+                    .Select(r => r.DataSource).OfType<BindingSource>().Select(b => b.DataSource).OfType<List<KodNazwa>>().First(l => l.Any(k => k.Kod == "J06"));
+                Assert.Single(rozpoznania, k => k.Kod == "J06");
             }
         }
 

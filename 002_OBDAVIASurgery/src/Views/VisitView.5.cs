@@ -69,7 +69,7 @@ namespace OBDAVIA.Surgery.Views
             Icd10 icd10 = Icd10.ByCode(kodIcd10);
             if (icd10 != null)
             {
-                IEnumerable<string> e = (kodNazwaBindingSource.DataSource as IList<KodNazwa>).Where<KodNazwa>(find => find.Kod == kodIcd10).Select<KodNazwa, string>(find => find.Nazwa);
+                IEnumerable<string> e = (rozpoznanieBindingSource.DataSource as IList<KodNazwa>).Where<KodNazwa>(find => find.Kod == kodIcd10).Select<KodNazwa, string>(find => find.Nazwa);
                 KodNazwa obj = new KodNazwa(kodIcd10, icd10.Nazwa);
                 // The code is added only when no entry with the same code exists, so picking it
                 // again adds no duplicate.

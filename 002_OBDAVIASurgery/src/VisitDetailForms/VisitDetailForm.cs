@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -425,7 +426,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
     /// Pola powiązane zatwierdzają wartość dopiero przy walidacji, a Mono nie wykonuje
     /// Form.Validate: przed OK wartości wszystkich powiązanych pól są zapisywane do źródła.
     /// Wartość, której powiązanie nie umie przekształcić (Mono nie zamienia np. decimal na int?),
-    /// zostaje w źródle bez zmian.
+    /// jest zamieniana na typ właściwości źródła.
     /// </summary>
     internal static class PowiazaniaPol
     {
@@ -439,11 +440,27 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 }
                 catch (Exception)
                 {
+                    zapiszPrzeksztalcone(binding);
                 }
             }
             foreach (Control child in control.Controls)
             {
                 Zapisz(child);
+            }
+        }
+
+        private static void zapiszPrzeksztalcone(Binding binding)
+        {
+            try
+            {
+                object zrodlo = binding.BindingManagerBase.Current;
+                PropertyDescriptor wlasciwosc = TypeDescriptor.GetProperties(zrodlo).Find(binding.BindingMemberInfo.BindingField, false);
+                object wartosc = TypeDescriptor.GetProperties(binding.Control).Find(binding.PropertyName, false).GetValue(binding.Control);
+                Type typ = Nullable.GetUnderlyingType(wlasciwosc.PropertyType) ?? wlasciwosc.PropertyType;
+                wlasciwosc.SetValue(zrodlo, wartosc == null || wartosc is DBNull ? null : Convert.ChangeType(wartosc, typ));
+            }
+            catch (Exception)
+            {
             }
         }
     }

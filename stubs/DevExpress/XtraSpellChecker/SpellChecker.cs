@@ -230,12 +230,15 @@ namespace DevExpress.XtraSpellChecker
             return !anyDictionary;
         }
 
-        /// <summary>The editor that wraps the text box (when the box is its only child), so the icon sits on the editor.</summary>
+        /// <summary>
+        /// The editor that wraps the text box (when the box is its only child), so the icon sits on the editor;
+        /// never a tab page, whose tab control takes no icon window.
+        /// </summary>
         private Control MarkTarget(TextBoxBase box)
         {
             Control target = box;
             while (target.Parent != null && target.Parent != ParentContainer && target.Parent.Controls.Count == 1
-                   && !(target.Parent is Form) && !(target.Parent is UserControl) && target.Parent.Parent != null)
+                   && !(target.Parent is Form) && !(target.Parent is UserControl) && !(target.Parent is TabPage) && target.Parent.Parent != null)
                 target = target.Parent;
             return target;
         }
