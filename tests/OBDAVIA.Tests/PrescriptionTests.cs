@@ -127,6 +127,96 @@ namespace OBDAVIA.Tests
             return StartTests.All(okno).OfType<T>().First(c => c.Name == nazwa);
         }
 
+        /// <summary> Each test starts without prescriptions (the demo counts them). </summary>
+        public PrescriptionTests()
+        {
+            TestDataFolder.Execute(TestDataFolder.Shared, "DELETE FROM prescription_details; DELETE FROM prescriptions");
+        }
+
+        private static string tekst(Form okno)
+        {
+            return okno.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(okno) as string ?? okno.Text;
+        }
+
+        /// <summary>
+        /// Runs 'action'; each window that one of 'obsluga' picks is worked in by it and then closed (windows opened
+        /// inside are handled the same way). Any other window (a message) is recorded in Komunikaty and answered No.
+        /// </summary>
+        private static void zOknami(System.Action action, params (Func<Form, bool> jakie, Action<Form> zrob)[] obsluga)
+        {
+            var obsluzone = new HashSet<Form>();
+            // A timer's tick does not run again while it runs: one timer for each window level.
+            var timery = Enumerable.Range(0, 4).Select(i => new Timer { Interval = 100 }).ToList();
+            foreach (var timer in timery)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var okno = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is GoogleLikeMenu) && !obsluzone.Contains(f));
+                    if (okno == null) return;
+                    obsluzone.Add(okno);
+                    var o = obsluga.FirstOrDefault(x => x.jakie(okno));
+                    if (o.zrob == null)
+                    {
+                        Komunikaty.Add(tekst(okno));
+                        odpowiedz(okno, DialogResult.No);
+                        return;
+                    }
+                    try { o.zrob(okno); }
+                    finally { if (!okno.IsDisposed && okno.Visible) okno.Close(); }
+                };
+                timer.Start();
+            }
+            try { action(); }
+            finally { timery.ForEach(t => t.Dispose()); }
+        }
+
+        private static void dodajLek(Form okno, string nazwa)
+        {
+            kliknij(okno, "Dodaj lek");
+            var grid = lekarstwa(okno);
+            grid.SetRowCellValue(grid.FocusedRowHandle, grid.Columns.First(c => c.FieldName == "Nazwa"), nazwa);
+        }
+
+        private static void zapisz(Form okno)
+        {
+            kontrolka<SimpleButton>(okno, "simpleButtonZapisz").PerformClick();
+        }
+
+        /// <summary> Clicks the message's button 'wynik' (Mono's buttons are named after it; else its first button). </summary>
+        private static void odpowiedz(Form okno, DialogResult wynik)
+        {
+            var przycisk = StartTests.All(okno).OfType<Button>().FirstOrDefault(b => b.Text == wynik.ToString())
+                ?? StartTests.All(okno).OfType<Button>().FirstOrDefault();
+            if (przycisk != null) przycisk.PerformClick(); else okno.Close();
+        }
+
+        private static (Func<Form, bool>, Action<Form>) tak(string pytanie)
+        {
+            return (f => tekst(f).Contains(pytanie), f => { Komunikaty.Add(tekst(f)); odpowiedz(f, DialogResult.Yes); });
+        }
+
+        private static GridView lekarstwa(Control okno)
+        {
+            return (GridView)StartTests.All(okno).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
+        }
+
+        /// <summary> Focuses the row of the picker's grid whose row object 'jaki' picks and clicks "Wybierz". </summary>
+        private static void wybierz(Form okno, Func<object, bool> jaki)
+        {
+            var widok = lekarstwa(okno);
+            widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => jaki(widok.GetRow(i)));
+            StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == "Wybierz").PerformClick();
+        }
+
+        /// <summary> New ▸ prescription on the visit 'w' opened in the main window; 'wOknie' works in the prescription window. </summary>
+        private static void nowaZWizyty(GoogleLikeMenu menu, Visit w, Action<Form> wOknie, params (Func<Form, bool>, Action<Form>)[] inne)
+        {
+            zalogujLekarza();
+            GoogleLikeMenu.ShowVisitView(w.Id);
+            Application.DoEvents();
+            zOknami(() => kliknij(menu, "nowaReceptaBarButtonItem"), new[] { ((Func<Form, bool>)(f => f is PrescriptionForm), wOknie) }.Concat(inne).ToArray());
+        }
+
         [Fact]
         public void New_prescription_from_a_visit_is_saved_with_its_drugs()
         {
@@ -209,6 +299,364 @@ namespace OBDAVIA.Tests
             }
             Assert.Contains(Komunikaty, k => k.Contains("PESEL pacjenta musi być podany"));
             Assert.Equal(0L, TestDataFolder.Scalar(TestDataFolder.Shared, "SELECT COUNT(*) FROM prescription_details WHERE nazwa = 'Lek bez pacjenta'"));
+        }
+    
+        [Fact]
+        public void New_prescription_past_the_demo_limit_is_refused()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Demowa");
+            for (int i = 0; i < 11; i++)
+                TestDataFolder.Execute(TestDataFolder.Shared, "INSERT INTO prescriptions (Data, pacjent_id, pacjent_nazwa, nfz, uprawnienia, choroby_przewlekle, lekarz, lekarz_nwz) VALUES (datetime('now'), 1, 'P', '07', 'X', 'X', 'L', '1')");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno => { dodajLek(okno, "Lek ponad limit"); zapisz(okno); });
+            Assert.Contains(Komunikaty, k => k.Contains("DEMO") && k.Contains("recept"));
+            Assert.Empty(Prescription.Wyszukaj.WgWizyty((int)w.Id));
+        }
+
+        [Fact]
+        public void A_prescription_without_a_visit_gets_the_patient_picked_in_the_search()
+        {
+            Komunikaty.Clear();
+            long pacjentId = wizyta("Szukana").PacjentId.Value;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                zalogujLekarza();
+                kliknij(menu, "modulReceptyBarButtonItem");
+                zOknami(() => kliknij(menu, "nowaReceptaBarButtonItem"),
+                    (f => f is PrescriptionForm, okno =>
+                    {
+                        kontrolka<SimpleButton>(okno, "simpleButtonWybierzPacjenta").PerformClick();
+                        dodajLek(okno, "Lek dla szukanej");
+                        zapisz(okno);
+                    }),
+                    (f => f is OBDAVIA.Surgery.Find.PatienFind, okno => wybierz(okno, r => ((Patient)r).Id == pacjentId)));
+            }
+            Assert.Empty(Komunikaty);
+            Assert.Equal(pacjentId, (long)TestDataFolder.Scalar(TestDataFolder.Shared, "SELECT pacjent_id FROM prescriptions"));
+        }
+    
+        private static Prescription zapisanaDoWizyty(Visit w)
+        {
+            return Prescription.Wyszukaj.WgWizyty((int)w.Id).Single();
+        }
+
+        private static void wpisz(Control okno, string nazwa, object wartosc)
+        {
+            var edytor = kontrolka<BaseEdit>(okno, nazwa);
+            edytor.Focus();
+            edytor.EditValue = wartosc;
+        }
+
+        [Fact]
+        public void A_compounded_drug_is_saved_with_its_ingredients()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Recepturowa");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    kliknij(okno, "Lek recepturowy");
+                    wpisz(okno, "comboBoxEdit1", "Maść");
+                    wpisz(okno, "memoExEdit2", "Vaselinum");
+                    zapisz(okno);
+                });
+            var lek = zapisanaDoWizyty(w).PrescriptionDetails.Single();
+            Assert.Equal((Consts.TakNie.Tak, "Maść", "Vaselinum"), (lek.Receptura, lek.Nazwa, lek.RecepturaBasis));
+        }
+
+        [Fact]
+        public void A_reimbursed_drug_comes_with_its_description_and_payment_level_and_full_payment_is_not_offered()
+        {
+            Komunikaty.Clear();
+            recepta("Dawna", "Metformax 500");
+            recepta("Dawna", "Pelnoplatny 1");
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE prescription_details SET odplatnosc = '30%', opis = '1 tabl. 2 x dziennie' WHERE nazwa = 'Metformax 500'");
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE prescription_details SET odplatnosc = '100%' WHERE nazwa = 'Pelnoplatny 1'");
+            var w = wizyta("Refundowana");
+            var oferowane = new List<string>();
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno => { kliknij(okno, "Refundowany"); zapisz(okno); },
+                    (f => f is OBDAVIA.Surgery.Find.RefundFind, okno =>
+                    {
+                        var widok = lekarstwa(okno);
+                        oferowane.AddRange(Enumerable.Range(0, widok.RowCount).Select(i => ((OBDAVIA.Surgery.Find.RefundFind.LekRefundowany)widok.GetRow(i)).Nazwa));
+                        wybierz(okno, r => ((OBDAVIA.Surgery.Find.RefundFind.LekRefundowany)r).Nazwa == "Metformax 500");
+                    }));
+            Assert.DoesNotContain("Pelnoplatny 1", oferowane);
+            var lek = zapisanaDoWizyty(w).PrescriptionDetails.Single();
+            Assert.Equal(("Metformax 500", "1 tabl. 2 x dziennie", "30%"), (lek.Nazwa, lek.Opis, lek.Odplatnosc));
+        }
+
+        [Fact]
+        public void A_deleted_drug_is_not_saved_and_the_rest_are_renumbered()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Usuwajaca");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    dodajLek(okno, "Pierwszy lek");
+                    dodajLek(okno, "Drugi lek");
+                    lekarstwa(okno).FocusedRowHandle = 0;
+                    kliknij(okno, "Usuń lek");
+                    zapisz(okno);
+                }, tak("Czy usunąć wybrane lekarstwo?"));
+            var lek = zapisanaDoWizyty(w).PrescriptionDetails.Single();
+            Assert.Equal(("Drugi lek", 1), (lek.Nazwa, lek.Lp));
+        }
+
+        [Fact]
+        public void A_drug_name_is_added_to_the_dictionary_from_its_editor()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Slownikowa");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    kliknij(okno, "Dodaj lek");
+                    var edytor = (ComboBoxEdit)lekarstwa(okno).ActiveEditor;
+                    edytor.Text = "Lek do słownika";
+                    StartTests.All(edytor).OfType<Button>().First(b => b.Text == "+").PerformClick();
+                }, tak("Czy dodać bieżący tekst do słownika?"));
+            Assert.Contains(Komunikaty, k => k.Contains("zakończyło się powodzeniem"));
+            Assert.Contains("Lek do słownika", DictText.ListaNazw(Visit_Detail.Typ.Recepta));
+        }
+
+        [Fact]
+        public void The_default_payment_level_is_kept_for_the_doctor_and_given_to_new_drugs()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Ryczaltowa");
+            string dotad = User.CurrentDoctor.ParametryUzytkownika.ReceptaDomyslnaOdplatnosc;
+            try
+            {
+                using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                    nowaZWizyty(menu, w, okno =>
+                    {
+                        // The option's editor sits in the "Opcje" menu, outside the window's controls.
+                        var kontrola = StartTests.All(okno).OfType<PrescriptionControl>().Single();
+                        var pozycja = (DevExpress.XtraBars.BarEditItem)typeof(PrescriptionControl)
+                            .GetField("barEditItem1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(kontrola);
+                        pozycja.EditValue = "R";
+                        dodajLek(okno, "Lek ryczałtowy");
+                        zapisz(okno);
+                    });
+                Assert.Equal("R", zapisanaDoWizyty(w).PrescriptionDetails.Single().Odplatnosc);
+                Assert.Equal("R", User.CurrentDoctor.ParametryUzytkownika.ReceptaDomyslnaOdplatnosc);
+            }
+            finally
+            {
+                User.CurrentDoctor.ParametryUzytkownika.ReceptaDomyslnaOdplatnosc = dotad;
+                User.CurrentDoctor.Zapisz();
+            }
+        }
+
+        [Fact]
+        public void Drugs_are_copied_from_an_earlier_prescription_of_the_patient()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Kopiowana");
+            using (var model = new SurgeryDataModel())
+            {
+                var dawna = new Prescription(model.Patients.Find(w.PacjentId));
+                new PrescriptionDetail(dawna) { Nazwa = "Lek z dawnej recepty", SposobDawkowania = "1 x 1" };
+                model.Prescriptions.Add(dawna);
+                model.SaveChanges();
+            }
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno => { kliknij(okno, "Z innej recepty"); zapisz(okno); },
+                    (f => f is OBDAVIA.Surgery.Find.PrescriptionsList, okno =>
+                    {
+                        var koniec = DateTime.Now.AddSeconds(10);
+                        while (lekarstwa(okno).RowCount == 0 && DateTime.Now < koniec) Application.DoEvents();
+                        wybierz(okno, r => true);
+                    }));
+            var lek = zapisanaDoWizyty(w).PrescriptionDetails.Single();
+            Assert.Equal(("Lek z dawnej recepty", "1 x 1"), (lek.Nazwa, lek.SposobDawkowania));
+        }
+
+        [Fact]
+        public void Cancel_closes_the_prescription_without_saving_or_asking()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Anulowana");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    dodajLek(okno, "Lek anulowany");
+                    kontrolka<SimpleButton>(okno, "simpleButtonAnuluj").PerformClick();
+                    Assert.False(okno.Visible);
+                });
+            Assert.Empty(Komunikaty);
+            Assert.Empty(Prescription.Wyszukaj.WgWizyty((int)w.Id));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void The_preview_of_either_layout_shows_the_patient_the_provider_and_the_drug(bool wzor2012)
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Drukowana");
+            string dotad = Parameter.Instance.SpNazwa, strona = null;
+            Parameter.Instance.SpNazwa = "Przychodnia Pod Lipami";
+            try
+            {
+                using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                    nowaZWizyty(menu, w, okno =>
+                    {
+                        dodajLek(okno, "Amlodypina 5 mg");
+                        kontrolka<SimpleButton>(okno, "simpleButtonWydruk").PerformClick();
+                    },
+                    (f => f is ReceptaWydrukParametry, okno =>
+                    {
+                        StartTests.All(okno).OfType<CheckEdit>().First(c => c.Properties.Caption.StartsWith("Wzór")).Checked = wzor2012;
+                        StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == "Podgląd").PerformClick();
+                    }),
+                    (f => f.GetType().Name == "ReportPreviewForm", okno =>
+                    {
+                        var wydruk = (XtraReport)okno.GetType().GetField("_report", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+                        strona = wydruk.GetPageText(0);
+                    }));
+            }
+            finally
+            {
+                Parameter.Instance.SpNazwa = dotad;
+            }
+            Assert.Empty(Komunikaty);
+            Assert.Contains("Drukowana", strona);
+            Assert.Contains("Przychodnia Pod Lipami", strona);
+            Assert.Contains("Amlodypina 5 mg", strona);
+        }
+
+        [Fact]
+        public void A_prescription_that_fails_to_save_is_not_printed()
+        {
+            Komunikaty.Clear();
+            int wydruki = 0;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                zalogujLekarza();
+                kliknij(menu, "modulReceptyBarButtonItem");
+                zOknami(() => kliknij(menu, "nowaReceptaBarButtonItem"),
+                    (f => f is PrescriptionForm, okno =>
+                    {
+                        dodajLek(okno, "Lek bez zapisu");
+                        kontrolka<SimpleButton>(okno, "simpleButtonWydruk").PerformClick();
+                        kontrolka<SimpleButton>(okno, "simpleButtonAnuluj").PerformClick();
+                    }),
+                    (f => f is ReceptaWydrukParametry, okno => wydruki++));
+            }
+            Assert.Equal(0, wydruki);
+            Assert.Contains(Komunikaty, k => k.Contains("PESEL pacjenta musi być podany"));
+        }
+
+        [Fact]
+        public void The_prescription_window_opens_in_the_size_it_was_left_in()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Rozmiarowa");
+            var rozmiar = new System.Drawing.Size(1010, 730);
+            var potem = System.Drawing.Size.Empty;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                nowaZWizyty(menu, w, okno => okno.Size = rozmiar);
+                nowaZWizyty(menu, w, okno => potem = okno.Size);
+            }
+            Assert.Equal(rozmiar, potem);
+        }
+
+        [Fact]
+        public void A_new_patient_written_from_the_prescription_is_its_patient()
+        {
+            Komunikaty.Clear();
+            _ = wizyta("Inna");
+            // The demo takes no more than ten patients.
+            TestDataFolder.Execute(TestDataFolder.Shared, "DELETE FROM patients");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                zalogujLekarza();
+                kliknij(menu, "modulReceptyBarButtonItem");
+                zOknami(() => kliknij(menu, "nowaReceptaBarButtonItem"),
+                    (f => f is PrescriptionForm, okno =>
+                    {
+                        kontrolka<SimpleButton>(okno, "simpleButtonNowyPacjent").PerformClick();
+                        wpisz(okno, "lookUpEditNfz", "07");
+                        dodajLek(okno, "Lek nowej pacjentki");
+                        zapisz(okno);
+                    }),
+                    (f => f is PatientViewForm, okno =>
+                    {
+                        var karta = StartTests.All(okno).OfType<PatientView>().Single();
+                        wpisz(karta, "nazwiskoTextEdit", "Nowakowska");
+                        wpisz(karta, "imieTextEdit", "Ewa");
+                        wpisz(karta, "peselButtonEdit", "85010112345");
+                        StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == "Zapisz").PerformClick();
+                    }));
+            }
+            Assert.Equal(Patient.Klienci().Single(p => p.Nazwisko == "Nowakowska").Id, (long)TestDataFolder.Scalar(TestDataFolder.Shared, "SELECT pacjent_id FROM prescriptions"));
+        }
+
+        [Fact]
+        public void The_patient_opened_from_the_prescription_and_changed_is_changed_on_it()
+        {
+            Komunikaty.Clear();
+            var w = wizyta("Otwierana");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    kontrolka<SimpleButton>(okno, "simpleButtonOtworzPacjenta").PerformClick();
+                    dodajLek(okno, "Lek otwartej");
+                    zapisz(okno);
+                },
+                (f => f is PatientViewForm, okno =>
+                {
+                    wpisz(StartTests.All(okno).OfType<PatientView>().Single(), "nazwiskoTextEdit", "Zmieniona");
+                    StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == "Zapisz").PerformClick();
+                }));
+            Assert.Contains("Zmieniona", zapisanaDoWizyty(w).PacjentNazwa);
+        }
+    
+        [Fact]
+        public void The_main_windows_print_button_offers_the_focused_prescription_of_the_module()
+        {
+            Komunikaty.Clear();
+            long a = recepta("Obok", "Lek obok"), b = recepta("Wskazana", "Lek wskazany");
+            var oferowane = new List<string>();
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                kliknij(menu, "modulReceptyBarButtonItem");
+                var wszystkie = wiersze(menu, 7);
+                ((BaseView)StartTests.ActiveView(menu)).ColumnView.FocusedRowHandle = wszystkie.IndexOf(b);
+                zOknami(() => kontrolka<SimpleButton>(menu, "printSimpleButton").PerformClick(),
+                    (f => f is ReceptaWydrukParametry, okno => oferowane.AddRange(StartTests.All(okno).OfType<CheckedListBox>().Single().CheckedItems.Cast<object>().Select(x => x.ToString()))));
+            }
+            Assert.Contains("Wskazana", Assert.Single(oferowane));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Without_the_provider_option_and_on_blanks_only_the_data_is_printed(bool wzor2012)
+        {
+            Parameter.Instance.SpNazwa = "Przychodnia Pod Lipami";
+            long id = recepta("Blankietowa", "Lek na blankiecie");
+            string strona;
+            using (var okno = new ReceptaWydrukParametry(new List<long> { id }))
+            {
+                okno.Show();
+                CheckEdit opcja(string poczatek) => StartTests.All(okno).OfType<CheckEdit>().First(c => c.Properties.Caption.StartsWith(poczatek));
+                opcja("Wzór").Checked = wzor2012;
+                opcja("Nadrukuj").Checked = false;
+                opcja("Druk na gotowych").Checked = true;
+                using (XtraReport wydruk = okno.UtworzWydruk())
+                    strona = wydruk.GetPageText(0);
+            }
+            Assert.Contains("Blankietowa", strona);
+            Assert.Contains("Lek na blankiecie", strona);
+            Assert.DoesNotContain("Przychodnia Pod Lipami", strona);
+            Assert.DoesNotContain("Recepta", strona);
         }
     }
 }
