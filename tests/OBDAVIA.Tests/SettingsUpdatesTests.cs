@@ -28,80 +28,9 @@ namespace OBDAVIA.Tests
     [Collection("Database")]
     public class SettingsUpdatesTests
     {
-        private static IEnumerable<ToolStripItem> items(ToolStripItemCollection collection)
-        {
-            foreach (ToolStripItem item in collection)
-            {
-                yield return item;
-                if (item is ToolStripDropDownItem drop)
-                    foreach (var inner in items(drop.DropDownItems)) yield return inner;
-            }
-        }
-
-        /// <summary> The item with this caption on the main window's bars or in its drop-down buttons' menus. </summary>
-        private static ToolStripItem menuItem(GoogleLikeMenu menu, string caption)
-        {
-            var found = StartTests.All(menu).OfType<ToolStrip>().SelectMany(s => items(s.Items)).FirstOrDefault(i => i.Text == caption);
-            foreach (var button in StartTests.All(menu).OfType<DropDownButton>().Where(b => b.DropDownControl is PopupMenu))
-            {
-                if (found != null) break;
-                var popup = (PopupMenu)button.DropDownControl;
-                popup.Show(button, 0, button.Height);
-                found = items(popup.Items).FirstOrDefault(i => i.Text == caption);
-                popup.Close();
-            }
-            Assert.NotNull(found);
-            return found;
-        }
-
         private static T field<T>(Control form, string name) where T : Control
         {
             return (T)StartTests.All(form).First(c => c.Name == name);
-        }
-
-        /// <summary>
-        /// Clicks a menu item and handles the dialogs it opens, one step per dialog (the top window
-        /// other than the main window); a step returns true when it is done with its dialog. What is
-        /// left open afterwards is closed. Returns the titles of the message boxes shown.
-        /// </summary>
-        /// <summary> Message boxes asking a question are answered Yes (else closed). </summary>
-        private static bool answerYes;
-
-        private static List<string> click(GoogleLikeMenu menu, string caption, params Func<Form, bool>[] steps)
-        {
-            var messages = new List<string>();
-            int step = 0;
-            var start = DateTime.Now;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != menu && f.Visible);
-                    if (top == null) return;
-                    if (top.GetType().Name.Contains("MessageBox"))
-                    {
-                        messages.Add(top.Text);
-                        if (answerYes) top.DialogResult = DialogResult.Yes;
-                        top.Close();
-                    }
-                    else if (step < steps.Length && (DateTime.Now - start).TotalSeconds < 30)
-                    {
-                        if (steps[step](top)) step++;
-                    }
-                    else top.Close();
-                };
-                timer.Start();
-                menuItem(menu, caption).PerformClick();
-            }
-            Assert.Equal(steps.Length, step);
-            return messages;
-        }
-
-        /// <summary> Clicks a button once the timer's tick is over, so the next dialog it opens gets its tick. </summary>
-        private static void press(Form form, string button)
-        {
-            var pressed = field<SimpleButton>(form, button);
-            form.BeginInvoke(new System.Action(() => pressed.PerformClick()));
         }
 
         private static Func<Form, bool> ok(Action<Form> fill, string button = "simpleButtonOK")
@@ -109,7 +38,7 @@ namespace OBDAVIA.Tests
             return form =>
             {
                 fill(form);
-                press(form, button);
+                MainMenu.Press(form, button);
                 return true;
             };
         }
@@ -145,7 +74,7 @@ namespace OBDAVIA.Tests
             using (var menu = new GoogleLikeMenu { SelectedActionKind = SelectedActionKind.OnlyLogin })
             {
                 menu.Show();
-                var messages = click(menu, "Zmiana hasła", ok(f =>
+                var messages = MainMenu.Click(menu, "Zmiana hasła", ok(f =>
                 {
                     field<TextEdit>(f, "Obecne hasło").Text = "stare";
                     field<TextEdit>(f, "Nowe hasło").Text = "nowe";
@@ -163,7 +92,7 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 bool wizard = false;
-                click(menu, "Kreator konfiguracji", f => { wizard = f is ConfigurationWizard; f.Close(); return true; });
+                MainMenu.Click(menu, "Kreator konfiguracji", f => { wizard = f is ConfigurationWizard; f.Close(); return true; });
                 Assert.True(wizard);
             }
         }
@@ -174,7 +103,7 @@ namespace OBDAVIA.Tests
             _ = TestDataFolder.Otwarte;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                click(menu, "Pomoc");
+                MainMenu.Click(menu, "Pomoc");
                 Assert.True(TestDataFolder.Otwarto(GoogleLikeMenu.ADRES_POMOCY));
             }
         }
@@ -233,7 +162,7 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 ObdaviaSpellChecker.Instance.Active = true;
-                click(menu, "Parametry programu", ok(f =>
+                MainMenu.Click(menu, "Parametry programu", ok(f =>
                 {
                     field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue = name;
                     page(f, "Faktury/Rachunki");
@@ -244,10 +173,10 @@ namespace OBDAVIA.Tests
                     field<TextEdit>(f, "textEditEwusLogin").EditValue = "login-" + name;
                 }, "buttonOK"));
                 Assert.False(ObdaviaSpellChecker.Instance.Active);
-                menuItem(menu, "Rachunki");
+                MainMenu.Item(menu, "Rachunki");
 
                 var shown = new List<object>();
-                click(menu, "Parametry programu", f =>
+                MainMenu.Click(menu, "Parametry programu", f =>
                 {
                     shown.Add(field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue);
                     shown.Add(field<LookUpEdit>(f, "lookUpEdit1").EditValue);
@@ -291,17 +220,17 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 Form backupForm = null;
-                var messages = click(menu, "Wykonaj kopię zapasową",
+                var messages = MainMenu.Click(menu, "Wykonaj kopię zapasową",
                     f => { backupForm = f; pressEllipsis(f, "buttonEditFolderKopii"); return true; },
                     f => chooseFolder(backupForm, folder)(f),
-                    f => { press(f, "simpleButtonWykonaj"); return true; });
+                    f => { MainMenu.Press(f, "simpleButtonWykonaj"); return true; });
                 Assert.Equal(new[] { "Informacja" }, messages);
                 Assert.Equal(folder, Parameter.Instance.FolderKopiiZapasowej);
                 string archive = Directory.GetFiles(folder).Single();
 
                 newUser(after);
                 System.Threading.Thread.Sleep(1000);
-                messages = click(menu, "Odtwórz kopię zapasową", openFile(archive));
+                messages = MainMenu.Click(menu, "Odtwórz kopię zapasową", openFile(archive));
                 Assert.Equal(new[] { "Informacja" }, messages);
             }
             Assert.Equal(restarted + 1, restarts);
@@ -318,13 +247,13 @@ namespace OBDAVIA.Tests
             string previous = File.Exists(setting) ? File.ReadAllText(setting) : null;
             File.WriteAllText(Path.Combine(ProgramConfig.Folder_dokumentow, "skan.txt"), "S");
             int restarted = restarts;
-            answerYes = true;
+            MainMenu.AnswerYes = true;
             try
             {
                 using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
                 {
                     Form parameters = null;
-                    var messages = click(menu, "Parametry programu",
+                    var messages = MainMenu.Click(menu, "Parametry programu",
                         f => { parameters = f; page(f, "Folder danych"); pressEllipsis(f, "dataFolderButtonEdit"); return true; },
                         f => chooseFolder(parameters, target)(f));
                     Assert.Equal(new[] { "Potwierdzenie", "Uwaga", "Uwaga" }, messages);
@@ -336,7 +265,7 @@ namespace OBDAVIA.Tests
             }
             finally
             {
-                answerYes = false;
+                MainMenu.AnswerYes = false;
                 if (previous == null) File.Delete(setting);
                 else File.WriteAllText(setting, previous);
                 ProgramConfig.ProgramDataFolder = old;
@@ -350,7 +279,7 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 string kind = null, number = null, agreement = null;
-                click(menu, "O programie",
+                MainMenu.Click(menu, "O programie",
                     f =>
                     {
                         kind = field<Label>(f, "rodzajLicencjiLabel").Text;
@@ -377,8 +306,8 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 string kind = null;
-                var messages = click(menu, "Wczytaj nową licencję",
-                    f => { kind = field<LabelControl>(f, "labelControlRodzaj").Text; press(f, "simpleButtonWczytaj"); return true; },
+                var messages = MainMenu.Click(menu, "Wczytaj nową licencję",
+                    f => { kind = field<LabelControl>(f, "labelControlRodzaj").Text; MainMenu.Press(f, "simpleButtonWczytaj"); return true; },
                     openFile(file));
                 Assert.Equal("Rodzaj licencji: Wersja demonstracyjna", kind);
                 Assert.Equal(new[] { "Uwaga" }, messages);
@@ -434,17 +363,17 @@ namespace OBDAVIA.Tests
                 updateSettings(server.SettingsUrl, server.Url);
                 using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
                 {
-                    var button = menuItem(menu, "Dostępna aktualizacja");
+                    var button = MainMenu.Item(menu, "Dostępna aktualizacja");
                     wait(() => button.Available);
                     Assert.True(button.Available);
-                    var progress = StartTests.All(menu).OfType<ToolStrip>().SelectMany(s => items(s.Items)).Select(i => i.Tag).OfType<BarEditItem>()
+                    var progress = StartTests.All(menu).OfType<ToolStrip>().SelectMany(s => MainMenu.Items(s.Items)).Select(i => i.Tag).OfType<BarEditItem>()
                         .Single(b => b.Caption == "Pobieranie aktualizacji");
                     Assert.Equal(100, progress.EditValue);
                     Assert.Equal(BarItemVisibility.Never, progress.Visibility);
 
                     string text = null;
                     bool install = false;
-                    click(menu, "Sprawdź aktualizacje", f =>
+                    MainMenu.Click(menu, "Sprawdź aktualizacje", f =>
                     {
                         text = field<MemoEdit>(f, "memoEditTekst").Text;
                         install = field<SimpleButton>(f, "simpleButtonInstaluj").Enabled;
@@ -472,7 +401,7 @@ namespace OBDAVIA.Tests
                     wait(() => InnoUpdate.Instance.InternetUpdateSettings != null);
                     Application.DoEvents();
                     Assert.Equal(InnoUpdate.Instance.CurrentVersion.ToString(), InnoUpdate.Instance.InternetUpdateSettings.Version);
-                    Assert.False(menuItem(menu, "Dostępna aktualizacja").Available);
+                    Assert.False(MainMenu.Item(menu, "Dostępna aktualizacja").Available);
                     Assert.False(File.Exists(Path.Combine(ProgramConfig.GetAppDataFolder(), InnoUpdate.DOWNLOAD_LOCATION, InnoUpdate.SETUP_FILE_NAME)));
                 }
             }
@@ -490,7 +419,7 @@ namespace OBDAVIA.Tests
                 {
                     wait(() => false, 1);
                     Assert.Null(InnoUpdate.Instance.InternetUpdateSettings);
-                    Assert.False(menuItem(menu, "Dostępna aktualizacja").Available);
+                    Assert.False(MainMenu.Item(menu, "Dostępna aktualizacja").Available);
                 }
             }
         }

@@ -23,77 +23,9 @@ namespace OBDAVIA.Tests
     [Collection("Database")]
     public class UsersDictionariesTests
     {
-        private static IEnumerable<ToolStripItem> items(ToolStripItemCollection collection)
-        {
-            foreach (ToolStripItem item in collection)
-            {
-                yield return item;
-                if (item is ToolStripDropDownItem drop)
-                    foreach (var inner in items(drop.DropDownItems)) yield return inner;
-            }
-        }
-
-        private static ToolStripItem menuItem(GoogleLikeMenu menu, string caption)
-        {
-            var found = StartTests.All(menu).OfType<ToolStrip>().SelectMany(s => items(s.Items)).FirstOrDefault(i => i.Text == caption);
-            foreach (var button in StartTests.All(menu).OfType<DropDownButton>().Where(b => b.DropDownControl is PopupMenu))
-            {
-                if (found != null) break;
-                var popup = (PopupMenu)button.DropDownControl;
-                popup.Show(button, 0, button.Height);
-                found = items(popup.Items).FirstOrDefault(i => i.Text == caption);
-                popup.Close();
-            }
-            Assert.NotNull(found);
-            return found;
-        }
-
         private static T field<T>(Control form, string name) where T : Control
         {
             return StartTests.All(form).OfType<T>().First(c => c.Name == name || (c.Name == "" && c.Text == name));
-        }
-
-        /// <summary>
-        /// Clicks a main-window item; each step handles the next dialog on top (returns true when done
-        /// with it); message boxes are closed and their texts returned; anything left is closed.
-        /// </summary>
-        private static List<string> click(GoogleLikeMenu menu, string caption, params Func<Form, bool>[] steps)
-        {
-            var messages = new List<string>();
-            int step = 0;
-            var start = DateTime.Now;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != menu && f.Visible);
-                    if (top == null) return;
-                    if (top.GetType().Name.Contains("MessageBox"))
-                    {
-                        messages.Add(top.Text);
-                        top.Close();
-                    }
-                    else if (step < steps.Length && (DateTime.Now - start).TotalSeconds < 30)
-                    {
-                        if (steps[step](top)) step++;
-                    }
-                    else top.Close();
-                };
-                timer.Start();
-                menuItem(menu, caption).PerformClick();
-            }
-            Assert.Equal(steps.Length, step);
-            return messages;
-        }
-
-        /// <summary>
-        /// Presses a button after the tick: a dialog opened inside the Tick handler would run its modal
-        /// loop there, the timer raises no Tick while its handler runs, and nothing would close it.
-        /// </summary>
-        private static void press(Form form, string button)
-        {
-            var pressed = field<SimpleButton>(form, button);
-            form.BeginInvoke(new Action(() => pressed.PerformClick()));
         }
 
         /// <summary> A step for the dialog of type T: fills it and presses the button. </summary>
@@ -103,7 +35,7 @@ namespace OBDAVIA.Tests
             {
                 if (!(form is T)) return false;
                 fill(form);
-                press(form, button);
+                MainMenu.Press(form, button);
                 return true;
             };
         }
@@ -125,7 +57,7 @@ namespace OBDAVIA.Tests
             string login = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Użytkownicy",
+                var messages = MainMenu.Click(menu, "Użytkownicy",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f =>
                     {
@@ -153,7 +85,7 @@ namespace OBDAVIA.Tests
             user.Zapisz();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Użytkownicy",
+                var messages = MainMenu.Click(menu, "Użytkownicy",
                     on<SlownikForm>(f => Assert.True(focus(f, o => ((User)o).Login == login)), "simpleButtonEdytuj"),
                     on<EdycjaForm>(f => { }, "Uprawnienia..."),
                     on<UserRightsForm>(f =>
@@ -192,7 +124,7 @@ namespace OBDAVIA.Tests
             string login = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Użytkownicy",
+                var messages = MainMenu.Click(menu, "Użytkownicy",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f =>
                     {
@@ -211,7 +143,7 @@ namespace OBDAVIA.Tests
             string nazwa = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Usługi (cennik)",
+                var messages = MainMenu.Click(menu, "Usługi (cennik)",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f =>
                     {
@@ -240,7 +172,7 @@ namespace OBDAVIA.Tests
             string nazwa = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Instytucje",
+                var messages = MainMenu.Click(menu, "Instytucje",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f =>
                     {
@@ -260,7 +192,7 @@ namespace OBDAVIA.Tests
             string nazwa = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Gabinety",
+                var messages = MainMenu.Click(menu, "Gabinety",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f => field<TextEdit>(f, "Nazwa").Text = nazwa, "simpleButtonOK"),
                     on<SlownikForm>(f => Assert.True(focus(f, o => ((Place)o).Nazwa == nazwa)), "simpleButtonEdytuj"),
@@ -281,7 +213,7 @@ namespace OBDAVIA.Tests
             string kod = nowy();
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
-                var messages = click(menu, "Zestawy danych",
+                var messages = MainMenu.Click(menu, "Zestawy danych",
                     on<SlownikForm>(f => { }, "simpleButtonNowy"),
                     on<EdycjaForm>(f =>
                     {
