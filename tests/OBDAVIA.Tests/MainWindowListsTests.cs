@@ -285,6 +285,46 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void Printing_from_the_examinations_module_in_the_new_card_layout_shows_the_patient_and_the_examinations()
+        {
+            long id = wizyta("Drukowanabadana", DateTime.Today.AddHours(4));
+            using (var model = new SurgeryDataModel())
+            {
+                var w = Visit.Wyszukaj.Wizyta(id, model);
+                w.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Badanie, w) { Nazwa = "USG jamy brzusznej", Lp = 1 });
+                Assert.True(w.Zapisz(model));
+                model.SaveChanges();
+            }
+            string strona = null;
+            using (var menu = okno())
+            {
+                kliknij(menu, "modulBadaniaBarButtonItem");
+                wybierz(menu, "pastNavBarGroup", 0);
+                var widok = ((ExaminationsView)StartTests.ActiveView(menu)).ColumnView;
+                widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit_Detail)widok.GetRow(i)).VisitId == id);
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (dialog is OBDAVIA.Surgery.Reports.ChoosePatientCardType)
+                            StartTests.All(dialog).OfType<SimpleButton>().First(b => b.Text.StartsWith("Karta nowa")).PerformClick();
+                        else if (dialog != null && dialog.GetType().Name == "ReportPreviewForm")
+                        {
+                            var wydruk = (DevExpress.XtraReports.UI.XtraReport)dialog.GetType().GetField("_report", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                            strona = wydruk.GetPageText(0);
+                            dialog.Close();
+                        }
+                    };
+                    timer.Start();
+                    kontrolka<SimpleButton>(menu, "printSimpleButton").PerformClick();
+                }
+            }
+            Assert.Contains("Drukowanabadana", strona);
+            Assert.Contains("USG jamy brzusznej", strona);
+        }
+
+        [Fact]
         public void The_view_set_as_default_opens_at_the_next_login()
         {
             using (var menu = okno())
