@@ -256,10 +256,19 @@ namespace OBDAVIA.Tests
                 Assert.Contains(b, wszystkie);
 
                 var widok = (GridView)view.ColumnView;
+                // Both rows selected in the list, as with Ctrl+click, then the main window's print button.
+                var siatka = StartTests.All(widok.GridControl).OfType<DataGridView>().Single();
+                siatka.Rows[wszystkie.IndexOf(a)].Selected = true;
+                siatka.Rows[wszystkie.IndexOf(b)].Selected = true;
                 var strony = new List<string>();
-                using (var okno = new ReceptaWydrukParametry(new List<long> { a, b }))
-                using (XtraReport wydruk = okno.UtworzWydruk())
-                    strony.AddRange(Enumerable.Range(0, wydruk.PageCount).Select(i => wydruk.GetPageText(i)));
+                zOknami(() => kontrolka<SimpleButton>(menu, "printSimpleButton").PerformClick(),
+                    (f => f is ReceptaWydrukParametry, okno => StartTests.All(okno).OfType<SimpleButton>().First(x => x.Text == "Podgląd").PerformClick()),
+                    (f => f.GetType().Name == "ReportPreviewForm", okno =>
+                    {
+                        var wydruk = (XtraReport)okno.GetType().GetField("_report", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno);
+                        strony.AddRange(Enumerable.Range(0, wydruk.PageCount).Select(i => wydruk.GetPageText(i)));
+                    }));
+                Assert.Empty(Komunikaty);
                 Assert.Contains(strony, t => t.Contains("Pierwsza") && t.Contains("Ibuprofen 200 mg") && !t.Contains("Paracetamol"));
                 Assert.Contains(strony, t => t.Contains("Druga") && t.Contains("Paracetamol 500 mg") && !t.Contains("Ibuprofen"));
 
