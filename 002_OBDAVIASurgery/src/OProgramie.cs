@@ -84,13 +84,7 @@ namespace OBDAVIA.Surgery
                 proces.StartInfo.FileName = adres;
                 proces.StartInfo.Verb = "Open";
                 proces.StartInfo.CreateNoWindow = false;
-                if (Environment.OSVersion.Platform == PlatformID.Unix)
-                {
-                    // Mono uruchamia adres z Verb "Open" jak program; domyślny program systemu daje xdg-open.
-                    proces.StartInfo.FileName = "xdg-open";
-                    proces.StartInfo.Arguments = "\"" + adres + "\"";
-                    proces.StartInfo.UseShellExecute = false;
-                }
+                OBDAVIA.Surgery.BusinessObjects.FileToStore.UstawOtwieranieWSystemie(proces.StartInfo);
                 proces.Start();
             }
             catch

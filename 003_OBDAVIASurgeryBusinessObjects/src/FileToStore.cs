@@ -238,6 +238,20 @@ namespace OBDAVIA.Surgery.BusinessObjects
             return result;
         }
 
+        /// <summary>
+        /// Mono uruchamia cel (plik albo adres) z Verb "Open" jak program: na Linuksie cel dostaje xdg-open,
+        /// domyślny program systemu.
+        /// </summary>
+        public static void UstawOtwieranieWSystemie(System.Diagnostics.ProcessStartInfo info)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                info.Arguments = "\"" + info.FileName + "\"";
+                info.FileName = "xdg-open";
+                info.UseShellExecute = false;
+            }
+        }
+
         public static string OtworzPlikWSkojarzonymProgramie(string plik)
         {
             string result = "";
@@ -251,13 +265,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     p.StartInfo.FileName = plik;
                     p.StartInfo.Verb = "Open";
                     p.StartInfo.CreateNoWindow = false;
-                    if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    {
-                        // Mono uruchamia plik z Verb "Open" jak program; domyślny program systemu daje xdg-open.
-                        p.StartInfo.FileName = "xdg-open";
-                        p.StartInfo.Arguments = "\"" + plik + "\"";
-                        p.StartInfo.UseShellExecute = false;
-                    }
+                    UstawOtwieranieWSystemie(p.StartInfo);
                     p.Start();
                     
                 }

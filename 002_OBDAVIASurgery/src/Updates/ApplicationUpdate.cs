@@ -86,7 +86,7 @@ namespace OBDAVIA.Surgery.Updates
 						"Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 					BackupForm.Restart = true;
-					Application.Restart();
+					BackupForm.UruchomPonownie();
 				};
 
 				_currentDeployment.UpdateProgressChanged += delegate (object sender, DeploymentProgressChangedEventArgs args)
