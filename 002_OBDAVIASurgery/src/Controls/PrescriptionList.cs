@@ -414,6 +414,8 @@ namespace OBDAVIA.Surgery.Controls
             gridView1.OptionsCustomization.AllowQuickHideColumns = false;
             gridView1.OptionsDetail.EnableMasterViewMode = false;
             gridView1.OptionsFind.ShowCloseButton = false;
+            // Wydruk obejmuje zaznaczone recepty: można zaznaczyć kilka.
+            gridView1.OptionsSelection.MultiSelect = true;
             gridView1.OptionsPrint.AutoWidth = false;
             gridView1.OptionsView.ColumnAutoWidth = false;
             gridView1.OptionsView.ShowVerticalLines = DevExpress.Utils.DefaultBoolean.False;

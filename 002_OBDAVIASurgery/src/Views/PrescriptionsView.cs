@@ -21,13 +21,6 @@ namespace OBDAVIA.Surgery.Views
             return new PrescriptionList(rodzic, OkresCzasu.OdDaty, OkresCzasu.DoDaty);
         }
 
-        protected override void setColumnView()
-        {
-            base.setColumnView();
-            // Wydruk obejmuje zaznaczone recepty: w liście można zaznaczyć kilka.
-            ((DevExpress.XtraGrid.Views.Grid.GridView)_columnView).OptionsSelection.MultiSelect = true;
-        }
-
         protected override void ustawOkres()
         {
             ((PrescriptionList)_lista).OdDaty = OkresCzasu.OdDaty;
