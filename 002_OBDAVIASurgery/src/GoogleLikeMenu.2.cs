@@ -103,7 +103,7 @@ namespace OBDAVIA.Surgery
                     navBarControl.ActiveGroup = pastNavBarGroup;
                     // Each case selects a link by its position. The numbers must stay in step with
                     // the link order in pastNavBarGroup and with the index-to-period mapping in
-                    // pastNavBarGroup_ItemChanged. For example, PoprzedniTydzien is 2 in both
+                    // pastNavBarGroup_ItemChanged. For example, PoprzedniTydzien is 4 in both
                     // places. A period with no case leaves the current selection unchanged.
                     switch (domyslnyWidok.Okres)
                     {
@@ -113,14 +113,17 @@ namespace OBDAVIA.Surgery
                         case OkresCzasu.TypOkresu.NadchodząceDzien:
                             pastNavBarGroup.SelectedLinkIndex = 1;
                             break;
-                        case OkresCzasu.TypOkresu.PoprzedniTydzien:
+                        case OkresCzasu.TypOkresu.Ten_tydzien:
                             pastNavBarGroup.SelectedLinkIndex = 2;
                             break;
                         case OkresCzasu.TypOkresu.NadchodząceMiesiac:
                             pastNavBarGroup.SelectedLinkIndex = 3;
                             break;
-                        case OkresCzasu.TypOkresu.PoprzedniMiesiac:
+                        case OkresCzasu.TypOkresu.PoprzedniTydzien:
                             pastNavBarGroup.SelectedLinkIndex = 4;
+                            break;
+                        case OkresCzasu.TypOkresu.PoprzedniMiesiac:
+                            pastNavBarGroup.SelectedLinkIndex = 5;
                             break;
                         case OkresCzasu.TypOkresu.PoprzedniRok:
                             pastNavBarGroup.SelectedLinkIndex = 6;
@@ -499,7 +502,7 @@ namespace OBDAVIA.Surgery
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 2)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniTydzien);
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.Ten_tydzien);
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 3)
                 {
@@ -507,11 +510,11 @@ namespace OBDAVIA.Surgery
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 4)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniMiesiac);
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniTydzien);
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 5)
                 {
-                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.Unknown) { OdDaty = new DateTime(DateTime.Today.Year, 1, 1), DoDaty = new DateTime(DateTime.Today.Year, 12, 31) };
+                    wybranyOkres = new OkresCzasu(OkresCzasu.TypOkresu.PoprzedniMiesiac);
                 }
                 else if (pastNavBarGroup.SelectedLinkIndex == 6)
                 {

@@ -89,7 +89,7 @@ namespace OBDAVIA.Surgery
             this.lastWeekVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
             this.thisMonthVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
             this.lastMonthVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
-            this.thisYearVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
+            this.weekToDateVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
             this.lastYearVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
             this.allPastVisitsNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
             this.oneDayNavBarItem = new DevExpress.XtraNavBar.NavBarItem();
@@ -645,10 +645,10 @@ namespace OBDAVIA.Surgery
             this.wizytyPlanowaneWszystkieItem,
             this.todayPastVisitsNavBarItem,
             this.thisWeekVisitsNavBarItem,
-            this.lastWeekVisitsNavBarItem,
+            this.weekToDateVisitsNavBarItem,
             this.thisMonthVisitsNavBarItem,
+            this.lastWeekVisitsNavBarItem,
             this.lastMonthVisitsNavBarItem,
-            this.thisYearVisitsNavBarItem,
             this.lastYearVisitsNavBarItem,
             this.allPastVisitsNavBarItem,
             this.oneDayNavBarItem,
@@ -704,15 +704,16 @@ namespace OBDAVIA.Surgery
             // 
             // pastNavBarGroup
             // 
+            // The link order must match pastNavBarGroup_ItemChanged (0 today ... 7 all).
             this.pastNavBarGroup.Caption = "Wizyty przeszłe";
             this.pastNavBarGroup.Expanded = true;
             this.pastNavBarGroup.ItemLinks.AddRange(new DevExpress.XtraNavBar.NavBarItemLink[] {
             new DevExpress.XtraNavBar.NavBarItemLink(this.todayPastVisitsNavBarItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.thisWeekVisitsNavBarItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.lastWeekVisitsNavBarItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.weekToDateVisitsNavBarItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.thisMonthVisitsNavBarItem),
+            new DevExpress.XtraNavBar.NavBarItemLink(this.lastWeekVisitsNavBarItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.lastMonthVisitsNavBarItem),
-            new DevExpress.XtraNavBar.NavBarItemLink(this.thisYearVisitsNavBarItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.lastYearVisitsNavBarItem),
             new DevExpress.XtraNavBar.NavBarItemLink(this.allPastVisitsNavBarItem)});
             this.pastNavBarGroup.Name = "pastNavBarGroup";
@@ -728,25 +729,25 @@ namespace OBDAVIA.Surgery
             this.thisWeekVisitsNavBarItem.Caption = "Bieżący tydzień";
             this.thisWeekVisitsNavBarItem.Name = "thisWeekVisitsNavBarItem";
             // 
-            // lastWeekVisitsNavBarItem
+            // weekToDateVisitsNavBarItem
             // 
-            this.lastWeekVisitsNavBarItem.Caption = "Poprzedni tydzień";
-            this.lastWeekVisitsNavBarItem.Name = "lastWeekVisitsNavBarItem";
+            this.weekToDateVisitsNavBarItem.Caption = "Ten tydzień do dziś";
+            this.weekToDateVisitsNavBarItem.Name = "weekToDateVisitsNavBarItem";
             // 
             // thisMonthVisitsNavBarItem
             // 
             this.thisMonthVisitsNavBarItem.Caption = "Bieżący miesiąc";
             this.thisMonthVisitsNavBarItem.Name = "thisMonthVisitsNavBarItem";
             // 
+            // lastWeekVisitsNavBarItem
+            // 
+            this.lastWeekVisitsNavBarItem.Caption = "Poprzedni tydzień";
+            this.lastWeekVisitsNavBarItem.Name = "lastWeekVisitsNavBarItem";
+            // 
             // lastMonthVisitsNavBarItem
             // 
             this.lastMonthVisitsNavBarItem.Caption = "Poprzedni miesiąc";
             this.lastMonthVisitsNavBarItem.Name = "lastMonthVisitsNavBarItem";
-            // 
-            // thisYearVisitsNavBarItem
-            // 
-            this.thisYearVisitsNavBarItem.Caption = "Bieżący rok";
-            this.thisYearVisitsNavBarItem.Name = "thisYearVisitsNavBarItem";
             // 
             // lastYearVisitsNavBarItem
             // 

@@ -519,6 +519,7 @@ namespace OBDAVIA.Surgery
         private DevExpress.XtraNavBar.NavBarItem thisMonthVisitsNavBarItem;
         private DevExpress.XtraNavBar.NavBarItem lastMonthVisitsNavBarItem;
         private DevExpress.XtraNavBar.NavBarItem thisYearVisitsNavBarItem;
+        private DevExpress.XtraNavBar.NavBarItem weekToDateVisitsNavBarItem;
         private DevExpress.XtraNavBar.NavBarItem lastYearVisitsNavBarItem;
         private DevExpress.XtraNavBar.NavBarItem allPastVisitsNavBarItem;
         private DevExpress.XtraLayout.LayoutControl layoutControl2;

@@ -89,10 +89,29 @@ namespace OBDAVIA.Tests
                 Assert.Contains(niedz, ten);
                 Assert.DoesNotContain(poprz, ten);
 
-                wybierz(menu, "pastNavBarGroup", 2);
+                wybierz(menu, "pastNavBarGroup", 4);
                 var poprzedni = pokazane(menu);
                 Assert.Contains(poprz, poprzedni);
                 Assert.DoesNotContain(pon, poprzedni);
+            }
+        }
+
+        [Fact]
+        public void Each_past_link_gives_the_period_its_caption_names()
+        {
+            var linki = new[] { ("Dzisiejsze", OkresCzasu.TypOkresu.Aktualne), ("Bieżący tydzień", OkresCzasu.TypOkresu.NadchodząceDzien),
+                ("Ten tydzień do dziś", OkresCzasu.TypOkresu.Ten_tydzien), ("Bieżący miesiąc", OkresCzasu.TypOkresu.NadchodząceMiesiac),
+                ("Poprzedni tydzień", OkresCzasu.TypOkresu.PoprzedniTydzien), ("Poprzedni miesiąc", OkresCzasu.TypOkresu.PoprzedniMiesiac),
+                ("Poprzedni rok", OkresCzasu.TypOkresu.PoprzedniRok), ("Wszystkie", OkresCzasu.TypOkresu.Rozwiń) };
+            using (var menu = okno())
+            {
+                var grupa = StartTests.All(menu).OfType<NavBarControl>().First().Groups.First(x => x.Name == "pastNavBarGroup");
+                Assert.Equal(linki.Select(l => l.Item1), grupa.ItemLinks.Cast<NavBarItemLink>().Select(l => l.Item.Caption));
+                for (int i = 0; i < linki.Length; i++)
+                {
+                    wybierz(menu, "pastNavBarGroup", i);
+                    Assert.Equal(linki[i].Item2, ((VisitsView)StartTests.ActiveView(menu)).OkresCzasu.Typ);
+                }
             }
         }
 
@@ -329,7 +348,7 @@ namespace OBDAVIA.Tests
         {
             using (var menu = okno())
             {
-                wybierz(menu, "pastNavBarGroup", 2);
+                wybierz(menu, "pastNavBarGroup", 4);
                 kliknij(menu, "barButtonItemDefault");
             }
             try
