@@ -124,9 +124,9 @@ namespace OBDAVIA.Surgery
 
         /// <summary>
         /// Saves in the format of the file's extension (.txt, .docx, .doc, .odt, in any letter case);
-        /// any other extension saves nothing and returns false.
+        /// any other extension saves nothing.
         /// </summary>
-        public bool SaveDocument(string fileName)
+        public void SaveDocument(string fileName)
         {
             if (_srv != null)
             {
@@ -139,36 +139,75 @@ namespace OBDAVIA.Surgery
                 if (format != DocumentFormat.Undefined)
                 {
                     _srv.SaveDocument(fileName, format);
-                    return true;
                 }
             }
-            return false;
         }
 
         /// <summary>
-        /// Lets the user pick template files; Document stores a copy of each with the visit and
-        /// this class fills the placeholders of the stored copy. Returns true only if at least one
-        /// file was chosen.
+        /// Lets the user pick template files, files a copy of each with the visit, fills its
+        /// placeholders, and returns true only if at least one file was chosen.
         /// </summary>
         public static bool WprowadzWybraneDokumenty(Visit wizyta)
         {
-            Document.WypelnijSzablon = Wypelnij;
-            return Document.WprowadzWybraneDokumenty(wizyta, true);
-        }
+            bool result = false;
 
-        /// <summary>
-        /// Fills the stored copy of a template in place; NieZapisany = false records a filled copy. A
-        /// copy whose extension has no known format stays as the template was and is not recorded
-        /// as filled.
-        /// </summary>
-        private static void Wypelnij(Visit wizyta, FileToStore file)
-        {
-            string fileName = Path.Combine(ProgramConfig.Folder_dokumentow, file.Nazwa_repo);
-            using (DocumentTemplate dt = new DocumentTemplate(fileName))
+            string defaultFolder = User.CurrentDoctor.ParametryUzytkownika.TemplateDocumentFolder;
+            List<FileToStore> files = FileToStore.PobierzPlikiDoZachowania(defaultFolder, false, true);
+            if ((files != null) && (files.Count > 0))
             {
-                dt.ReplaceStrings(wizyta);
-                file.NieZapisany = !dt.SaveDocument(fileName);
+                // The folder of the first chosen file becomes the next default template folder.
+                string lastFolder = Path.GetDirectoryName(files[0].Lokalizacja_oryg);
+                using (SurgeryDataModel db = new SurgeryDataModel())
+                {
+                    foreach (FileToStore file in files)
+                    {
+                        db.FileToStores.Add(file);
+                        db.Entry(file).State = System.Data.Entity.EntityState.Added;
+                        Document docToStore = new Document(wizyta.Id) { FileToStore = file };
+                        db.Documents.Add(docToStore);
+                        db.Entry(docToStore).State = System.Data.Entity.EntityState.Added;
+                        // The patient is detached so SaveChanges does not insert or update it
+                        // along with the new document.
+                        if (wizyta.Pacjent != null)
+                            db.Entry(wizyta.Pacjent).State = System.Data.Entity.EntityState.Detached;
+                        // The first save gives the records their keys before the file is copied
+                        // into storage; the second save records NieZapisany = false once the
+                        // filled copy is written.
+                        db.SaveChanges();
+                        // Zapisz do repozytorium
+                        file.SaveToStorage(ProgramConfig.Folder_dokumentow, true, true);
+
+                        // Wprowadz poprawki w pliku w repozytorium
+                        using (DocumentTemplate dt = new DocumentTemplate(file.Lokalizacja_oryg))
+                        {
+                            // The template is read from the original location but the filled
+                            // result overwrites the stored repository copy, so the source template
+                            // stays unchanged.
+                            dt.ReplaceStrings(wizyta);
+                            dt.SaveDocument(Path.Combine(ProgramConfig.Folder_dokumentow, file.Nazwa_repo));
+                            file.NieZapisany = false;
+                        }
+                        db.SaveChanges();
+
+                        // After the first file defaultFolder equals lastFolder, so the user
+                        // setting is saved at most once per call.
+                        if (lastFolder != defaultFolder)
+                        {
+                            defaultFolder = User.CurrentDoctor.ParametryUzytkownika.TemplateDocumentFolder = lastFolder;
+                            User.CurrentDoctor.Zapisz(db);
+                        }
+                        // With a single file the result is opened for editing straight away; with
+                        // several none is opened.
+                        if (files.Count == 1)
+                        {
+                            string fileName;
+                            docToStore.FileToStore.OtworzPlik(out fileName, true);
+                        }
+                    }
+                    result = true;
+                }
             }
+            return result;
         }
     }
 }

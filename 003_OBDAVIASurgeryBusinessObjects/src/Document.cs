@@ -462,11 +462,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
         }
 
         /// <summary>
-        /// Wypełnia zapisaną kopię szablonu danymi wizyty (ustawia program, który ma serwer dokumentów).
-        /// </summary>
-        public static Action<Visit, FileToStore> WypelnijSzablon;
-
-        /// <summary>
         /// Dodanie wskazanych dokumentów do kartoteki pacjenta
         /// </summary>
         /// <param name="wizyta">Wizyta</param>
@@ -526,10 +521,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     model.SaveChanges();
 
                     plik.SaveToStorage(ProgramConfig.Folder_dokumentow, true, true);
-                    if (zSzablonu && WypelnijSzablon != null)
-                    {
-                        WypelnijSzablon(wizyta, plik);
-                    }
 
                     model.SaveChanges();
 

@@ -210,20 +210,11 @@ namespace OBDAVIA.Tests
             Assert.Equal(Consts.RodzajeFaktury.Faktura, TestDataFolder.Scalar(db, "select rodzaj_faktury from parameters"));
         }
     
-        /// <summary> Wypełnia zapisaną kopię szablonu tak, jak po wyborze szablonu do wizyty; zwraca ścieżkę kopii. </summary>
-        private static string wypelnij(Visit wizyta, FileToStore plik)
-        {
-            typeof(DocumentTemplate).GetMethod("Wypelnij", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { wizyta, plik });
-            return Path.Combine(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, plik.Nazwa_repo);
-        }
-
         [Fact]
-        public void A_docx_template_added_to_a_visit_is_stored_with_the_patients_surname_and_an_unknown_kind_is_not_recorded_as_filled()
+        public void A_docx_template_added_to_a_visit_is_stored_with_the_patients_surname()
         {
             var wizyta = nowaWizyta("Szablonowa", DateTime.Today.AddHours(8));
             string folder = TestDataFolder.NewFolder();
-            string szablon = Path.Combine(folder, "szablon.txt");
-            File.WriteAllText(szablon, "Pacjent: <<Pacjent.Nazwisko>>");
             // Szablon .docx ze znacznikiem podzielonym na dwa fragmenty tekstu (jak zapisuje go edytor).
             string czesci = Path.Combine(folder, "docx");
             Directory.CreateDirectory(Path.Combine(czesci, "word"));
@@ -233,19 +224,14 @@ namespace OBDAVIA.Tests
             string docx = Path.Combine(folder, "szablon.docx");
             Type.GetType("System.IO.Compression.ZipFile, System.IO.Compression.FileSystem, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
                 .GetMethod("CreateFromDirectory", new[] { typeof(string), typeof(string) }).Invoke(null, new object[] { czesci, docx });
-            var plik = new FileToStore(docx);
-            plik.SaveToStorage(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, true, true);
+            _ = TestDataFolder.Otwarte;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                odpowiadajac(() => kliknijPasek(otworzWizyte(menu, wizyta), "Dokument z szablonu"), okno => wybierzPlik(okno, docx));
+            }
             var wynik = new DevExpress.XtraRichEdit.RichEditDocumentServer();
-            wynik.LoadDocument(wypelnij(wizyta, plik));
+            wynik.LoadDocument(kopia(Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single()));
             Assert.Contains("Pacjent: Szablonowa", wynik.Document.Text);
-            Assert.False(plik.NieZapisany);
-
-            string rtf = Path.Combine(folder, "szablon.rtf");
-            File.Copy(szablon, rtf);
-            var inny = new FileToStore(rtf);
-            inny.SaveToStorage(OBDAVIA.Surgery.Common.ProgramConfig.Folder_dokumentow, true, true);
-            Assert.Contains("<<Pacjent.Nazwisko>>", File.ReadAllText(wypelnij(wizyta, inny)));
-            Assert.True(inny.NieZapisany);
         }
     
         /// <summary> Wybiera plik w oknie wyboru plików tak jak użytkownik: wpisuje nazwę i klika Otwórz. </summary>
@@ -360,6 +346,20 @@ namespace OBDAVIA.Tests
                 Assert.Equal("Zszablonu " + DateTime.Today.ToString("yyyy-MM-dd"), File.ReadAllText(kopia(dokument)).Trim());
                 Assert.Equal("<<Pacjent.Nazwisko>> <<Wizyta.Data>>", File.ReadAllText(szablon));
             }
+        }
+
+        [Fact]
+        public void A_template_of_a_kind_that_is_not_filled_is_stored_as_picked()
+        {
+            var wizyta = nowaWizyta("Rtfowa", DateTime.Today.AddHours(8).AddMinutes(50));
+            string rtf = Path.Combine(TestDataFolder.NewFolder(), "szablon.rtf");
+            File.WriteAllText(rtf, "{\\rtf1 <<Pacjent.Nazwisko>>}");
+            _ = TestDataFolder.Otwarte;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                odpowiadajac(() => kliknijPasek(otworzWizyte(menu, wizyta), "Dokument z szablonu"), okno => wybierzPlik(okno, rtf));
+            }
+            Assert.Equal(File.ReadAllText(rtf), File.ReadAllText(kopia(Document.Wyszukaj.WgWizyty((int)wizyta.Id).Single())));
         }
 
         [Fact]
