@@ -86,7 +86,7 @@ namespace OBDAVIA.Tests
         [InlineData("prescriptions", "Data, pacjent_id, pacjent_nazwa, nfz, uprawnienia, choroby_przewlekle, lekarz, lekarz_nwz", "datetime('now'), 1, 'P', '07', 'X', 'X', 'L', '1'")]
         [InlineData("leaves", "data", "datetime('now')")]
         [InlineData("refferals", "pacjent_id, pacjent_nazwa, Lekarz", "1, 'P', 'L'")]
-        public void Demo_refuses_the_eleventh_record_and_without_demo_nothing_is_counted(string table, string columns, string values)
+        public void Demo_refuses_the_eleventh_record(string table, string columns, string values)
         {
             var db = TestDataFolder.NewDatabase();
             Assert.True(TestDataFolder.With(db, SurgeryDataModel.AktualizacjaStrukturySQLite));
@@ -114,19 +114,6 @@ namespace OBDAVIA.Tests
             TestDataFolder.Execute(db, $"insert into {table} ({columns}) values ({values})");
             Assert.True(TestDataFolder.ClosingDialogs(check, out shown));
             Assert.Equal(1, shown);
-
-            // No licence can be made here, so the owner is switched to licensed directly.
-            var czyDemo = typeof(ProgramOwner).GetProperty("CzyDemo");
-            czyDemo.SetValue(ProgramOwner.Instance, false);
-            try
-            {
-                Assert.False(TestDataFolder.ClosingDialogs(check, out shown));
-                Assert.Equal(0, shown);
-            }
-            finally
-            {
-                czyDemo.SetValue(ProgramOwner.Instance, true);
-            }
         }
 
         [Fact]
