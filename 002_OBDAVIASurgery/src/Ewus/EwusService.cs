@@ -95,8 +95,11 @@ namespace OBDAVIA.Surgery.Ewus
                                         pacjent.StatusCwu = so.status_cwu.ToString();
 
                                         // Insured status maps to codes "1" to 1, "0" to 2 and "-1"
-                                        // to 5. Any other value, including a missing pacjent
-                                        // block, leaves VerificationCode at its default.
+                                        // to 5. A status_cwu of 0 (no such person, no pacjent
+                                        // block) gives 3, BrakOsoby. Any other value leaves
+                                        // VerificationCode at its default.
+                                        if (so.status_cwu == 0)
+                                            pacjent.VerificationCode = 3;
                                         switch (pacjent.StatusUbezpValue)
                                         {
                                             case "1" :
