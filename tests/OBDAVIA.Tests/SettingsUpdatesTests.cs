@@ -98,6 +98,26 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void Parameters_after_the_wizard_show_and_keep_the_doctor_it_saved()
+        {
+            string nazwisko = "Lekarz " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                MainMenu.Click(menu, "Kreator konfiguracji", ok(f =>
+                {
+                    StartTests.All(field<CheckEdit>(f, "checkEditAkceptacja")).OfType<CheckBox>().Single().Checked = true;
+                    field<SimpleButton>(f, "simpleButtonDalej").PerformClick();
+                    field<SimpleButton>(f, "simpleButtonDalej").PerformClick();
+                    field<TextEdit>(f, "textEditNazwisko").EditValue = nazwisko;
+                }, "simpleButtonZakoncz"));
+                object shown = null;
+                MainMenu.Click(menu, "Parametry programu", ok(f => shown = field<TextEdit>(f, "textEdit17").EditValue, "buttonOK"));
+                Assert.Equal(nazwisko, shown);
+            }
+            Assert.Equal(nazwisko, TestDataFolder.Scalar(TestDataFolder.Shared, "select nazwisko from users where id = 1"));
+        }
+
+        [Fact]
         public void Help_opens_the_help_page_in_the_systems_browser()
         {
             _ = TestDataFolder.Otwarte;

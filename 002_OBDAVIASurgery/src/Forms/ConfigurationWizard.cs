@@ -144,6 +144,10 @@ namespace OBDAVIA.Surgery.Forms
                     lekarz.Nazwisko = textEditNazwisko.Text;
                     lekarz.Npwz = textEditNpwz.Text;
                     model.SaveChanges();
+                    // Zalogowany użytkownik i bieżący lekarz (osobne kopie) dostają zapisane dane, by
+                    // Parametry programu nie pokazały i nie zapisały starych.
+                    if (User.CurrentUser?.Id == 1) User.CurrentUser.RefreshData();
+                    if (User.CurrentDoctor?.Id == 1) User.CurrentDoctor.RefreshData();
                 }
             }
         }
