@@ -415,6 +415,32 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void An_inactive_contractor_is_not_offered_as_the_payer()
+        {
+            using (var menu = otworzOkno())
+            {
+                var kontrahent = new Patient(null, null) { Rodzaj = Consts.RodzajeKlientow.Kontrahent, Nazwa = "Wycofany Zakład", Aktywny = Consts.TakNie.Nie };
+                using (var model = new SurgeryDataModel()) { model.Patients.Add(kontrahent); model.SaveChanges(); }
+                var view = nowaWizyta(menu, nowyPacjent("Bąk"), DateTime.Today.AddHours(15));
+                rozwinSzczegoly(view);
+                List<Patient> oferowani = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var okno = Application.OpenForms.OfType<OBDAVIA.Surgery.Containers.VisitContainer>().FirstOrDefault(f => f.Visible);
+                        if (okno == null) return;
+                        oferowani = (List<Patient>)StartTests.All(okno).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource;
+                        okno.Close();
+                    };
+                    timer.Start();
+                    nacisnij(edytor<ButtonEdit>(view, "swiadczeniodawcaButtonEdit"), 0);
+                }
+                Assert.DoesNotContain(oferowani, p => p.Id == kontrahent.Id);
+            }
+        }
+
+        [Fact]
         public void A_text_snippet_is_appended_to_the_remarks()
         {
             using (var menu = otworzOkno())

@@ -10,7 +10,7 @@ using OBDAVIA.Surgery.BusinessObjects;
 namespace OBDAVIA.Surgery.Containers
 {
     /// <summary>
-    /// Wybór płatnika (instytucji) wizyty spośród kontrahentów. InstitutionId to wybrany płatnik, a do
+    /// Wybór płatnika (instytucji) wizyty spośród aktywnych kontrahentów. InstitutionId to wybrany płatnik, a do
     /// wyboru płatnik wizyty (0 gdy go nie ma).
     /// </summary>
     public class VisitContainer : XtraForm
@@ -41,7 +41,7 @@ namespace OBDAVIA.Surgery.Containers
         /// <summary> Wczytuje na nowo listę kontrahentów i ustawia się na płatniku wizyty. </summary>
         public void RefreshInstitutions()
         {
-            var instytucje = Patient.Klienci().Where(p => p.Rodzaj == Consts.RodzajeKlientow.Kontrahent).ToList();
+            var instytucje = Patient.Klienci().Where(p => p.Rodzaj == Consts.RodzajeKlientow.Kontrahent && p.Aktywny != Consts.TakNie.Nie).ToList();
             gridControlInstytucje.DataSource = instytucje;
             int indeks = instytucje.FindIndex(p => p.Id == InstitutionId);
             if (indeks >= 0)
