@@ -270,6 +270,41 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> Unticking a kind while the last row has the focus shortens the history list without an exception. </summary>
+        [Fact]
+        public void The_card_history_follows_a_shorter_list_with_the_last_row_focused()
+        {
+            usunWszystkich();
+            var pacjent = new Patient("Nowak", "Anna");
+            dodaj(pacjent);
+            using (var model = new SurgeryDataModel())
+            {
+                var wizyta = new Visit(pacjent) { PacjentId = pacjent.Id };
+                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Kaszel", Lp = 1 });
+                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Katar", Lp = 2 });
+                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Rozpoznanie) { Nazwa = "J00", Lp = 3 });
+                wizyta.Zapisz(model);
+                model.SaveChanges();
+            }
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(pacjent.Id);
+                var card = (PatientView)StartTests.ActiveView(menu);
+                var controls = StartTests.All(card).ToList();
+                var tabs = (DevExpress.XtraTab.XtraTabControl)controls.First(c => c.Name == "tabControl1");
+                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)controls.First(c => c.Name == "kartaTabPage");
+                var grid = controls.OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.MainView.Name == "gridViewKarta");
+                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
+                for (int i = 0; i < 100 && view.RowCount < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                view.FocusedRowHandle = 2;
+
+                ((CheckEdit)controls.First(c => c.Name == "checkEditWywiad")).Checked = false;
+                Assert.Equal(1, view.RowCount);
+                view.FocusedRowHandle = 0;
+                Assert.Equal(Visit_Detail.Typ.Rozpoznanie, ((PozycjaKartyPacjenta)view.GetFocusedRow()).Rodzaj);
+            }
+        }
+
         [Fact]
         public void Vip_texts_and_unit_names_are_added_to_and_removed_from_the_dictionary()
         {

@@ -187,6 +187,8 @@ namespace DevExpress.XtraGrid
         void PushPosition(ColumnView view)
         {
             if (watchedSource == null) return;
+            // A plain list cleared and refilled behind the BindingSource leaves its position past the end: the grid brings it back.
+            if (watchedSource.Position >= watchedSource.Count) watchedSource.CurrencyManager.Refresh();
             var row = view.GetFocusedRow();
             if (row == null) return;
             int index = watchedSource.IndexOf(row);
