@@ -284,6 +284,30 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> Print on the examinations module, "Karta nowa" chosen: the text of the preview's pages. </summary>
+        private static string kartaNowa(GoogleLikeMenu menu)
+        {
+            string strony = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (dialog is OBDAVIA.Surgery.Reports.ChoosePatientCardType)
+                        StartTests.All(dialog).OfType<SimpleButton>().First(b => b.Text.StartsWith("Karta nowa")).PerformClick();
+                    else if (dialog != null && dialog.GetType().Name == "ReportPreviewForm")
+                    {
+                        var wydruk = (DevExpress.XtraReports.UI.XtraReport)dialog.GetType().GetField("_report", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                        strony = string.Concat(Enumerable.Range(0, wydruk.PageCount).Select(wydruk.GetPageText));
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                kontrolka<SimpleButton>(menu, "printSimpleButton").PerformClick();
+            }
+            return strony;
+        }
+
         [Fact]
         public void Printing_from_the_examinations_module_in_the_new_card_layout_shows_the_patient_and_the_examinations()
         {
@@ -302,26 +326,43 @@ namespace OBDAVIA.Tests
                 wybierz(menu, "pastNavBarGroup", 0);
                 var widok = ((ExaminationsView)StartTests.ActiveView(menu)).ColumnView;
                 widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit_Detail)widok.GetRow(i)).VisitId == id);
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                        if (dialog is OBDAVIA.Surgery.Reports.ChoosePatientCardType)
-                            StartTests.All(dialog).OfType<SimpleButton>().First(b => b.Text.StartsWith("Karta nowa")).PerformClick();
-                        else if (dialog != null && dialog.GetType().Name == "ReportPreviewForm")
-                        {
-                            var wydruk = (DevExpress.XtraReports.UI.XtraReport)dialog.GetType().GetField("_report", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
-                            strona = wydruk.GetPageText(0);
-                            dialog.Close();
-                        }
-                    };
-                    timer.Start();
-                    kontrolka<SimpleButton>(menu, "printSimpleButton").PerformClick();
-                }
+                strona = kartaNowa(menu);
             }
             Assert.Contains("Drukowanabadana", strona);
             Assert.Contains("USG jamy brzusznej", strona);
+        }
+
+        /// <summary> The examinations of two patients print each under its own patient, the kind not named twice. </summary>
+        [Fact]
+        public void Printing_the_examinations_of_two_patients_puts_each_under_its_patient()
+        {
+            long pierwsza = wizyta("Pierwszybadany", DateTime.Today.AddHours(5));
+            long druga = wizyta("Drugibadany", DateTime.Today.AddHours(6));
+            using (var model = new SurgeryDataModel())
+            {
+                var w = Visit.Wyszukaj.Wizyta(pierwsza, model);
+                w.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad, w) { Nazwa = "Wywiad", Opis = "Kaszel", Lp = 1 });
+                Assert.True(w.Zapisz(model));
+                w = Visit.Wyszukaj.Wizyta(druga, model);
+                w.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Badanie, w) { Nazwa = "RR 120/80", Lp = 1 });
+                Assert.True(w.Zapisz(model));
+                model.SaveChanges();
+            }
+            string strona;
+            using (var menu = okno())
+            {
+                kliknij(menu, "modulBadaniaBarButtonItem");
+                wybierz(menu, "pastNavBarGroup", 0);
+                var widok = ((ExaminationsView)StartTests.ActiveView(menu)).ColumnView;
+                widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit_Detail)widok.GetRow(i)).VisitId == druga);
+                strona = kartaNowa(menu);
+            }
+            var pacjenci = strona.Split(new[] { "Pacjent: " }, StringSplitOptions.None);
+            var pierwszy = pacjenci.Single(p => p.Contains("Pierwszybadany"));
+            Assert.Contains("Kaszel", pierwszy);
+            Assert.DoesNotContain("RR 120/80", pierwszy);
+            Assert.Contains("RR 120/80", pacjenci.Single(p => p.Contains("Drugibadany")));
+            Assert.DoesNotContain("Wywiad: Wywiad", strona);
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace OBDAVIA.Surgery.Reports
         private XRLabel xrLabelTresc;
         private XRLabel xrLabelLekarz;
 
-        /// <param name="wizyta">wizyta karty; null, gdy pozycje są z wielu wizyt (pacjent z pierwszej pozycji)</param>
+        /// <param name="wizyta">wizyta karty; null, gdy pozycje są z wielu wizyt (pacjent z pierwszej pozycji, a przy wielu pacjentach każdy nad swoimi pozycjami)</param>
         /// <param name="pozycje">pozycje karty</param>
         /// <param name="zDatami">nowy układ: data przy każdej pozycji</param>
         public KartaPacjentaWydruk(Visit wizyta, List<PozycjaKartyPacjenta> pozycje, bool zDatami)
@@ -47,16 +47,21 @@ namespace OBDAVIA.Surgery.Reports
                 polacz(" ", parametry.UzKodPocztowy, parametry.UzMiasto));
             xrLabelTytul.Text = "Karta pacjenta";
 
-            Visit wizytaPacjenta = wizyta ?? pozycje.Select(p => p.Wizyta).FirstOrDefault(w => w != null);
-            Patient pacjent = null;
-            if (wizytaPacjenta != null)
+            // Pozycje wielu pacjentów (np. wszystkie badania z listy) drukowane są pod swoimi pacjentami.
+            var grupy = pozycje.GroupBy(p => p.Wizyta?.PacjentId).ToList();
+            if (wizyta == null && grupy.Count > 1)
             {
-                wizytaPacjenta.SetPatientIfNull();
-                pacjent = wizytaPacjenta.Pacjent;
+                DataSource = grupy.SelectMany(g =>
+                {
+                    var dane = danePacjenta(null, g);
+                    return new[] { new Wiersz { Etykieta = dane[0], Tresc = dane[1] } }.Concat(Wiersze(g.ToList(), zDatami));
+                }).ToList();
             }
-            xrLabelPacjent.Text = pacjent != null
-                ? polacz(Environment.NewLine, "Pacjent: " + pacjent.NazwiskoImie, pacjent.Pesel != null ? "PESEL: " + pacjent.Pesel : null, pacjent.DaneAdresowe)
-                : "Pacjent: " + pozycje.Select(p => p.PacjentAsString).FirstOrDefault(p => !String.IsNullOrEmpty(p));
+            else
+            {
+                xrLabelPacjent.Text = polacz(Environment.NewLine, danePacjenta(wizyta, pozycje));
+                DataSource = Wiersze(pozycje, zDatami);
+            }
             if (wizyta != null)
             {
                 xrLabelWizyta.Text = polacz(", ", "Wizyta: " + wizyta.Data_godzina.ToString("g"), wizyta.Gabinet?.Nazwa);
@@ -72,7 +77,21 @@ namespace OBDAVIA.Surgery.Reports
                 xrLabelData.Visible = false;
                 xrLabelEtykieta.LocationFloat = new PointFloat(0F, 0F);
             }
-            DataSource = Wiersze(pozycje, zDatami);
+        }
+
+        /// <summary> "Pacjent: nazwisko imię" i (gdy są) PESEL z adresem, z wizyty albo z pierwszej pozycji z wizytą. </summary>
+        private static string[] danePacjenta(Visit wizyta, IEnumerable<PozycjaKartyPacjenta> pozycje)
+        {
+            Visit wizytaPacjenta = wizyta ?? pozycje.Select(p => p.Wizyta).FirstOrDefault(w => w != null);
+            Patient pacjent = null;
+            if (wizytaPacjenta != null)
+            {
+                wizytaPacjenta.SetPatientIfNull();
+                pacjent = wizytaPacjenta.Pacjent;
+            }
+            return pacjent != null
+                ? new[] { "Pacjent: " + pacjent.NazwiskoImie, polacz(Environment.NewLine, pacjent.Pesel != null ? "PESEL: " + pacjent.Pesel : null, pacjent.DaneAdresowe) }
+                : new[] { "Pacjent: " + pozycje.Select(p => p.PacjentAsString).FirstOrDefault(p => !String.IsNullOrEmpty(p)), null };
         }
 
         /// <summary> Wiersze wydruku w kolejności pozycji; data tylko w układzie z datami. </summary>
@@ -81,7 +100,8 @@ namespace OBDAVIA.Surgery.Reports
             return pozycje.Select(p => new Wiersz
             {
                 Data = zDatami ? (p.DataGodzina ?? p.Data ?? p.Wizyta?.Data_godzina)?.ToString("d") : null,
-                Etykieta = polacz(": ", p.RodzajToString, p.NazwaKarta),
+                // nazwa pozycji zaczynająca się od jej rodzaju ("Skierowanie: POS") nie powtarza go
+                Etykieta = p.NazwaKarta != null && p.NazwaKarta.StartsWith(p.RodzajToString) ? p.NazwaKarta : polacz(": ", p.RodzajToString, p.NazwaKarta),
                 Tresc = String.IsNullOrEmpty(p.TrescKarta) ? p.Tresc : p.TrescKarta
             }).ToList();
         }
