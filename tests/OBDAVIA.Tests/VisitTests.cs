@@ -654,6 +654,31 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The peek list of "Wywiad" is shown over the screen in its own size and a double-clicked entry opens its form. </summary>
+        [Fact]
+        public void The_peek_list_shows_over_the_screen_and_a_double_clicked_entry_opens_its_detail()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Podgladana"), DateTime.Today.AddHours(6));
+                view.Wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad, view.Wizyta) { Nazwa = "Wywiad", Opis = "Gorączka 38 st." });
+                var pasek = StartTests.All(view).OfType<DevExpress.XtraBars.Navigation.OfficeNavigationBar>().Single();
+                var wywiad = StartTests.All(pasek).OfType<Button>().First(b => b.Text == "Wywiad");
+                OBDAVIA.Surgery.Controls.PeekVisitDetailControl podglad = null;
+                pasek.QueryPeekFormContent += (s, e) => podglad = e.Control as OBDAVIA.Surgery.Controls.PeekVisitDetailControl;
+
+                typeof(Control).GetMethod("OnMouseEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wywiad, new object[] { EventArgs.Empty });
+                czekaj(() => podglad != null && podglad.Parent != null && podglad.Parent.Visible);
+                Assert.Equal(podglad.Size, podglad.Parent.Size);
+                Assert.True(podglad.Width > 0);
+
+                var lista = StartTests.All(podglad).OfType<ListBox>().Single();
+                lista.SelectedIndex = 0;
+                var okna = zamykajac(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lista, new object[] { EventArgs.Empty }));
+                Assert.Equal(new[] { "VisitDetailWywiadForm" }, okna);
+            }
+        }
+
         [Fact]
         public void The_visit_screens_groups_panel_and_referral_details_choice_are_remembered_for_the_doctor()
         {

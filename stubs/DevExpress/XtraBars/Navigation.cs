@@ -150,7 +150,10 @@ namespace DevExpress.XtraBars.Navigation
                 host = new ToolStripControlHost(e.Control) { Margin = Padding.Empty, Padding = Padding.Empty };
                 _peek.Items.Add(host);
             }
+            // Mono's drop-down measures a hosted user control as zero wide: the peek keeps the control's own size.
+            host.AutoSize = _peek.AutoSize = false;
             host.Size = e.Control.Size;
+            _peek.Size = e.Control.Size;
             Point above = item.Button.PointToScreen(new Point(0, -e.Control.Height - 4));
             _peek.Show(above);
         }
