@@ -179,12 +179,19 @@ namespace OBDAVIA.Surgery
         }
 
         /// <summary>
-        /// Zapisuje widoczne wiersze i kolumny listy (po filtrze i wyszukiwaniu, w kolejności listy) do
+        /// Zapisuje widoczne wiersze i kolumny (pola kart) listy (po filtrze i wyszukiwaniu, w kolejności listy) do
         /// pliku CSV: nagłówki kolumn, potem wartości tak, jak je pokazuje lista, rozdzielone średnikiem.
         /// </summary>
         internal static void EksportujListe(DevExpress.XtraGrid.Views.Base.ColumnView widok, string plik)
         {
-            List<GridColumn> kolumny = widok.Columns
+            // Karty (lista wizyt) pokazują pola szablonu karty, nie ukryte, w ich układzie, a nie kolumny Visible.
+            var karty = widok as DevExpress.XtraGrid.Views.Layout.LayoutView;
+            List<GridColumn> kolumny = karty != null
+                ? karty.Columns.OfType<LayoutViewColumn>()
+                    .Where(k => k.LayoutViewField != null && !karty.HiddenItems.Contains(k.LayoutViewField) && !string.IsNullOrEmpty(k.FieldName))
+                    .OrderBy(k => k.LayoutViewField.Location.Y).ThenBy(k => k.LayoutViewField.Location.X)
+                    .Cast<GridColumn>().ToList()
+                : widok.Columns
                 .Where(k => k.Visible && !string.IsNullOrEmpty(k.FieldName))
                 .OrderBy(k => k.VisibleIndex)
                 .ToList();

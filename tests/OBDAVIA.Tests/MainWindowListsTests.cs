@@ -252,6 +252,37 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> Eksport of the visits list writes the fields its cards show, one line per visit. </summary>
+        [Fact]
+        public void Exporting_the_visits_list_writes_the_fields_of_its_cards()
+        {
+            wizyta("Eksportowana", DateTime.Today.AddHours(3), Status.StatusIds.Planowana, 75);
+            var plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wizyty-" + Guid.NewGuid().ToString("N") + ".csv");
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                        if (dialog == null) return;
+                        timer.Stop();
+                        StartTests.All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                        StartTests.All(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    };
+                    timer.Start();
+                    kontrolka<SimpleButton>(menu, "exportSimpleButton").PerformClick();
+                }
+            }
+            var wiersze = System.IO.File.ReadAllLines(plik);
+            System.IO.File.Delete(plik);
+            Assert.Contains("Pesel", wiersze[0]);
+            var wiersz = wiersze.Single(w => w.Contains("Eksportowana"));
+            Assert.Contains(DateTime.Today.AddHours(3).ToString("g"), wiersz);
+            Assert.Contains("75", wiersz);
+        }
+
         [Fact]
         public void Examinations_module_lists_the_examinations_of_the_period_opens_their_visit_and_reuses_the_list_tab()
         {
