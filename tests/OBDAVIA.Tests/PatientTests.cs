@@ -237,6 +237,37 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> After the new-guardian dialog the main window's Save still saves the card: the guardian and the other edits are stored. </summary>
+        [Fact]
+        public void The_card_saved_after_the_new_guardian_dialog_keeps_the_guardian_and_the_other_edits()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Kowalski", "Jan"));
+            long id = Patient.Klienci().Single().Id;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(id);
+                var card = (PatientView)StartTests.ActiveView(menu);
+                menu.Activate();
+                wpisz(card, "comboBoxEditJednostka", "JW 1234");
+                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
+                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                Application.DoEvents();
+                wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
+                {
+                    var dialogCard = StartTests.All(dialog).OfType<PatientView>().Single();
+                    wpisz(dialogCard, "nazwiskoTextEdit", "Opiekun");
+                    wpisz(dialogCard, "imieTextEdit", "Anna");
+                    StartTests.All(dialog).OfType<SimpleButton>().First(b => b.Text == "Zapisz").PerformClick();
+                });
+                menu.Activate();
+                kliknij(menu, "saveSimpleButton");
+                var zapisany = Patient.FindById(id);
+                Assert.Equal("JW 1234", zapisany.Jednostka);
+                Assert.Equal(Patient.Klienci().Single(p => p.Nazwisko == "Opiekun").Id, (long)zapisany.Opiekun1Id);
+            }
+        }
+
         /// <summary> The "Karta" tab lists the items of the patient's visits; unticking a kind hides its items. </summary>
         [Fact]
         public void The_card_history_lists_the_visit_items_of_the_ticked_kinds()

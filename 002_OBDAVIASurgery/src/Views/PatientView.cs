@@ -391,8 +391,9 @@ namespace OBDAVIA.Surgery.Views
         protected override void onChangeEdit(object sender, EditEventArgs e)
         {
             // Every edit-state change refreshes only the enabled flags; visibility is fixed per
-            // view and is not recalculated.
-            SetItemsEnableProperty();
+            // view and is not recalculated. A card in a dialog (PatientViewForm) has its own
+            // buttons and leaves the main window's to the card of the tab.
+            if (isParentXtraTabPage()) SetItemsEnableProperty();
         }
 
         /// <summary>
