@@ -478,6 +478,12 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     }
                 }
             }
+            // Pacjent wczytany przez SetPatientIfNull w innym kontekście trafia do tego jako nowy: to zapisany
+            // wiersz, więc wizyta wskazuje go bez kopii, a kopie porzucone po zmianie pacjenta odpadają.
+            foreach (var kopia in model.ChangeTracker.Entries<Patient>().Where(p => p.State == EntityState.Added && p.Entity.Id > 0).ToList())
+            {
+                kopia.State = kopia.Entity == Pacjent ? EntityState.Unchanged : EntityState.Detached;
+            }
             model.SaveChanges();
 
             if (DataSetValuesToDelete != null)

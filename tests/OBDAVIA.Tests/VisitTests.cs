@@ -99,6 +99,25 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> A patient picked in the visit's patient field stays one patient: the saved visit points to the stored row. </summary>
+        [Fact]
+        public void A_visit_saved_with_a_picked_patient_keeps_that_patient_without_a_copy()
+        {
+            using (var menu = otworzOkno())
+            {
+                int pacjentId = nowyPacjent("Jedynak");
+                var view = nowaWizyta(menu, 0, DateTime.Today.AddHours(22));
+                var pacjent = edytor<SearchLookUpEdit>(view, "pacjentSearchLookUpEdit");
+                pacjent.Focus();
+                pacjent.EditValue = (long)pacjentId;
+                pacjent.DoValidate();
+                zamykajac(view.Save, "Zapisz mimo to");
+
+                Assert.Equal((long?)pacjentId, Visit.Wyszukaj.Wizyta(view.Wizyta.Id).PacjentId);
+                Assert.Single(Patient.Klienci(), p => p.Nazwisko == "Jedynak");
+            }
+        }
+
         [Fact]
         public void A_visit_booked_over_another_asks_and_plans_into_the_next_free_slot()
         {
