@@ -45,8 +45,17 @@ namespace OBDAVIA.Surgery.BusinessObjects
         [Column("rodzaj")]
         public string Rodzaj { get; set; }
 
+        /// <summary>
+        /// Nazwa kontrahenta; pacjent ma nazwę wg formatu z parametrów (Parameter.FormatNazwyPacjenta), także
+        /// wczytany bez zapisanej nazwy, a przy zapisie trafia ona do kolumny.
+        /// </summary>
         [Column("nazwa")]
-        public string Nazwa { get; set; }
+        public string Nazwa
+        {
+            get { return Rodzaj == Consts.RodzajeKlientow.Kontrahent ? _nazwa : Parameter.GetPatientNameFromFormat("", Nazwisko, Imie, Imie2, Nr_karty_tekst, Pesel, "").Trim(); }
+            set { _nazwa = value; }
+        }
+        private string _nazwa;
 
         [Column("nazwisko")]
         public string Nazwisko { get; set; }

@@ -124,6 +124,24 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The module's "Nazwa" column names each patient as the program forms it: one saved on the card and one stored before with no name. </summary>
+        [Fact]
+        public void The_modules_name_column_names_each_patient()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Starszy", "Adam"));
+            TestDataFolder.Execute(TestDataFolder.Shared, "update patients set nazwa = null");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                Assert.Empty(nowyPacjent(menu, "Kowalski", "44051401359"));
+                wybierz(menu, 3);
+                wybierz(menu, 0);
+                var lista = ((BaseView)StartTests.ActiveView(menu)).ColumnView;
+                var nazwa = lista.Columns.First(c => c.FieldName == "Nazwa");
+                Assert.Equal(new object[] { "Kowalski Jan", "Starszy Adam" }, Enumerable.Range(0, lista.RowCount).Select(i => lista.GetRowCellValue(i, nazwa)));
+            }
+        }
+
         [Fact]
         public void A_new_patient_with_an_invalid_pesel_is_refused_with_the_error_shown()
         {
