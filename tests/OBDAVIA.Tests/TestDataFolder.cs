@@ -23,6 +23,7 @@ namespace OBDAVIA.Tests
             ProgramConfig.InitProgramDataFolder();
             SurgeryDataModel.MainConnectionString = ProgramConfig.SQLiteDataSource;
             SurgeryDataModel.AktualizacjaStrukturySQLite();
+            _ = Parameter.Instance; // a patient read from another database asks it for the name format
             return ProgramConfig.SQLiteDataSource;
         });
 
