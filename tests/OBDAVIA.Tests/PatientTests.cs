@@ -124,6 +124,24 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The module's "Nazwa" column names each patient as the program forms it: one saved on the card and one stored before with no name. </summary>
+        [Fact]
+        public void The_modules_name_column_names_each_patient()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Starszy", "Adam"));
+            TestDataFolder.Execute(TestDataFolder.Shared, "update patients set nazwa = null");
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                Assert.Empty(nowyPacjent(menu, "Kowalski", "44051401359"));
+                wybierz(menu, 3);
+                wybierz(menu, 0);
+                var lista = ((BaseView)StartTests.ActiveView(menu)).ColumnView;
+                var nazwa = lista.Columns.First(c => c.FieldName == "Nazwa");
+                Assert.Equal(new object[] { "Kowalski Jan", "Starszy Adam" }, Enumerable.Range(0, lista.RowCount).Select(i => lista.GetRowCellValue(i, nazwa)));
+            }
+        }
+
         [Fact]
         public void A_new_patient_with_an_invalid_pesel_is_refused_with_the_error_shown()
         {
@@ -234,6 +252,37 @@ namespace OBDAVIA.Tests
                 });
                 Assert.Single(shown);
                 Assert.Equal(Patient.Klienci().Single(p => p.Nazwisko == "Opiekun").Id, (long)card.Pacjent.Opiekun1Id);
+            }
+        }
+
+        /// <summary> After the new-guardian dialog the main window's Save still saves the card: the guardian and the other edits are stored. </summary>
+        [Fact]
+        public void The_card_saved_after_the_new_guardian_dialog_keeps_the_guardian_and_the_other_edits()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Kowalski", "Jan"));
+            long id = Patient.Klienci().Single().Id;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(id);
+                var card = (PatientView)StartTests.ActiveView(menu);
+                menu.Activate();
+                wpisz(card, "comboBoxEditJednostka", "JW 1234");
+                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
+                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                Application.DoEvents();
+                wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
+                {
+                    var dialogCard = StartTests.All(dialog).OfType<PatientView>().Single();
+                    wpisz(dialogCard, "nazwiskoTextEdit", "Opiekun");
+                    wpisz(dialogCard, "imieTextEdit", "Anna");
+                    StartTests.All(dialog).OfType<SimpleButton>().First(b => b.Text == "Zapisz").PerformClick();
+                });
+                menu.Activate();
+                kliknij(menu, "saveSimpleButton");
+                var zapisany = Patient.FindById(id);
+                Assert.Equal("JW 1234", zapisany.Jednostka);
+                Assert.Equal(Patient.Klienci().Single(p => p.Nazwisko == "Opiekun").Id, (long)zapisany.Opiekun1Id);
             }
         }
 
