@@ -367,6 +367,45 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void The_visit_popup_stays_hidden_on_the_list_and_shows_the_patients_phone_when_popped_up()
+        {
+            long id = wizyta("Telefoniczna", DateTime.Today.AddHours(4));
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE patients SET telefon = '600100200' WHERE id = " + Visit.Wyszukaj.Wizyta(id).PacjentId);
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                var popup = StartTests.All(view).OfType<PopupContainerControl>().Single();
+                Assert.False(popup.Visible);
+
+                ustawWiersz(view, id);
+                view.ColumnView.FocusedColumn = view.ColumnView.Columns.First(c => c.Name == "buttonMoreLayoutViewColumn");
+                view.ColumnView.ShowEditor();
+                ((PopupContainerEdit)view.ColumnView.ActiveEditor).ShowPopup();
+                Assert.Equal("600100200", kontrolka<LabelControl>(popup, "telefonLabelControl").Text);
+            }
+        }
+
+        [Fact]
+        public void A_visit_opened_from_the_list_is_not_in_edit_and_can_be_printed()
+        {
+            long id = wizyta("Nietknieta", DateTime.Today.AddHours(2));
+            // the admission mode the visit screen gives a patient's first visit
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET tryb_przyjecia = " + (int)TrybyPrzyjec.WPierwsza + " WHERE id = " + id);
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var lista = (VisitsView)StartTests.ActiveView(menu);
+                ustawWiersz(lista, id);
+                lista.OpenOne();
+                Application.DoEvents();
+
+                Assert.False(((VisitView)StartTests.ActiveView(menu)).InEdit);
+                Assert.True(kontrolka<SimpleButton>(menu, "printSimpleButton").Enabled);
+            }
+        }
+
+        [Fact]
         public void The_extended_filtering_toggle_switches_the_list_and_is_kept_for_the_user()
         {
             bool przed = User.CurrentUser?.ParametryUzytkownika.FilterExtended ?? false;

@@ -212,6 +212,20 @@ namespace OBDAVIA.Tests
             }
         }
 
+        [Fact]
+        public void The_vip_mark_takes_the_place_of_its_image_not_of_its_markup()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Gwiazda", "Jan"));
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(Patient.Klienci().Single().Id);
+                var vip = (LabelControl)StartTests.All(StartTests.ActiveView(menu)).First(c => c.Name == "vipLabelControl");
+                Application.DoEvents();
+                Assert.Equal(new System.Drawing.Size(24, 24), vip.PreferredSize);
+            }
+        }
+
         /// <summary> The guardian's "+" button opens the new-patient dialog; the patient saved there becomes the guardian. </summary>
         [Fact]
         public void A_new_guardian_is_added_through_the_new_patient_dialog()

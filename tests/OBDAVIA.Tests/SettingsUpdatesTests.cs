@@ -297,6 +297,25 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void The_licence_agreement_shows_in_the_whole_height_of_its_window()
+        {
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                int memo = 0, box = 0;
+                MainMenu.Click(menu, "O programie",
+                    f =>
+                    {
+                        var link = field<LabelControl>(f, "labelControl4");
+                        f.BeginInvoke(new System.Action(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty })));
+                        return true;
+                    },
+                    f => { memo = StartTests.All(f).OfType<MemoEdit>().Single().Height; box = StartTests.All(f).OfType<TextBox>().Single().Height; f.Close(); return true; });
+                Assert.True(memo > 100);
+                Assert.Equal(memo, box);
+            }
+        }
+
+        [Fact]
         public void A_licence_file_that_cannot_be_verified_leaves_the_demo()
         {
             string file = Path.Combine(TestDataFolder.NewFolder(), "nowa.lic");

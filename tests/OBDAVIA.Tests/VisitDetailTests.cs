@@ -316,6 +316,31 @@ namespace OBDAVIA.Tests
         }
 
         [Fact]
+        public void The_spelling_mark_shows_inside_the_interview_memo_in_front_of_it()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, DateTime.Today.AddHours(10));
+                bool wewnatrz = false, naWierzchu = false;
+                var koniec = DateTime.Now.AddSeconds(20);
+
+                zNawigacji(view, "Wywiad", okno =>
+                {
+                    var memo = pole<MemoEdit>(okno, "przebyteChorobyMemoEdit");
+                    if (memo.Text == "") { memo.EditValue = "Pacjent przebył odrę i kszel"; return; }
+                    var znak = memo.Parent.Controls.Cast<Control>().FirstOrDefault(c => c != memo && c.Visible);
+                    if (znak == null && DateTime.Now < koniec) return;
+                    wewnatrz = znak != null && memo.Bounds.Contains(znak.Bounds);
+                    naWierzchu = znak != null && memo.Parent.Controls.GetChildIndex(znak) < memo.Parent.Controls.GetChildIndex(memo);
+                    okno.Close();
+                });
+
+                Assert.True(wewnatrz);
+                Assert.True(naWierzchu);
+            }
+        }
+
+        [Fact]
         public void An_examination_keeps_its_organ_side_and_results()
         {
             using (var menu = otworzOkno())

@@ -18,6 +18,13 @@ namespace DevExpress.Utils
 
         /// <summary>Names the image at the index (kept also for an index not filled yet).</summary>
         public void SetKeyName(int index, string name) { _keys[index] = name; }
+
+        /// <summary>The image named so; null when it is not filled.</summary>
+        internal Image ByName(string name)
+        {
+            foreach (var k in _keys) if (k.Value == name && k.Key < Count) return this[k.Key];
+            return null;
+        }
     }
 
     public class ImageCollection : Component, ISupportInitialize

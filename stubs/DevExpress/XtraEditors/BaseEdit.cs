@@ -21,6 +21,7 @@ namespace DevExpress.XtraEditors
         private RepositoryItem _properties;
         private object _editValue;
         private bool _inChanging;
+        private bool _bindingPush;
         private int _updatingInner;
         private Control _inner;
         private readonly SuperTipBinder _tip;
@@ -92,12 +93,17 @@ namespace DevExpress.XtraEditors
             return a.Equals(b);
         }
 
+        /// <summary>The binding is about to show its value (its Format event); that value raises no EditValueChanging.</summary>
+        internal void BindingPushes() { _bindingPush = true; }
+
         /// <summary>
-        /// Sets the value: EditValueChanging (cancelable) first, then the value, the inner control,
-        /// Modified (for user input) and EditValueChanged. Returns false if a handler cancelled it.
+        /// Sets the value: EditValueChanging (cancelable, not for a value the binding shows) first, then the value,
+        /// the inner control, Modified (for user input) and EditValueChanged. Returns false if a handler cancelled it.
         /// </summary>
         internal bool SetEditValue(object value, bool byUser)
         {
+            bool fromBinding = _bindingPush && !byUser;
+            _bindingPush = false;
             if (value is DBNull) value = null; // a binding showing a null hands DBNull; written back it would not fit a nullable property
             value = NormalizeValue(value);
             if (SameValue(_editValue, value))
@@ -109,7 +115,7 @@ namespace DevExpress.XtraEditors
             if (_inChanging) return true; // an echo from a handler (e.g. a binding refresh) while the change is pending
             var e = new ChangingEventArgs(_editValue, value);
             _inChanging = true;
-            try { OnEditValueChanging(e); }
+            try { if (!fromBinding) OnEditValueChanging(e); }
             finally { _inChanging = false; }
             if (e.Cancel) { UpdateInner(); return false; }
             _editValue = e.NewValue;

@@ -86,8 +86,13 @@ namespace DevExpress.XtraEditors
 
         private static string GlyphText(EditorButton b)
         {
-            if (!string.IsNullOrEmpty(b.Caption)) return b.Caption;
-            switch (b.Kind)
+            return !string.IsNullOrEmpty(b.Caption) ? b.Caption : KindGlyph(b.Kind);
+        }
+
+        /// <summary>The sign a button of the kind shows (also in grid cells).</summary>
+        internal static string KindGlyph(ButtonPredefines kind)
+        {
+            switch (kind)
             {
                 case ButtonPredefines.Combo: case ButtonPredefines.Down: return "\u25BE";
                 case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear: return "\u2715";
@@ -174,6 +179,7 @@ namespace DevExpress.XtraEditors
             _contentParent = content.Parent;
             _contentBounds = content.Bounds;
             var host = new ToolStripControlHost(content) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = content.Size };
+            content.Location = Point.Empty;
             _dropDown.Items.Add(host);
             var p = Properties.AppearanceDropDown;
             if (p.HasFont) content.Font = p.Font;

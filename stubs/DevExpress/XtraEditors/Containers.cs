@@ -149,11 +149,81 @@ namespace DevExpress.XtraEditors
             set { _autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
 
-        /// <summary>The text as set (with HTML tags when AllowHtmlString); the label shows it without tags.</summary>
+        /// <summary>The text as set (with HTML tags when AllowHtmlString); the label draws the tags' formatting.</summary>
         public override string Text
         {
             get { return _text; }
-            set { _text = value ?? string.Empty; base.Text = AllowHtmlString ? Regex.Replace(_text, "<[^>]*>", string.Empty) : _text; }
+            set { _text = value ?? string.Empty; base.Text = AllowHtmlString ? Regex.Replace(_text, "<[^>]*>", string.Empty) : _text; Invalidate(); }
+        }
+
+        private static readonly Regex HtmlTag = new Regex(@"<(/?)(\w+)(?:=([^>]*))?>");
+
+        /// <summary>
+        /// Draws the HTML text (or only measures it, without a Graphics): &lt;b&gt; &lt;i&gt; &lt;u&gt; &lt;s&gt; &lt;color=&gt;
+        /// &lt;br&gt; and &lt;image=name&gt; from HtmlImages, an image not there being a blank of the collection's image size.
+        /// </summary>
+        private Size Html(Graphics g)
+        {
+            var at = new Point(Padding.Left, Padding.Top);
+            int line = 0, width = 0, pos = 0;
+            var style = Font.Style;
+            var color = ForeColor;
+            string text = _text + "<br>";
+            foreach (Match m in HtmlTag.Matches(text))
+            {
+                string run = text.Substring(pos, m.Index - pos);
+                pos = m.Index + m.Length;
+                if (run.Length > 0)
+                    using (var f = new Font(Font, style))
+                    {
+                        var flags = TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix;
+                        var size = TextRenderer.MeasureText(run, f, Size.Empty, flags);
+                        if (g != null) TextRenderer.DrawText(g, run, f, at, Enabled ? color : SystemColors.GrayText, flags);
+                        at.X += size.Width;
+                        line = Math.Max(line, size.Height);
+                    }
+                bool end = m.Groups[1].Value == "/";
+                string arg = m.Groups[3].Value;
+                FontStyle mark = FontStyle.Regular;
+                switch (m.Groups[2].Value.ToLowerInvariant())
+                {
+                    case "b": mark = FontStyle.Bold; break;
+                    case "i": mark = FontStyle.Italic; break;
+                    case "u": mark = FontStyle.Underline; break;
+                    case "s": mark = FontStyle.Strikeout; break;
+                    case "color":
+                        try { color = end ? ForeColor : ColorTranslator.FromHtml(arg); }
+                        catch (Exception) { color = ForeColor; }
+                        break;
+                    case "image":
+                        var images = HtmlImages as ImageCollection;
+                        var list = HtmlImages as ImageList;
+                        Image img = images != null ? images.Images.ByName(arg) : list != null && list.Images.ContainsKey(arg) ? list.Images[arg] : null;
+                        var box = images != null ? images.ImageSize : img != null ? img.Size : list != null ? list.ImageSize : new Size(16, 16);
+                        if (g != null && img != null) g.DrawImage(img, new Rectangle(at, box));
+                        at.X += box.Width;
+                        line = Math.Max(line, box.Height);
+                        break;
+                    case "br":
+                        width = Math.Max(width, at.X);
+                        at = new Point(Padding.Left, at.Y + (line > 0 ? line : Font.Height));
+                        line = 0;
+                        break;
+                }
+                if (mark != FontStyle.Regular) style = end ? style & ~mark : style | mark;
+            }
+            return new Size(width + Padding.Right, at.Y + Padding.Bottom);
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return AllowHtmlString ? Html(null) : base.GetPreferredSize(proposedSize);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (AllowHtmlString) Html(e.Graphics);
+            else base.OnPaint(e);
         }
 
         private void ApplyAppearance()

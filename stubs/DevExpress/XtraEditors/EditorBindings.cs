@@ -1,7 +1,9 @@
 // Stand-in for DevExpress (XtraEditors): the binding collection of the editors and labels.
 // Under Mono a Binding whose data source is a BindingSource still between BeginInit and EndInit (as the designer
 // files set them up) cannot resolve a nested path such as "Pacjent.Nazwa" and throws; such a binding is added
-// once the BindingSource has finished initializing, as .NET does.
+// once the BindingSource has finished initializing, as .NET does. Mono's BindingSource also keeps the list of a
+// nested path on the data source it had when the binding was made; it is made again when the data source changes.
+// A value the binding shows in an editor raises no EditValueChanging (BaseEdit.BindingPushes).
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -20,6 +22,9 @@ namespace DevExpress.XtraEditors
 
         public void Add(Binding binding)
         {
+            var editor = _inner.Control as BaseEdit;
+            if (editor != null && (binding.PropertyName == "EditValue" || binding.PropertyName == "Text")) binding.Format += (s, e) => editor.BindingPushes();
+            FollowDataSource(binding);
             var source = binding.DataSource as ISupportInitializeNotification;
             if (source != null && !source.IsInitialized)
             {
@@ -29,6 +34,21 @@ namespace DevExpress.XtraEditors
                 return;
             }
             _inner.Add(binding);
+        }
+
+        private static void FollowDataSource(Binding binding)
+        {
+            var source = binding.DataSource as BindingSource;
+            string path = binding.BindingMemberInfo.BindingPath;
+            if (source == null || path.Length == 0) return;
+            source.DataSourceChanged += (s, e) =>
+            {
+                var manager = source.GetRelatedCurrencyManager(path);
+                var related = manager == null ? null : manager.List as BindingSource;
+                if (related == null) return;
+                related.DataMember = string.Empty;
+                related.DataMember = path;
+            };
         }
 
         public Binding Add(string propertyName, object dataSource, string dataMember)

@@ -324,7 +324,11 @@ namespace DevExpress.XtraEditors
     public class MemoEdit : TextEdit
     {
         public MemoEdit() : this(null) { }
-        internal MemoEdit(RepositoryItem properties) : base(properties) { }
+        internal MemoEdit(RepositoryItem properties) : base(properties)
+        {
+            // Mono sets a text box back to its first height when its window is made; the memo lays it out again
+            Inner.SizeChanged += (s, e) => { if (Inner.Dock == DockStyle.Fill && Inner.Height != ClientSize.Height) PerformLayout(); };
+        }
 
         internal override Control CreateInnerControl()
         {
@@ -463,8 +467,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>The control an editor drops down; hidden where the designer places it until the editor pops it up.</summary>
     public class PopupContainerControl : PanelControl
     {
+        public PopupContainerControl() { Visible = false; }
+
         internal PopupContainerEdit OwnerEdit { get; set; }
 
         protected override void OnVisibleChanged(EventArgs e)

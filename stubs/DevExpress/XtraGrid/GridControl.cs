@@ -849,18 +849,7 @@ namespace DevExpress.XtraGrid
             else TextRenderer.DrawText(g, text, font, inner, fore, flags);
         }
 
-        static string ButtonGlyph(ButtonPredefines kind)
-        {
-            switch (kind)
-            {
-                case ButtonPredefines.Combo: return "▾";
-                case ButtonPredefines.Delete: return "✕";
-                case ButtonPredefines.Close: return "✕";
-                case ButtonPredefines.Plus: return "+";
-                case ButtonPredefines.OK: return "✓";
-                default: return "…";
-            }
-        }
+        static string ButtonGlyph(ButtonPredefines kind) => ButtonEdit.KindGlyph(kind);
 
         /// <summary>Column totals under the grid (OptionsView.ShowFooter with column Summary items).</summary>
         internal void PaintFooter(PaintEventArgs e)

@@ -1,6 +1,6 @@
 // Stands in for DevExpress (XtraSpellChecker): checks the words of text boxes against Hunspell dictionaries
-// (through the WeCantSpell.Hunspell package) and marks the boxes holding misspelt words with an error icon
-// whose tooltip lists them; in AsYouType mode the boxes are checked again while the user types.
+// (through the WeCantSpell.Hunspell package) and marks the boxes holding misspelt words with an error icon (inside
+// the editor's top right corner) whose tooltip lists them; in AsYouType mode the boxes are checked again while the user types.
 // Own code written from the project's callers (ObdaviaSpellChecker.cs).
 using System;
 using System.Collections.Generic;
@@ -200,9 +200,15 @@ namespace DevExpress.XtraSpellChecker
 
             Control target = MarkTarget(box);
             if (target.Parent == null) return;
+            // the icon goes inside the editor's top right corner (left of its scroll bar), so a memo filling its parent shows it too
+            var tb = box as TextBox;
+            int scrollBar = tb != null && tb.Multiline && (tb.ScrollBars & ScrollBars.Vertical) != 0 ? SystemInformation.VerticalScrollBarWidth : 0;
             _marks.SetIconAlignment(target, ErrorIconAlignment.TopRight);
-            _marks.SetIconPadding(target, 2);
+            _marks.SetIconPadding(target, -(_marks.Icon.Width + 2 + scrollBar));
             _marks.SetError(target, wrong.Count == 0 ? string.Empty : "Błędy pisowni: " + string.Join(", ", wrong));
+            // Mono puts the icon's window below the editor it marks: it is brought in front of it
+            foreach (Control c in target.Parent.Controls)
+                if (c.GetType().DeclaringType == typeof(ErrorProvider)) c.BringToFront();
         }
 
         /// <summary>Words with digits and all-capital abbreviations are not checked.</summary>
