@@ -238,12 +238,13 @@ namespace OBDAVIA.Surgery.BusinessObjects
         }
 
         /// <summary>
-        /// Tryb przyjęcia wg historii pacjenta: pierwsza wizyta pacjenta albo wizyta kontrolna,
-        /// gdy pacjent miał już wcześniejszą wizytę. Tryby ze skierowaniem, nagły itp. zostają.
+        /// Tryb przyjęcia nowej (niezapisanej) wizyty wg historii pacjenta: pierwsza wizyta pacjenta albo
+        /// wizyta kontrolna, gdy pacjent miał już wcześniejszą wizytę. Tryby ze skierowaniem, nagły itp. zostają;
+        /// zapisana wizyta zachowuje swój tryb (zmianę pacjenta przez użytkownika przelicza widok wizyty).
         /// </summary>
         public void SetTrybPrzyjecia()
         {
-            UstawTrybPrzyjeciaDlaKolejnejWizyty();
+            if (Id == 0) UstawTrybPrzyjeciaDlaKolejnejWizyty();
         }
 
         /// <summary>

@@ -481,8 +481,6 @@ namespace OBDAVIA.Tests
         public void A_visit_opened_from_the_list_is_not_in_edit_and_can_be_printed()
         {
             long id = wizyta("Nietknieta", DateTime.Today.AddHours(2));
-            // the admission mode the visit screen gives a patient's first visit
-            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET tryb_przyjecia = " + (int)TrybyPrzyjec.WPierwsza + " WHERE id = " + id);
             using (var menu = okno())
             {
                 wybierz(menu, "pastNavBarGroup", 0);
@@ -493,6 +491,7 @@ namespace OBDAVIA.Tests
 
                 Assert.False(((VisitView)StartTests.ActiveView(menu)).InEdit);
                 Assert.True(kontrolka<SimpleButton>(menu, "printSimpleButton").Enabled);
+                Assert.Equal("Bez skierowania", kontrolka<LookUpEdit>(menu, "lookUpEditTryb").Text);
             }
         }
 
