@@ -32,5 +32,18 @@ namespace OBDAVIA.Surgery.BusinessObjects
             Controls.Add(SimpleButtonOK);
             AcceptButton = SimpleButtonOK;
         }
+
+        /// <summary>
+        /// Pod Mono ShowDialog okna otwartego już wcześniej (Show, Hide, ShowDialog, jak przy ładowaniu słowników ICD)
+        /// wyłącza razem z innymi otwartymi oknami także to okno; tu pozostaje ono czynne, jak w Windows.
+        /// </summary>
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && Modal)
+            {
+                Enabled = true;
+            }
+        }
     }
 }
