@@ -69,6 +69,23 @@ namespace OBDAVIA.Surgery
                 bool doRun = false;
                 if (dbUpdated)
                 {
+                    // Nowa baza: słowniki ICD-10 i ICD-9 z plików dostarczonych z programem (folder Dictionaries).
+                    bool brakIcd10, brakIcd9;
+                    using (SurgeryDataModel dataModel = new SurgeryDataModel())
+                    {
+                        brakIcd10 = !dataModel.Icd10s.Any();
+                        brakIcd9 = !dataModel.Icd9s.Any();
+                    }
+                    string slowniki = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dictionaries");
+                    if (brakIcd10)
+                    {
+                        Icd10.LoadFromFile(System.IO.Path.Combine(slowniki, "icd10.txt"), true);
+                    }
+                    if (brakIcd9)
+                    {
+                        Icd9.LoadFromFile(System.IO.Path.Combine(slowniki, "icd9.txt"), true);
+                    }
+
                     bool setAsAdmin = false;
                     if (CommonParams.WwwClient == null || CommonParams.WwwClient.ClientId == 0)
                     {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -112,6 +114,22 @@ namespace OBDAVIA.Tests
                 Assert.True(ConfigurationWizard.RunWizard(false));
             }
             Assert.True(Parameter.Instance.ParametryDodatkowe.LicenceRead);
+        }
+
+        [Fact]
+        public void The_start_fills_empty_icd10_and_icd9_dictionaries_from_the_files_shipped_with_the_program()
+        {
+            var db = TestDataFolder.Shared;
+            TestDataFolder.Execute(db, "DELETE FROM icd10s; DELETE FROM icd9s");
+            var prepareToRun = typeof(GoogleLikeMenu).Assembly.GetType("OBDAVIA.Surgery.Program").GetMethod("PrepareToRun", BindingFlags.NonPublic | BindingFlags.Static);
+            // The progress windows confirmed, then the configuration wizard closed: the start ends before the (WPF) login.
+            TestDataFolder.ClosingDialogs(() => prepareToRun.Invoke(null, new object[] { null }), out int shown);
+
+            string plik = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dictionaries", "icd10.txt");
+            Assert.Equal((long)File.ReadAllLines(plik).Length - 1, TestDataFolder.Scalar(db, "SELECT COUNT(*) FROM icd10s"));
+            Assert.Equal("Ostre zakażenie górnych dróg oddechowych, nieokreślone", Icd10.ByCode("J06.9").Nazwa);
+            Assert.Equal("Różne procedury diagnostyczne i terapeutyczne", Icd9.ByCode("87-99").Nazwa);
+            Assert.Equal("Porada lekarska, konsultacja, asysta", Icd9.ByCode("89.00").Nazwa);
         }
 
         [Fact]
