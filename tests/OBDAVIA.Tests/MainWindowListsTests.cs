@@ -96,6 +96,22 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The visits list's "Podsumowanie" footer shows its count and sums whole, inside the list's area. </summary>
+        [Fact]
+        public void The_visits_list_footer_shows_its_totals_whole()
+        {
+            wizyta("Stopka", DateTime.Today.AddHours(8));
+            using (var menu = okno())
+            {
+                wybierz(menu, "pastNavBarGroup", 0);
+                var view = (VisitsView)StartTests.ActiveView(menu);
+                var suma = kontrolka<LabelControl>(view, "doZaplatyLabelControl");
+                var lista = kontrolka<DevExpress.XtraLayout.LayoutControl>(view, "Layout");
+                var naLiscie = lista.RectangleToClient(suma.RectangleToScreen(suma.ClientRectangle));
+                Assert.True(suma.Bottom <= suma.Parent.Height && lista.ClientRectangle.Contains(naLiscie), naLiscie + " " + suma.Parent.Size);
+            }
+        }
+
         [Fact]
         public void The_extra_filter_keeps_finished_or_unpaid_finished_visits()
         {

@@ -237,6 +237,52 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The "Dane opiekunów" group of a patient with a guardian opens expanded and pushes "Inne" down; collapsed, it gives the space back. </summary>
+        [Fact]
+        public void The_expanded_guardians_group_pushes_the_group_below_down()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Opiekun", "Anna"));
+            dodaj(new Patient("Kowalski", "Jan") { Opiekun1Id = Patient.Klienci().Single().Id });
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(Patient.Klienci().Single(p => p.Nazwisko == "Kowalski").Id);
+                var card = (PatientView)StartTests.ActiveView(menu);
+                Application.DoEvents();
+                var kod = StartTests.All(card).First(c => c.Name == "lookUpEditKodPokrewienstwa1");
+                var uwagi = StartTests.All(card).First(c => c.Name == "uwagiMemoExEdit");
+                Assert.True(kod.Visible);
+                Assert.True(uwagi.Top >= kod.Bottom, uwagi.Top + " " + kod.Bottom);
+                int rozwiniete = uwagi.Top;
+
+                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
+                    .First(g => g.Text == "Dane opiekunów").Expanded = false;
+                Application.DoEvents();
+                Assert.False(kod.Visible);
+                Assert.True(uwagi.Top < rozwiniete);
+            }
+        }
+
+        /// <summary> The list's VIP column shows the star PatientList draws for a VIP patient. </summary>
+        [Fact]
+        public void The_patients_list_draws_the_star_of_a_vip_patient()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Vipowski", "Adam") { VipAsBool = true });
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                var siatka = StartTests.All(StartTests.ActiveView(menu)).OfType<DataGridView>().First();
+                var vip = siatka.Columns.Cast<DataGridViewColumn>().First(c => (c.Tag as DevExpress.XtraGrid.Columns.GridColumn)?.Name == "colVip");
+                var komorka = siatka.GetCellDisplayRectangle(vip.Index, 0, false);
+                using (var obraz = new System.Drawing.Bitmap(siatka.Width, siatka.Height))
+                {
+                    siatka.DrawToBitmap(obraz, new System.Drawing.Rectangle(0, 0, siatka.Width, siatka.Height));
+                    var srodek = obraz.GetPixel(komorka.X + komorka.Width / 2, komorka.Y + komorka.Height / 2);
+                    Assert.True(srodek.R > 200 && srodek.G > 150 && srodek.B < 100, srodek.ToString());
+                }
+            }
+        }
+
         /// <summary> The "Karta" tab lists the items of the patient's visits; unticking a kind hides its items. </summary>
         [Fact]
         public void The_card_history_lists_the_visit_items_of_the_ticked_kinds()

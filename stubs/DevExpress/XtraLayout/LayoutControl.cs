@@ -1,7 +1,8 @@
 // Stand-in for DevExpress (XtraLayout): the layout control. It places each item's control at the item's designer
 // position inside its groups, with the item's caption drawn beside it, and draws group frames and tab headers.
 // When the control is larger than the design, stretchable rows/columns grow; hidden items (Visibility Never,
-// collapsed groups, unselected tab pages) give their space to the others where nothing else covers it.
+// collapsed groups, unselected tab pages) give their space to the others where nothing else covers it; an expanded
+// group takes the height its items need and pushes the items below it down.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -177,10 +178,12 @@ namespace DevExpress.XtraLayout
         private Size LayoutGroup(LayoutControlGroup g, Rectangle design, Rectangle bounds, bool shown)
         {
             var ins = GroupInsets(g);
-            var designContent = new Size(Math.Max(0, design.Width - ins[0] - ins[2]), Math.Max(0, design.Height - ins[1] - ins[3]));
-            var content = new Rectangle(bounds.X + ins[0], bounds.Y + ins[1], Math.Max(0, bounds.Width - ins[0] - ins[2]), Math.Max(0, bounds.Height - ins[1] - ins[3]));
             bool open = shown && g.Expanded;
             var items = g.Items.ToList();
+            var rows = DesignRows(g);
+            int bottom = items.Where(IsVisibleSetting).Select(i => rows[i].X + rows[i].Y).DefaultIfEmpty(0).Max();
+            var designContent = new Size(Math.Max(0, design.Width - ins[0] - ins[2]), Math.Max(bottom, design.Height - ins[1] - ins[3]));
+            var content = new Rectangle(bounds.X + ins[0], bounds.Y + ins[1], Math.Max(0, bounds.Width - ins[0] - ins[2]), Math.Max(0, bounds.Height - ins[1] - ins[3]));
 
             var xs = new List<Span>(); var ys = new List<Span>();
             foreach (var i in items)
@@ -188,26 +191,53 @@ namespace DevExpress.XtraLayout
                 bool vis = open && IsVisibleSetting(i);
                 xs.Add(new Span(i.Location.X, i.Location.X + i.Size.Width, vis, vis && StretchX(i)));
                 var ig = i as LayoutControlGroup;
+                int top = rows[i].X, h = rows[i].Y;
                 if (vis && ig != null && !ig.Expanded)
                 {
                     int ch = CollapsedHeight(ig);
-                    ys.Add(new Span(i.Location.Y, i.Location.Y + ch, true, false));
-                    ys.Add(new Span(i.Location.Y + ch, i.Location.Y + i.Size.Height, false, false));
+                    ys.Add(new Span(top, top + ch, true, false));
+                    ys.Add(new Span(top + ch, top + h, false, false));
                 }
-                else ys.Add(new Span(i.Location.Y, i.Location.Y + i.Size.Height, vis, vis && StretchY(i)));
+                else ys.Add(new Span(top, top + h, vis, vis && StretchY(i)));
             }
-            var mx = Axis.Build(xs, designContent.Width, content.Width);
-            var my = Axis.Build(ys, designContent.Height, content.Height);
+            var mx = Axis.Build(xs, designContent.Width, content.Width, false);
+            var my = Axis.Build(ys, designContent.Height, content.Height, true);
             foreach (var i in items)
             {
                 bool vis = open && IsVisibleSetting(i);
+                int top = rows[i].X, h = rows[i].Y;
                 int x0 = mx.Map(i.Location.X), x1 = mx.Map(i.Location.X + i.Size.Width);
-                int y0 = my.Map(i.Location.Y), y1 = my.Map(i.Location.Y + i.Size.Height);
-                LayoutItem(i, new Rectangle(i.Location, i.Size), new Size(x1 - x0, y1 - y0), vis, new Point(content.X + x0, content.Y + y0));
+                int y0 = my.Map(top), y1 = my.Map(top + h);
+                LayoutItem(i, new Rectangle(i.Location.X, top, i.Size.Width, h), new Size(x1 - x0, y1 - y0), vis, new Point(content.X + x0, content.Y + y0));
             }
             if (!g.Expanded && shown)
                 return new Size(bounds.Width, CollapsedHeight(g));
             return new Size(ins[0] + ins[2] + mx.Length, ins[1] + ins[3] + my.Length);
+        }
+
+        /// <summary>
+        /// Design top and height (X, Y) of each item of a group: an expanded group takes the height its items need,
+        /// and the items below it move down by as much as it grew.
+        /// </summary>
+        private Dictionary<BaseLayoutItem, Point> DesignRows(LayoutControlGroup g)
+        {
+            var rows = new Dictionary<BaseLayoutItem, Point>();
+            foreach (var i in g.Items.OrderBy(x => x.Location.Y))
+            {
+                int shift = 0;
+                foreach (var a in rows)
+                    if (a.Key.Location.Y + a.Key.Size.Height <= i.Location.Y) shift = Math.Max(shift, a.Value.X + a.Value.Y - a.Key.Location.Y - a.Key.Size.Height);
+                var ig = i as LayoutControlGroup;
+                int h = i.Size.Height;
+                if (ig != null && ig.Expanded && IsVisibleSetting(ig))
+                {
+                    var ins = GroupInsets(ig);
+                    var inner = DesignRows(ig);
+                    h = Math.Max(h, ins[1] + ins[3] + ig.Items.Where(IsVisibleSetting).Select(x => inner[x].X + inner[x].Y).DefaultIfEmpty(0).Max());
+                }
+                rows[i] = new Point(i.Location.Y + shift, h);
+            }
+            return rows;
         }
 
         private int CollapsedHeight(LayoutControlGroup g)
@@ -484,7 +514,7 @@ namespace DevExpress.XtraLayout
 
         /// <summary>
         /// Maps design coordinates of one axis of a group onto actual ones: the axis is cut at every item edge; a piece
-        /// covered only by hidden items shrinks to nothing, pieces covered only by stretchable items share the
+        /// covered only by hidden items (or, with closeGaps, by no item) shrinks to nothing, pieces covered only by stretchable items share the
         /// extra (or missing) length, the others keep their design length.
         /// </summary>
         private sealed class Axis
@@ -492,7 +522,7 @@ namespace DevExpress.XtraLayout
             private int[] _edges, _pos;
             public int Length;
 
-            public static Axis Build(List<Span> spans, int designLength, int actualLength)
+            public static Axis Build(List<Span> spans, int designLength, int actualLength, bool closeGaps)
             {
                 var edges = new SortedSet<int> { 0, designLength };
                 foreach (var s in spans) { edges.Add(Math.Max(0, Math.Min(designLength, s.Start))); edges.Add(Math.Max(0, Math.Min(designLength, s.End))); }
@@ -506,7 +536,7 @@ namespace DevExpress.XtraLayout
                     int a = e[k], b = e[k + 1];
                     var cover = spans.Where(s => s.Start <= a && s.End >= b && s.End > s.Start).ToList();
                     len[k] = b - a;
-                    if (cover.Count > 0 && !cover.Any(s => s.Visible)) len[k] = 0;
+                    if ((cover.Count > 0 || closeGaps) && !cover.Any(s => s.Visible)) len[k] = 0;
                     else if (cover.Count > 0 && cover.Where(s => s.Visible).All(s => s.Stretch)) stretch[k] = true;
                     if (stretch[k]) stretchSum += len[k]; else fixedSum += len[k];
                 }
