@@ -432,6 +432,22 @@ namespace OBDAVIA.Tests
             Assert.Contains("Lek do słownika", DictText.ListaNazw(Visit_Detail.Typ.Recepta));
         }
 
+        /// <summary> On the drugs toolbar the "Odpłatność:" caption stands before its combo, not over it. </summary>
+        [Fact]
+        public void The_payment_level_caption_of_the_drugs_toolbar_stands_before_its_combo()
+        {
+            var w = wizyta("Pasek");
+            bool widoczna = false;
+            System.Drawing.Rectangle etykieta = default, combo = default;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+                nowaZWizyty(menu, w, okno =>
+                {
+                    var napis = StartTests.All(okno).OfType<Label>().First(l => l.Text == "Odpłatność:" && l.Parent.Parent is ToolStrip);
+                    (widoczna, etykieta, combo) = (napis.Visible, napis.Bounds, napis.Parent.Controls.OfType<BaseEdit>().Single().Bounds);
+                });
+            Assert.True(widoczna && etykieta.Right <= combo.Left, etykieta + " " + combo);
+        }
+
         [Fact]
         public void The_default_payment_level_is_kept_for_the_doctor_and_given_to_new_drugs()
         {

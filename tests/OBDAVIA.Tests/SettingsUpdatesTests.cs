@@ -370,6 +370,10 @@ namespace OBDAVIA.Tests
                         .Single(b => b.Caption == "Pobieranie aktualizacji");
                     Assert.Equal(100, progress.EditValue);
                     Assert.Equal(BarItemVisibility.Never, progress.Visibility);
+                    // the item's editor is a progress bar, filled and gone from the screen once the download ends
+                    var bar = StartTests.All(menu).OfType<ProgressBar>().Single();
+                    Assert.Equal(100, bar.Value);
+                    Assert.False(bar.Visible);
 
                     string text = null;
                     bool install = false;

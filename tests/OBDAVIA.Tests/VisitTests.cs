@@ -306,6 +306,20 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The visit's toolbar shows each of its items, one after another, none over another. </summary>
+        [Fact]
+        public void The_visit_toolbar_items_do_not_overlap()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Szpak"), DateTime.Today.AddHours(13));
+                var pasek = StartTests.All(view).OfType<ToolStrip>().Single(t => t.Text == "Narzędzia wizyty");
+                var przyciski = pasek.Items.OfType<ToolStripButton>().Where(i => i.Available).ToList();
+                Assert.All(przyciski, i => Assert.True(i.Visible && pasek.ClientRectangle.Contains(i.Bounds), i.Text + " " + i.Bounds));
+                Assert.All(przyciski, i => Assert.DoesNotContain(przyciski, j => j != i && j.Bounds.IntersectsWith(i.Bounds)));
+            }
+        }
+
         [Fact]
         public void Each_added_detail_gets_its_own_line_number()
         {
@@ -529,6 +543,25 @@ namespace OBDAVIA.Tests
                 Assert.Equal(0, podmiotowe.RowCount);
                 Assert.Equal(1, przedmiotowe.RowCount);
                 Assert.Equal(0, komentarze.RowCount);
+            }
+        }
+
+        /// <summary> The history panel's grids are what shows in the panel, not covered by it. </summary>
+        [Fact]
+        public void The_history_panel_shows_its_grids()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Sroka"), DateTime.Today.AddHours(12));
+                // pinned open, as its pin button does (an earlier visit may have left it folded)
+                StartTests.All(view).OfType<DevExpress.XtraBars.Docking.DockPanel>().Single().Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                Application.DoEvents();
+                var panel = StartTests.All(view).OfType<OBDAVIA.Surgery.Controls.SubjectiveSurveyControl>().Single();
+                var siatkaNaEkranie = edytor<DevExpress.XtraGrid.GridControl>(panel, "gridControl1");
+                var srodek = siatkaNaEkranie.PointToScreen(new System.Drawing.Point(siatkaNaEkranie.Width / 2, siatkaNaEkranie.Height / 2));
+                Control naWierzchu = menu;
+                for (Control c = menu; c != null; c = c.GetChildAtPoint(c.PointToClient(srodek), GetChildAtPointSkip.Invisible)) naWierzchu = c;
+                Assert.True(naWierzchu == siatkaNaEkranie || siatkaNaEkranie.Contains(naWierzchu), naWierzchu.GetType().Name);
             }
         }
 

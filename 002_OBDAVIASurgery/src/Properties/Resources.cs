@@ -5,7 +5,7 @@ namespace OBDAVIA.Surgery.Properties
     /// <summary>
     /// Teksty i obrazy programu. Teksty są te same, które kod podaje w innych miejscach wprost;
     /// obrazów nie ma w projekcie, więc każdy jest pustym (przezroczystym) obrazem w rozmiarze
-    /// wynikającym z nazwy (domyślnie 16x16).
+    /// wynikającym z nazwy (domyślnie 16x16); gwiazdki VIP są narysowane.
     /// </summary>
     internal static class Resources
     {
@@ -28,8 +28,8 @@ namespace OBDAVIA.Surgery.Properties
         internal static Bitmap Drive_Download1 { get { return blank(16); } }
         internal static Bitmap DriveDownloadBW { get { return blank(16); } }
         internal static Bitmap Expand { get { return blank(16); } }
-        internal static Bitmap FavoriteGray24 { get { return blank(24); } }
-        internal static Bitmap FavoriteYello16 { get { return blank(16); } }
+        internal static Bitmap FavoriteGray24 { get { return star(24, Color.Gray); } }
+        internal static Bitmap FavoriteYello16 { get { return star(16, Color.Gold); } }
         internal static Bitmap Open_16x16Gray { get { return blank(16); } }
         internal static Bitmap openfile_16x16 { get { return blank(16); } }
         internal static Bitmap PrinterB { get { return blank(16); } }
@@ -45,6 +45,26 @@ namespace OBDAVIA.Surgery.Properties
         {
             Bitmap bitmap = new Bitmap(size, size);
             bitmap.MakeTransparent();
+            return bitmap;
+        }
+
+        /// <summary>
+        /// Gwiazdka VIP (szara: nie VIP, żółta: VIP) narysowana na pustym obrazie, by znak był widoczny.
+        /// </summary>
+        private static Bitmap star(int size, Color color)
+        {
+            Bitmap bitmap = blank(size);
+            var points = new PointF[10];
+            for (int i = 0; i < 10; i++)
+            {
+                double r = size * (i % 2 == 0 ? 0.5 : 0.2), a = System.Math.PI * (i / 5.0 - 0.5);
+                points[i] = new PointF((float)(size / 2.0 + r * System.Math.Cos(a)), (float)(size / 2.0 + r * System.Math.Sin(a)));
+            }
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (Brush brush = new SolidBrush(color))
+            {
+                g.FillPolygon(brush, points);
+            }
             return bitmap;
         }
     }

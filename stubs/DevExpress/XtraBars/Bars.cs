@@ -364,6 +364,8 @@ namespace DevExpress.XtraBars
                 _updating = false;
             }
             link.Size = host.Size;
+            // Mono leaves the hosted control on screen when its item is hidden
+            host.Visible = link.Available;
         }
 
         private void EditorValueChanged(BaseEdit editor)
@@ -386,7 +388,8 @@ namespace DevExpress.XtraBars
                 _inMenu = inMenu;
                 _caption = new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, BackColor = Color.Transparent };
                 Controls.Add(_caption);
-                BackColor = Color.Transparent;
+                // the host keeps the bar's colour: under Mono a transparent caption on a transparent host shows the
+                // bar's other items, wrongly offset, through it
             }
 
             public void UpdateFromItem()
@@ -408,10 +411,12 @@ namespace DevExpress.XtraBars
                     }
                 }
                 _caption.Text = _item.Caption;
-                _caption.Visible = _item.Caption.Length > 0 && (_inMenu || _item.PaintStyle == BarItemPaintStyle.CaptionGlyph);
+                // read back, Visible is false until the bar is on screen
+                bool caption = _item.Caption.Length > 0 && (_inMenu || _item.PaintStyle == BarItemPaintStyle.CaptionGlyph);
+                _caption.Visible = caption;
                 int x = 0;
-                int height = _caption.Visible ? _caption.PreferredHeight : 0;
-                if (_caption.Visible) x = _caption.PreferredWidth + 4;
+                int height = caption ? _caption.PreferredHeight : 0;
+                if (caption) x = _caption.PreferredWidth + 4;
                 if (_editor != null)
                 {
                     _editor.EditValue = _item.EditValue;
@@ -420,7 +425,7 @@ namespace DevExpress.XtraBars
                     x += _editor.Width;
                     height = Math.Max(height, _editor.Height);
                 }
-                if (_caption.Visible) _caption.Location = new Point(0, (height - _caption.PreferredHeight) / 2);
+                if (caption) _caption.Location = new Point(0, (height - _caption.PreferredHeight) / 2);
                 Size = new Size(Math.Max(x, 1), Math.Max(height, 1));
             }
         }
@@ -546,7 +551,8 @@ namespace DevExpress.XtraBars
                 GripStyle = ToolStripGripStyle.Hidden,
                 Text = Text,
                 Name = BarName,
-                LayoutStyle = vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow,
+                // a row that cannot hold all items goes on in the next one (Mono's overflow draws them over the first ones)
+                LayoutStyle = vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.Flow,
                 Stretch = OptionsBar.UseWholeRow
             };
             LinksPersistInfo.Fill(ToolStrip.Items, false);

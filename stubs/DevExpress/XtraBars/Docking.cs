@@ -311,6 +311,9 @@ namespace DevExpress.XtraBars.Docking
         {
             base.OnControlAdded(e);
             if (e.Control == _strip || e.Control == _caption || e.Control == _grip) return;
+            // a control given to the panel goes into its container
+            var container = ControlContainer;
+            if (container != null && e.Control != container) { container.Controls.Add(e.Control); return; }
             e.Control.Visible = !IsFolded;
             // docked first, so the client control fills what is left
             _caption.SendToBack();

@@ -621,6 +621,15 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
+        internal override BaseEdit CreateEditor() { return new ProgressBarEdit(this); }
+    }
+
+    /// <summary>A progress bar showing EditValue (0-100).</summary>
+    internal class ProgressBarEdit : BaseEdit
+    {
+        private readonly ProgressBar _bar = new ProgressBar();
+        internal ProgressBarEdit(RepositoryItem properties) : base(properties) { HostInner(_bar); }
+        internal override void ShowValue() { _bar.Value = Math.Max(0, Math.Min(100, Convert.ToInt32(EditValue ?? 0))); }
     }
 
     public class RepositoryItemMRUEdit : RepositoryItemComboBox
