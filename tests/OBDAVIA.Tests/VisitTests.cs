@@ -339,6 +339,24 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> A visit without an office marks its office field: the error icon stands inside the field, before its button, in front. </summary>
+        [Fact]
+        public void The_missing_office_mark_stands_inside_the_office_field()
+        {
+            using (var menu = otworzOkno())
+            {
+                var view = nowaWizyta(menu, nowyPacjent("Czapla"), DateTime.Today.AddHours(14));
+                var gabinet = edytor<LookUpEdit>(view, "lookUpEditGabinet");
+                gabinet.EditValue = null;
+                gabinet.DoValidate();
+                Application.DoEvents();
+                var ikona = gabinet.Parent.Controls.Cast<Control>().Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible);
+                Assert.True(gabinet.Bounds.Contains(ikona.Bounds), ikona.Bounds + " " + gabinet.Bounds);
+                Assert.True(ikona.Right <= gabinet.Right - SystemInformation.VerticalScrollBarWidth, ikona.Bounds + " " + gabinet.Bounds);
+                Assert.True(gabinet.Parent.Controls.GetChildIndex(ikona) < gabinet.Parent.Controls.GetChildIndex(gabinet));
+            }
+        }
+
         [Fact]
         public void Each_added_detail_gets_its_own_line_number()
         {

@@ -28,6 +28,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetError(Control control, string errorText, ErrorType errorType)
         {
             if (control == null) return;
+            if (!_errors.ContainsKey(control)) control.VisibleChanged += (s, a) => Show(control);
             _errors[control] = new KeyValuePair<string, ErrorType>(errorText ?? string.Empty, errorType);
             Show(control);
         }
@@ -36,7 +37,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             if (control == null) return;
             KeyValuePair<string, ErrorType> e;
-            _errors.TryGetValue(control, out e);
+            if (!_errors.TryGetValue(control, out e)) control.VisibleChanged += (s, a) => Show(control);
             _errors[control] = new KeyValuePair<string, ErrorType>(e.Key ?? string.Empty, errorType);
             Show(control);
         }
@@ -51,7 +52,16 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         private void Show(Control c)
         {
             var e = _errors[c];
-            _provider.SetError(c, Shown(e) ? e.Key : string.Empty);
+            // Jak w DevExpress ikona błędu stoi wewnątrz edytora, przed jego przyciskami, a nie na sąsiednim polu.
+            int przyciski = c.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.Right).Sum(k => k.Width)
+                + (c.Controls.OfType<ComboBox>().Any() ? SystemInformation.VerticalScrollBarWidth : 0);
+            _provider.SetIconPadding(c, -(_provider.Icon.Width + 2 + przyciski));
+            // ikona ukrytego edytora (np. w zwiniętej grupie) nie jest widoczna
+            _provider.SetError(c, Shown(e) && c.Visible ? e.Key : string.Empty);
+            // Mono kładzie okno ikony pod edytorem: wysuwa się je przed niego
+            if (c.Parent != null)
+                foreach (Control ikona in c.Parent.Controls)
+                    if (ikona.GetType().DeclaringType == typeof(ErrorProvider)) ikona.BringToFront();
         }
 
         public void BeginInit() { }
