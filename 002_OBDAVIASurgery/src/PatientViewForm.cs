@@ -24,8 +24,9 @@ namespace OBDAVIA.Surgery
             var anuluj = new SimpleButton { Text = "Anuluj", Size = new Size(100, 28), Anchor = AnchorStyles.Top | AnchorStyles.Right };
 
             ClientSize = new Size(961, 817);
-            zapisz.Location = new Point(ClientSize.Width - 220, 8);
-            anuluj.Location = new Point(ClientSize.Width - 110, 8);
+            // od prawej krawędzi panelu (zakotwiczone w prawo, idą za nią, gdy panel dostaje szerokość okna)
+            zapisz.Location = new Point(panelPrzyciskow.Width - 220, 8);
+            anuluj.Location = new Point(panelPrzyciskow.Width - 110, 8);
             panelPrzyciskow.Controls.Add(zapisz);
             panelPrzyciskow.Controls.Add(anuluj);
 

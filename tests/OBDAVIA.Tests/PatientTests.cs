@@ -269,6 +269,30 @@ namespace OBDAVIA.Tests
             }
         }
 
+        /// <summary> The new-guardian dialog shows its Zapisz and Anuluj inside the window. </summary>
+        [Fact]
+        public void The_new_guardian_dialog_shows_its_buttons_inside_the_window()
+        {
+            usunWszystkich();
+            dodaj(new Patient("Kowalski", "Jan"));
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
+            {
+                GoogleLikeMenu.ShowPatientView(Patient.Klienci().Single().Id);
+                var card = (PatientView)StartTests.ActiveView(menu);
+                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
+                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                Application.DoEvents();
+                var przyciski = new List<SimpleButton>();
+                wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
+                {
+                    przyciski.AddRange(StartTests.All(dialog).OfType<SimpleButton>().Where(b => (b.Text == "Zapisz" || b.Text == "Anuluj")
+                        && b.Parent.ClientRectangle.Contains(b.Bounds)));
+                    dialog.Close();
+                });
+                Assert.Equal(2, przyciski.Count);
+            }
+        }
+
         /// <summary> After the new-guardian dialog the main window's Save still saves the card: the guardian and the other edits are stored. </summary>
         [Fact]
         public void The_card_saved_after_the_new_guardian_dialog_keeps_the_guardian_and_the_other_edits()
