@@ -1,24 +1,14 @@
 #!/usr/bin/env bash
-# Installs what a new machine lacks (Mono, Xvfb, libgdiplus, the Polish dictionary, a Tahoma font), builds everything and runs the tests.
+# Installs what a new machine lacks (Mono, Xvfb, libgdiplus, the Polish dictionary), builds everything and runs the tests.
 set -euo pipefail
 cd "$(dirname "$0")"
 missing=""
-for p in mono-complete xvfb xauth libgdiplus hunspell-pl fonts-wine; do
+for p in mono-complete xvfb xauth libgdiplus hunspell-pl; do
   dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
 done
 if [ -n "$missing" ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
-fi
-# The screens are designed in Tahoma and Segoe UI: Wine's Tahoma (metric-compatible) stands for both, so texts fit
-# their designed sizes (DejaVu, the default substitute, is wider).
-conf=/etc/fonts/conf.d/99-obdavia-tahoma.conf
-if [ ! -f "$conf" ]; then
-  printf '%s\n' '<?xml version="1.0"?>' '<!DOCTYPE fontconfig SYSTEM "fonts.dtd">' '<fontconfig>' \
-    '  <dir>/usr/share/wine/fonts</dir>' \
-    '  <alias binding="same"><family>Segoe UI</family><prefer><family>Tahoma</family></prefer></alias>' \
-    '</fontconfig>' > "$conf"
-  fc-cache -f >/dev/null 2>&1 || true
 fi
 export MONO_IOMAP=all
 dotnet build OBDAVIA.slnx
