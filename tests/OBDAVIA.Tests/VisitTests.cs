@@ -350,7 +350,8 @@ namespace OBDAVIA.Tests
                 gabinet.EditValue = null;
                 gabinet.DoValidate();
                 Application.DoEvents();
-                var ikona = gabinet.Parent.Controls.Cast<Control>().Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible);
+                var ikona = gabinet.Parent.Controls.Cast<Control>().Single(c => c.GetType().DeclaringType == typeof(ErrorProvider) && c.Visible
+                    && c.Top < gabinet.Bottom && c.Bottom > gabinet.Top);
                 Assert.True(gabinet.Bounds.Contains(ikona.Bounds), ikona.Bounds + " " + gabinet.Bounds);
                 Assert.True(ikona.Right <= gabinet.Right - SystemInformation.VerticalScrollBarWidth, ikona.Bounds + " " + gabinet.Bounds);
                 Assert.True(gabinet.Parent.Controls.GetChildIndex(ikona) < gabinet.Parent.Controls.GetChildIndex(gabinet));
