@@ -370,31 +370,46 @@ namespace OBDAVIA.Tests
             }
         }
 
-        /// <summary> The "Karta" tab lists the items of the patient's visits; unticking a kind hides its items. </summary>
-        [Fact]
-        public void The_card_history_lists_the_visit_items_of_the_ticked_kinds()
+        /// <summary> The only patient, with one visit holding 'pozycje'. </summary>
+        private static Patient pacjentZWizyta(string nazwisko, string imie, params Visit_Detail[] pozycje)
         {
             usunWszystkich();
-            var pacjent = new Patient("Kowalski", "Jan");
+            var pacjent = new Patient(nazwisko, imie);
             dodaj(pacjent);
             using (var model = new SurgeryDataModel())
             {
                 var wizyta = new Visit(pacjent) { PacjentId = pacjent.Id };
-                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Wywiad", Lp = 1 });
-                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Rozpoznanie) { Nazwa = "J00", Lp = 2 });
+                foreach (var pozycja in pozycje) wizyta.Visit_Details.Add(pozycja);
                 wizyta.Zapisz(model);
                 model.SaveChanges();
             }
+            return pacjent;
+        }
+
+        /// <summary> The patient's card opened on its "Karta" tab, once its list holds 'wierszy' rows: the card's controls and the list. </summary>
+        private static (List<Control> controls, DevExpress.XtraGrid.Views.Base.ColumnView view) kartaHistorii(GoogleLikeMenu menu, long pacjentId, int wierszy)
+        {
+            GoogleLikeMenu.ShowPatientView(pacjentId);
+            var card = (PatientView)StartTests.ActiveView(menu);
+            var controls = StartTests.All(card).ToList();
+            var tabs = (DevExpress.XtraTab.XtraTabControl)controls.First(c => c.Name == "tabControl1");
+            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)controls.First(c => c.Name == "kartaTabPage");
+            var grid = controls.OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.MainView.Name == "gridViewKarta");
+            var view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
+            for (int i = 0; i < 100 && view.RowCount < wierszy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            return (controls, view);
+        }
+
+        /// <summary> The "Karta" tab lists the items of the patient's visits; unticking a kind hides its items. </summary>
+        [Fact]
+        public void The_card_history_lists_the_visit_items_of_the_ticked_kinds()
+        {
+            var pacjent = pacjentZWizyta("Kowalski", "Jan",
+                new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Wywiad", Lp = 1 },
+                new Visit_Detail(Visit_Detail.Typ.Rozpoznanie) { Nazwa = "J00", Lp = 2 });
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
             {
-                GoogleLikeMenu.ShowPatientView(pacjent.Id);
-                var card = (PatientView)StartTests.ActiveView(menu);
-                var controls = StartTests.All(card).ToList();
-                var tabs = (DevExpress.XtraTab.XtraTabControl)controls.First(c => c.Name == "tabControl1");
-                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)controls.First(c => c.Name == "kartaTabPage");
-                var grid = controls.OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.MainView.Name == "gridViewKarta");
-                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
-                for (int i = 0; i < 100 && view.RowCount < 2; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var (controls, view) = kartaHistorii(menu, pacjent.Id, 2);
                 Assert.Equal(2, view.RowCount);
 
                 ((CheckEdit)controls.First(c => c.Name == "checkEditRozpoznania")).Checked = false;
@@ -407,28 +422,13 @@ namespace OBDAVIA.Tests
         [Fact]
         public void The_card_history_follows_a_shorter_list_with_the_last_row_focused()
         {
-            usunWszystkich();
-            var pacjent = new Patient("Nowak", "Anna");
-            dodaj(pacjent);
-            using (var model = new SurgeryDataModel())
-            {
-                var wizyta = new Visit(pacjent) { PacjentId = pacjent.Id };
-                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Kaszel", Lp = 1 });
-                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Katar", Lp = 2 });
-                wizyta.Visit_Details.Add(new Visit_Detail(Visit_Detail.Typ.Rozpoznanie) { Nazwa = "J00", Lp = 3 });
-                wizyta.Zapisz(model);
-                model.SaveChanges();
-            }
+            var pacjent = pacjentZWizyta("Nowak", "Anna",
+                new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Kaszel", Lp = 1 },
+                new Visit_Detail(Visit_Detail.Typ.Wywiad) { Nazwa = "Katar", Lp = 2 },
+                new Visit_Detail(Visit_Detail.Typ.Rozpoznanie) { Nazwa = "J00", Lp = 3 });
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.PatientsList))
             {
-                GoogleLikeMenu.ShowPatientView(pacjent.Id);
-                var card = (PatientView)StartTests.ActiveView(menu);
-                var controls = StartTests.All(card).ToList();
-                var tabs = (DevExpress.XtraTab.XtraTabControl)controls.First(c => c.Name == "tabControl1");
-                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)controls.First(c => c.Name == "kartaTabPage");
-                var grid = controls.OfType<DevExpress.XtraGrid.GridControl>().Single(g => g.MainView.Name == "gridViewKarta");
-                var view = (DevExpress.XtraGrid.Views.Base.ColumnView)grid.MainView;
-                for (int i = 0; i < 100 && view.RowCount < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var (controls, view) = kartaHistorii(menu, pacjent.Id, 3);
                 view.FocusedRowHandle = 2;
 
                 ((CheckEdit)controls.First(c => c.Name == "checkEditWywiad")).Checked = false;
