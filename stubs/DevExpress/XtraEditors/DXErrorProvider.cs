@@ -28,17 +28,22 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetError(Control control, string errorText, ErrorType errorType)
         {
             if (control == null) return;
-            if (!_errors.ContainsKey(control)) control.VisibleChanged += (s, a) => Show(control);
-            _errors[control] = new KeyValuePair<string, ErrorType>(errorText ?? string.Empty, errorType);
-            Show(control);
+            Set(control, errorText, errorType);
         }
 
         public void SetErrorType(Control control, ErrorType errorType)
         {
             if (control == null) return;
             KeyValuePair<string, ErrorType> e;
-            if (!_errors.TryGetValue(control, out e)) control.VisibleChanged += (s, a) => Show(control);
-            _errors[control] = new KeyValuePair<string, ErrorType>(e.Key ?? string.Empty, errorType);
+            _errors.TryGetValue(control, out e);
+            Set(control, e.Key, errorType);
+        }
+
+        private void Set(Control control, string errorText, ErrorType errorType)
+        {
+            // the icon follows the editor's visibility (an editor in a collapsed group shows none)
+            if (!_errors.ContainsKey(control)) control.VisibleChanged += (s, a) => Show(control);
+            _errors[control] = new KeyValuePair<string, ErrorType>(errorText ?? string.Empty, errorType);
             Show(control);
         }
 
@@ -55,12 +60,20 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             // Jak w DevExpress ikona błędu stoi wewnątrz edytora, przed jego przyciskami, a nie na sąsiednim polu.
             int przyciski = c.Controls.Cast<Control>().Where(k => k.Dock == DockStyle.Right).Sum(k => k.Width)
                 + (c.Controls.OfType<ComboBox>().Any() ? SystemInformation.VerticalScrollBarWidth : 0);
-            _provider.SetIconPadding(c, -(_provider.Icon.Width + 2 + przyciski));
             // ikona ukrytego edytora (np. w zwiniętej grupie) nie jest widoczna
-            _provider.SetError(c, Shown(e) && c.Visible ? e.Key : string.Empty);
-            // Mono kładzie okno ikony pod edytorem: wysuwa się je przed niego
-            if (c.Parent != null)
-                foreach (Control ikona in c.Parent.Controls)
+            SetErrorInside(_provider, c, przyciski, Shown(e) && c.Visible ? e.Key : string.Empty);
+        }
+
+        /// <summary>
+        /// Sets the provider's error of the control with its icon inside the control's right edge, 'reserved' pixels
+        /// (buttons, scroll bar) before it. Mono puts the icon's window below the control: it is brought in front.
+        /// </summary>
+        internal static void SetErrorInside(ErrorProvider provider, Control control, int reserved, string errorText)
+        {
+            provider.SetIconPadding(control, -(provider.Icon.Width + 2 + reserved));
+            provider.SetError(control, errorText);
+            if (control.Parent != null)
+                foreach (Control ikona in control.Parent.Controls)
                     if (ikona.GetType().DeclaringType == typeof(ErrorProvider)) ikona.BringToFront();
         }
 

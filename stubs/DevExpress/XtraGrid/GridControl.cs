@@ -827,7 +827,7 @@ namespace DevExpress.XtraGrid
                         g.DrawImage(pair.Key.Image, pair.Value.X + (pair.Value.Width - pair.Key.Image.Width) / 2, pair.Value.Y + (pair.Value.Height - pair.Key.Image.Height) / 2,
                             pair.Key.Image.Width, pair.Key.Image.Height);
                     else
-                        TextRenderer.DrawText(g, !string.IsNullOrEmpty(pair.Key.Caption) ? pair.Key.Caption : ButtonGlyph(pair.Key.Kind), Control.DefaultFont, pair.Value,
+                        TextRenderer.DrawText(g, !string.IsNullOrEmpty(pair.Key.Caption) ? pair.Key.Caption : ButtonEdit.KindGlyph(pair.Key.Kind), Control.DefaultFont, pair.Value,
                             SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
                 if (list.Count > 0) textBounds.Width = Math.Max(list[0].Value.X - bounds.X, 0);
@@ -850,8 +850,6 @@ namespace DevExpress.XtraGrid
             if (HtmlText.HasMarks(text)) HtmlText.Draw(g, text, font, fore, inner, flags);
             else TextRenderer.DrawText(g, text, font, inner, fore, flags);
         }
-
-        static string ButtonGlyph(ButtonPredefines kind) => ButtonEdit.KindGlyph(kind);
 
         /// <summary>Column totals under the grid (OptionsView.ShowFooter with column Summary items).</summary>
         internal void PaintFooter(PaintEventArgs e)

@@ -204,11 +204,8 @@ namespace DevExpress.XtraSpellChecker
             var tb = box as TextBox;
             int scrollBar = tb != null && tb.Multiline && (tb.ScrollBars & ScrollBars.Vertical) != 0 ? SystemInformation.VerticalScrollBarWidth : 0;
             _marks.SetIconAlignment(target, ErrorIconAlignment.TopRight);
-            _marks.SetIconPadding(target, -(_marks.Icon.Width + 2 + scrollBar));
-            _marks.SetError(target, wrong.Count == 0 ? string.Empty : "Błędy pisowni: " + string.Join(", ", wrong));
-            // Mono puts the icon's window below the editor it marks: it is brought in front of it
-            foreach (Control c in target.Parent.Controls)
-                if (c.GetType().DeclaringType == typeof(ErrorProvider)) c.BringToFront();
+            DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider.SetErrorInside(_marks, target, scrollBar,
+                wrong.Count == 0 ? string.Empty : "Błędy pisowni: " + string.Join(", ", wrong));
         }
 
         /// <summary>Words with digits and all-capital abbreviations are not checked.</summary>
