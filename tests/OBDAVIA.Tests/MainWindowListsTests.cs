@@ -74,6 +74,17 @@ namespace OBDAVIA.Tests
             widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => ((Visit)widok.GetRow(i)).Id == idWizyty);
         }
 
+        /// <summary> Opens visit 'idWizyty' from today's visits list, as a double click does; returns its screen. </summary>
+        private static VisitView otworzZListy(GoogleLikeMenu menu, long idWizyty)
+        {
+            wybierz(menu, "pastNavBarGroup", 0);
+            var lista = (VisitsView)StartTests.ActiveView(menu);
+            ustawWiersz(lista, idWizyty);
+            lista.OpenOne();
+            Application.DoEvents();
+            return (VisitView)StartTests.ActiveView(menu);
+        }
+
         [Fact]
         public void This_week_and_last_week_show_the_visits_of_their_days()
         {
@@ -499,13 +510,7 @@ namespace OBDAVIA.Tests
             long id = wizyta("Nietknieta", DateTime.Today.AddHours(2));
             using (var menu = okno())
             {
-                wybierz(menu, "pastNavBarGroup", 0);
-                var lista = (VisitsView)StartTests.ActiveView(menu);
-                ustawWiersz(lista, id);
-                lista.OpenOne();
-                Application.DoEvents();
-
-                Assert.False(((VisitView)StartTests.ActiveView(menu)).InEdit);
+                Assert.False(otworzZListy(menu, id).InEdit);
                 Assert.True(kontrolka<SimpleButton>(menu, "printSimpleButton").Enabled);
                 Assert.Equal("Bez skierowania", kontrolka<LookUpEdit>(menu, "lookUpEditTryb").Text);
             }
@@ -541,12 +546,7 @@ namespace OBDAVIA.Tests
             long id = wizyta("Zamykana", DateTime.Today.AddHours(1));
             using (var menu = okno())
             {
-                wybierz(menu, "pastNavBarGroup", 0);
-                var lista = (VisitsView)StartTests.ActiveView(menu);
-                ustawWiersz(lista, id);
-                lista.OpenOne();
-                Application.DoEvents();
-                var karta = (VisitView)StartTests.ActiveView(menu);
+                var karta = otworzZListy(menu, id);
                 karta.InEdit = true;
                 var zakladki = StartTests.All(menu).OfType<XtraTabControl>().First();
                 int ile = zakladki.TabPages.Count;
