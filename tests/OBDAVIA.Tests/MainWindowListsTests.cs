@@ -30,6 +30,7 @@ namespace OBDAVIA.Tests
                 model.Patients.Add(pacjent);
                 model.SaveChanges();
                 var w = new Visit(pacjent) { Data_godzina = start };
+                w.SetDataGodzinaDo();
                 Assert.True(w.Zapisz(model));
                 model.SaveChanges();
                 id = w.Id;
@@ -513,6 +514,50 @@ namespace OBDAVIA.Tests
                 Assert.False(otworzZListy(menu, id).InEdit);
                 Assert.True(kontrolka<SimpleButton>(menu, "printSimpleButton").Enabled);
                 Assert.Equal("Bez skierowania", kontrolka<LookUpEdit>(menu, "lookUpEditTryb").Text);
+            }
+        }
+
+        /// <summary>
+        /// The first change to a stored visit opened from the list turns Zapisz and Anuluj on: remarks through the memo's
+        /// popup (OK), Anuluj takes them back, then a status picked in its lookup is stored by Zapisz.
+        /// </summary>
+        [Fact]
+        public void The_first_change_to_a_stored_visit_turns_save_on_and_is_stored()
+        {
+            long id = wizyta("Pierwszazmiana", DateTime.Today.AddHours(19));
+            using (var model = new SurgeryDataModel())
+            {
+                var gabinet = model.Places.FirstOrDefault() ?? model.Places.Add(new Place("Gabinet 1"));
+                model.SaveChanges();
+                TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET place_id = " + gabinet.Id + " WHERE id = " + id);
+            }
+            using (var menu = okno())
+            {
+                var karta = otworzZListy(menu, id);
+                var zapisz = kontrolka<SimpleButton>(menu, "saveSimpleButton");
+                var anuluj = kontrolka<SimpleButton>(menu, "cancelSimpleButton");
+                StartTests.All(karta).OfType<DevExpress.XtraLayout.LayoutControl>().SelectMany(l => l.Items)
+                    .OfType<DevExpress.XtraLayout.LayoutControlGroup>().First(g => g.Name == "layoutControlGroupProperties").Expanded = true;
+                Application.DoEvents();
+                Assert.False(zapisz.Enabled);
+
+                var uwagi = kontrolka<MemoExEdit>(karta, "memoExEditUwagi");
+                uwagi.ShowPopup();
+                var rozwiniete = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("_dropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(uwagi);
+                var okienko = ((ToolStripControlHost)rozwiniete.Items[0]).Control;
+                StartTests.All(okienko).OfType<TextBox>().Single().Text = "do cofniecia";
+                StartTests.All(okienko).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                Assert.True(zapisz.Enabled);
+                Assert.True(anuluj.Enabled);
+                anuluj.PerformClick();
+                Assert.False(zapisz.Enabled);
+                Assert.Null(karta.Wizyta.Uwagi);
+
+                var status = StartTests.All(kontrolka<LookUpEdit>(karta, "lookUpStatus")).OfType<ComboBox>().Single();
+                status.SelectedIndex = Enumerable.Range(0, status.Items.Count).First(i => status.Items[i].ToString() == "Zakończona");
+                Assert.True(zapisz.Enabled);
+                zapisz.PerformClick();
+                Assert.Equal((int)Status.StatusIds.Zakonczona, Visit.Wyszukaj.Wizyta(id).Status_idValue);
             }
         }
 

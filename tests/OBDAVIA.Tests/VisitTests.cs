@@ -552,6 +552,7 @@ namespace OBDAVIA.Tests
             using (var model = new SurgeryDataModel())
             {
                 var wizyta = new Visit(model.Patients.Find((long)pacjentId)) { Data_godzina = DateTime.Today.AddDays(-dniWstecz).AddHours(9), Komentarze = "pacjent spóźniony" };
+                wizyta.SetDataGodzinaDo();
                 foreach (var s in szczegoly)
                 {
                     s.Visit = wizyta;

@@ -2,7 +2,8 @@
 // Under Mono a Binding is not re-read when the BindingSource reports a changed item (ResetCurrentItem) or when the
 // bound object raises PropertyChanged; the editors rely on both, so their bindings are re-read here then.
 // Null values are written back as null (not DBNull), so nullable properties can be cleared.
-// Mono also raises no BindingSource.CurrentItemChanged when a binding writes a new value into the current item; it is raised here.
+// Mono also raises no BindingSource.CurrentItemChanged when a binding writes a new value into the current item, nor when the
+// BindingSource reports its current item changed (ResetCurrentItem, ResetItem at its position); .NET does both, so they are raised here.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -36,6 +37,7 @@ namespace DevExpress.Utils
                 if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == b.BindingMemberInfo.BindingField) Read(b);
             };
             var bs = b.DataSource as BindingSource;
+            Track(bs);
             object current = null, seen = null;
             PropertyDescriptor valueProp = null;
             // the binding wrote into the current item: a new value is reported as .NET does, by CurrentItemChanged
@@ -76,6 +78,21 @@ namespace DevExpress.Utils
         }
 
         private static bool _reading, _raising;
+
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<BindingSource, object> Tracked =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<BindingSource, object>();
+
+        /// <summary>The BindingSource's report of a changed current item raises CurrentItemChanged, once a report, as in .NET.</summary>
+        internal static void Track(BindingSource bs)
+        {
+            object seen;
+            if (bs == null || Tracked.TryGetValue(bs, out seen)) return;
+            Tracked.Add(bs, null);
+            bs.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex == bs.Position) RaiseCurrentItemChanged(bs);
+            };
+        }
 
         private static readonly System.Reflection.MethodInfo OnCurrentItemChanged =
             typeof(BindingSource).GetMethod("OnCurrentItemChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);

@@ -158,6 +158,7 @@ namespace DevExpress.XtraGrid
             if (watchedList != null) watchedList.ListChanged += OnListChanged;
             watchedSource = dataSource as BindingSource;
             if (watchedSource != null) watchedSource.PositionChanged += OnPositionChanged;
+            DevExpress.Utils.BindingRefresher.Track(watchedSource);
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
