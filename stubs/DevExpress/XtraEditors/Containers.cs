@@ -35,6 +35,18 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; private set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+
+        /// <summary>
+        /// Runs 'method' on the thread of the window this control stands in, as .NET does. Mono runs it on the calling thread
+        /// while this control (or the parent it would ask) has no window, or is still creating it; data loaded off the UI
+        /// thread then rebound the grids there while the UI thread laid them out (Mono's DataGridView indexed past its columns).
+        /// </summary>
+        public new object Invoke(Delegate method)
+        {
+            Control owner = null;
+            for (Control c = this; c != null; c = c.Parent) if (c.IsHandleCreated) owner = c;
+            return owner == null || owner == this ? base.Invoke(method) : owner.Invoke(method);
+        }
     }
 
     public class XtraScrollableControl : ScrollableControl
