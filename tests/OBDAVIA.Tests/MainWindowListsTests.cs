@@ -525,12 +525,7 @@ namespace OBDAVIA.Tests
         public void The_first_change_to_a_stored_visit_turns_save_on_and_is_stored()
         {
             long id = wizyta("Pierwszazmiana", DateTime.Today.AddHours(19));
-            using (var model = new SurgeryDataModel())
-            {
-                var gabinet = model.Places.FirstOrDefault() ?? model.Places.Add(new Place("Gabinet 1"));
-                model.SaveChanges();
-                TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET place_id = " + gabinet.Id + " WHERE id = " + id);
-            }
+            TestDataFolder.Execute(TestDataFolder.Shared, "UPDATE visits SET place_id = " + VisitTests.gabinet() + " WHERE id = " + id);
             using (var menu = okno())
             {
                 var karta = otworzZListy(menu, id);

@@ -62,7 +62,8 @@ namespace OBDAVIA.Tests
             return pokazane;
         }
 
-        private static long gabinet()
+        /// <summary> The office visits are booked in (the first one, made when there is none). </summary>
+        internal static long gabinet()
         {
             using (var model = new SurgeryDataModel())
             {
