@@ -29,6 +29,11 @@ namespace OBDAVIA.Surgery.BusinessObjects.Dict
         private static List<SlownikKodNazwa> _oddzialyNfz;
 
         /// <summary>
+        /// Czy słownik NFZ zbudowano z listą krajów
+        /// </summary>
+        private static bool _oddzialyNfzZKrajami;
+
+        /// <summary>
         /// Słownik odpłatności usługi
         /// </summary>
         private static List<SlownikKodNazwa> _odplatnosci;
@@ -291,14 +296,13 @@ namespace OBDAVIA.Surgery.BusinessObjects.Dict
         /// </returns>
         public static List<SlownikKodNazwa> OddzialyNfz(bool zKrajami, bool autoGenerate = false)
         {
-            // zKrajami only matters while the list is being built. Once cached, later calls return
-            // the list as it was first built, with or without countries, whatever zKrajami they
-            // pass. Pass autoGenerate true to build it again with a different choice.
-            if (_oddzialyNfz == null || autoGenerate)
+            // The cached list is rebuilt when zKrajami differs from the choice it was built with.
+            // Pass autoGenerate true to force a rebuild with the same choice.
+            if (_oddzialyNfz == null || autoGenerate || _oddzialyNfzZKrajami != zKrajami)
             {
-                // The list is cleared in place on a rebuild, so references held from earlier calls
-                // see the new branch and country set.
-                if (_oddzialyNfz == null)
+                // A forced rebuild with the same choice clears the list in place, so references
+                // held from earlier calls see the new branch set. A different choice gets a new list.
+                if (_oddzialyNfz == null || _oddzialyNfzZKrajami != zKrajami)
                 {
                     _oddzialyNfz = new List<SlownikKodNazwa>();
                 }
@@ -307,6 +311,7 @@ namespace OBDAVIA.Surgery.BusinessObjects.Dict
                     _oddzialyNfz.Clear();
                 }
 
+                _oddzialyNfzZKrajami = zKrajami;
                 _oddzialyNfz.Add(new SlownikKodNazwa("X", "[Brak]", ""));
                 // Branch entries come from Patient.Nfzy() on every rebuild. If that returns null
                 // or an empty list, the result holds only "X" plus any countries.
