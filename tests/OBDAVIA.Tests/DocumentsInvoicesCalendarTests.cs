@@ -13,7 +13,7 @@ using Xunit;
 
 namespace OBDAVIA.Tests
 {
-    /// <summary> Documents (issue 15), invoices (issue 16) and the calendar (issue 17), from the main window. </summary>
+    /// <summary> Documents, invoices and the calendar, from the main window. </summary>
     [Collection("Database")]
     public class DocumentsInvoicesCalendarTests
     {

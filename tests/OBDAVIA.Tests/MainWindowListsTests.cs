@@ -15,7 +15,7 @@ using Xunit;
 
 namespace OBDAVIA.Tests
 {
-    /// <summary> The main window's visits and examinations lists, periods, search and tabs (issue 8). </summary>
+    /// <summary> The main window's visits and examinations lists, periods, search and tabs. </summary>
     [Collection("Database")]
     public class MainWindowListsTests
     {

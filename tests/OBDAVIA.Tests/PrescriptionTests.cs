@@ -15,7 +15,7 @@ using Xunit;
 
 namespace OBDAVIA.Tests
 {
-    /// <summary> Prescriptions (issue 12) behind the login: written from a visit, printed, listed in their module. </summary>
+    /// <summary> Prescriptions behind the login: written from a visit, printed, listed in their module. </summary>
     [Collection("Database")]
     public class PrescriptionTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace OBDAVIA.Tests
 {
     /// <summary>
-    /// Referrals (issue 13) and sick leaves (issue 14) behind the login: written from a visit of the main window,
+    /// Referrals and sick leaves behind the login: written from a visit of the main window,
     /// printed, and listed in their modules.
     /// </summary>
     [Collection("Database")]

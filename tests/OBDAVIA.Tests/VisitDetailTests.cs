@@ -18,7 +18,7 @@ using Xunit;
 
 namespace OBDAVIA.Tests
 {
-    /// <summary> The visit's details (issue 11) and the interview's spell checking (issue 5), from the visit screen. </summary>
+    /// <summary> The visit's details and the interview's spell checking, from the visit screen. </summary>
     [Collection("Database")]
     public class VisitDetailTests
     {

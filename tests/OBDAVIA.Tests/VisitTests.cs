@@ -13,7 +13,7 @@ using Xunit;
 
 namespace OBDAVIA.Tests
 {
-    /// <summary> The visit screen (issue 10) and the visit's details (issue 11), from the main window. </summary>
+    /// <summary> The visit screen and the visit's details, from the main window. </summary>
     [Collection("Database")]
     public class VisitTests
     {
