@@ -698,9 +698,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
         {
             get
             {
-                // The string being built is HTML, not SQL. Items are separated by two line breaks,
-                // and an empty or null list gives "".
-                string sql = "";
+                // Items are separated by two line breaks, and an empty or null list gives "".
+                string wynikHtml = "";
 
                 if (this.PrescriptionDetails != null && this.PrescriptionDetails.Count > 0)
                 {
@@ -746,18 +745,18 @@ namespace OBDAVIA.Surgery.BusinessObjects
                         }
                         
                         
-                        if (string.IsNullOrEmpty(sql))
+                        if (string.IsNullOrEmpty(wynikHtml))
                         {
-                            sql = html;
+                            wynikHtml = html;
                         }
                         else
                         {
-                            sql = sql + "<br/>" + "<br/>" + html;
+                            wynikHtml = wynikHtml + "<br/>" + "<br/>" + html;
                         }
                     }
                 }
 
-                return sql;
+                return wynikHtml;
             }
         }
 
