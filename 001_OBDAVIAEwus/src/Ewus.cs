@@ -486,8 +486,7 @@ namespace OBDAVIA.Ewus
             XmlSerializerNamespaces xmlSerializerNamespaces = new XmlSerializerNamespaces();
             // Binds the "ewus" prefix to the status_cwu v3 namespace in the serialized question.
             xmlSerializerNamespaces.Add("ewus", "https://ewus.nfz.gov.pl/ws/broker/ewus/status_cwu/v3");
-            XmlSerializer serializer = new XmlSerializer(typeof(status_cwu_pyt));
-            qSerializer.Serialize((Stream)(ms), question, xmlSerializerNamespaces);
+            qSerializer.Serialize(ms, question, xmlSerializerNamespaces);
         }
 
         /// <summary>
