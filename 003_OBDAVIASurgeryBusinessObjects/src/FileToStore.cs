@@ -271,13 +271,13 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 }
                 catch (Win32Exception ex)
                 {
-                    // Native error 2 means file not found and 5 means access denied. Any other
+                    // Only file-not-found and access-denied get a message. Any other
                     // Win32 error leaves the result empty, so it is reported as success.
-                    if (ex.NativeErrorCode == 2)
+                    if (ex.NativeErrorCode == Consts.ERROR_FILE_NOT_FOUND)
                     {
                         result = "Nie znaleziono pliku docelowego"; 
                     }
-                    else if (ex.NativeErrorCode == 5)
+                    else if (ex.NativeErrorCode == Consts.ERROR_ACCESS_DENIED)
                     {
                         result = "Dostęp zabroniony do wskazanego pliku";
                     }
