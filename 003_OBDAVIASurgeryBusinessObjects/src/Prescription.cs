@@ -468,7 +468,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 }
 
                 // Adding an empty string turns a null result into "".
-                return tresc + "";
+                return tresc;
             }
         }
 

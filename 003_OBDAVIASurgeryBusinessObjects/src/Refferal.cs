@@ -169,7 +169,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
 				// Parts are joined as postcode, two spaces, city, then a comma and two spaces,
 				// then the street; parts that are empty are skipped with their separator.
-				return adres + "" + "";
+				return adres;
 			}
 		}
 
