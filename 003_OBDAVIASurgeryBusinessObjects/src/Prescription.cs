@@ -541,7 +541,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             {
                 // The long Id is cast to int and then widened back to long, so ids above
                 // int.MaxValue would overflow.
-                this.PacjentId = (int)pacjent.Id;
+                this.PacjentId = pacjent.Id;
                 this.PacjentNazwa = pacjent.ImieNazwisko;
                 this.PacjentAdres = pacjent.Ulica;
                 this.PacjentNrDomu = pacjent.NrDomu;

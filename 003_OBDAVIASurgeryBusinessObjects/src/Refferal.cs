@@ -185,7 +185,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 			if (pacjent != null)
 			{
 				// The id passes through int, so an Id above int.MaxValue would not keep its value.
-				PacjentId = (int)pacjent.Id;
+				PacjentId = pacjent.Id;
 				PacjentNazwa = pacjent.ImieNazwisko;
 				PacjentAdres = pacjent.Ulica;
 				PacjentNrDomu = pacjent.NrDomu;
