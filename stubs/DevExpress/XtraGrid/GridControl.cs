@@ -34,7 +34,7 @@ namespace DevExpress.XtraGrid
         /// <summary>The handle of "no row".</summary>
         public const int InvalidRowHandle = int.MinValue;
 
-        readonly GridGrid grid;
+        readonly InnerDataGridView grid;
         readonly GridFooter footer;
         object dataSource;
         string dataMember = "";
@@ -54,7 +54,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            grid = new GridGrid(this) { Dock = DockStyle.Fill };
+            grid = new InnerDataGridView(this) { Dock = DockStyle.Fill };
             footer = new GridFooter(this) { Dock = DockStyle.Bottom, Visible = false };
             Controls.Add(grid);
             Controls.Add(footer);
@@ -368,7 +368,7 @@ namespace DevExpress.XtraGrid
 
         #endregion
 
-        #region grid events (called by GridGrid)
+        #region grid events (called by InnerDataGridView)
 
         internal void GridCurrentCellChanged()
         {
@@ -832,7 +832,7 @@ namespace DevExpress.XtraGrid
                             SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
                 }
                 if (list.Count > 0) textBounds.Width = Math.Max(list[0].Value.X - bounds.X, 0);
-                if (((RepositoryItemButtonEdit)item).TextEditStyle == TextEditStyles.HideTextEditor) return;
+                if (buttons.TextEditStyle == TextEditStyles.HideTextEditor) return;
             }
             if (string.IsNullOrEmpty(text)) return;
             var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix;
@@ -897,11 +897,11 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>The DataGridView inside GridControl: it lays out, scrolls and selects; GridControl draws and edits.</summary>
-    internal sealed class GridGrid : DataGridView
+    internal sealed class InnerDataGridView : DataGridView
     {
         readonly GridControl owner;
 
-        public GridGrid(GridControl owner)
+        public InnerDataGridView(GridControl owner)
         {
             this.owner = owner;
             DoubleBuffered = true;
