@@ -97,7 +97,7 @@ namespace DevExpress.XtraSpellChecker
             foreach (TextBoxBase box in TextBoxes(control))
             {
                 if (SpellCheckMode == SpellCheckMode.AsYouType) Attach(box);
-                CheckBox(box);
+                CheckTextBox(box);
             }
         }
 
@@ -109,7 +109,7 @@ namespace DevExpress.XtraSpellChecker
             {
                 if (SpellCheckMode == SpellCheckMode.AsYouType && CheckAsYouTypeOptions.CheckControlsInParentContainer)
                     Attach(box);
-                CheckBox(box);
+                CheckTextBox(box);
             }
         }
 
@@ -184,10 +184,10 @@ namespace DevExpress.XtraSpellChecker
             var boxes = new List<TextBoxBase>(_pending);
             _pending.Clear();
             foreach (TextBoxBase box in boxes)
-                if (!box.IsDisposed) CheckBox(box);
+                if (!box.IsDisposed) CheckTextBox(box);
         }
 
-        private void CheckBox(TextBoxBase box)
+        private void CheckTextBox(TextBoxBase box)
         {
             var wrong = new List<string>();
             foreach (Match m in Words.Matches(box.Text ?? string.Empty))
