@@ -19,7 +19,7 @@ namespace OBDAVIA.Tests
     {
         private static Visit nowaWizyta(string nazwisko, DateTime start)
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             using (var model = new SurgeryDataModel())
             {
                 var pacjent = new Patient(nazwisko, "Anna");
@@ -471,8 +471,7 @@ namespace OBDAVIA.Tests
                 grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Otwórz plik").PerformClick();
                 Assert.True(TestDataFolder.Otwarto(sciezka));
 
-                var usun = grid.ContextMenuStrip;
-                Assert.Equal(1, zamykajacOkna(() => usun.Items.Cast<ToolStripItem>().First(i => i.Text == "Usuń").PerformClick(), DialogResult.Yes));
+                Assert.Equal(1, zamykajacOkna(() => grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Usuń").PerformClick(), DialogResult.Yes));
             }
             Assert.DoesNotContain(Document.Wyszukaj.WgDaty(DateTime.Today, DateTime.Today), d => d.Id == dokument.Id);
             Assert.False(File.Exists(sciezka));
@@ -505,7 +504,7 @@ namespace OBDAVIA.Tests
         [Fact]
         public void A_new_invoice_from_the_menu_saves_its_items_with_net_vat_and_gross_totals()
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 kliknij(menu, "nowaFakturaBarButtonItem");

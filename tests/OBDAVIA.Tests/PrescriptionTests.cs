@@ -173,7 +173,7 @@ namespace OBDAVIA.Tests
         private static void dodajLek(Form okno, string nazwa)
         {
             kliknij(okno, "Dodaj lek");
-            var grid = lekarstwa(okno);
+            var grid = pierwszaSiatka(okno);
             grid.SetRowCellValue(grid.FocusedRowHandle, grid.Columns.First(c => c.FieldName == "Nazwa"), nazwa);
         }
 
@@ -195,7 +195,7 @@ namespace OBDAVIA.Tests
             return (f => tekst(f).Contains(pytanie), f => { Komunikaty.Add(tekst(f)); odpowiedz(f, DialogResult.Yes); });
         }
 
-        private static GridView lekarstwa(Control okno)
+        private static GridView pierwszaSiatka(Control okno)
         {
             return (GridView)StartTests.All(okno).OfType<DevExpress.XtraGrid.GridControl>().First().MainView;
         }
@@ -203,7 +203,7 @@ namespace OBDAVIA.Tests
         /// <summary> Focuses the row of the picker's grid whose row object 'jaki' picks and clicks "Wybierz". </summary>
         private static void wybierz(Form okno, Func<object, bool> jaki)
         {
-            var widok = lekarstwa(okno);
+            var widok = pierwszaSiatka(okno);
             widok.FocusedRowHandle = Enumerable.Range(0, widok.RowCount).First(i => jaki(widok.GetRow(i)));
             StartTests.All(okno).OfType<SimpleButton>().First(b => b.Text == "Wybierz").PerformClick();
         }
@@ -225,7 +225,7 @@ namespace OBDAVIA.Tests
             using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
             {
                 zalogujLekarza();
-                var view = GoogleLikeMenu.ShowVisitView(w.Id);
+                GoogleLikeMenu.ShowVisitView(w.Id);
                 wDialogu<PrescriptionForm>(() => kliknij(menu, "nowaReceptaBarButtonItem"), okno =>
                 {
                     kliknij(okno, "Dodaj lek");
@@ -388,7 +388,7 @@ namespace OBDAVIA.Tests
                 nowaZWizyty(menu, w, okno => { kliknij(okno, "Refundowany"); zapisz(okno); },
                     (f => f is OBDAVIA.Surgery.Find.RefundFind, okno =>
                     {
-                        var widok = lekarstwa(okno);
+                        var widok = pierwszaSiatka(okno);
                         oferowane.AddRange(Enumerable.Range(0, widok.RowCount).Select(i => ((OBDAVIA.Surgery.Find.RefundFind.LekRefundowany)widok.GetRow(i)).Nazwa));
                         wybierz(okno, r => ((OBDAVIA.Surgery.Find.RefundFind.LekRefundowany)r).Nazwa == "Metformax 500");
                     }));
@@ -407,7 +407,7 @@ namespace OBDAVIA.Tests
                 {
                     dodajLek(okno, "Pierwszy lek");
                     dodajLek(okno, "Drugi lek");
-                    lekarstwa(okno).FocusedRowHandle = 0;
+                    pierwszaSiatka(okno).FocusedRowHandle = 0;
                     kliknij(okno, "Usuń lek");
                     zapisz(okno);
                 }, tak("Czy usunąć wybrane lekarstwo?"));
@@ -424,7 +424,7 @@ namespace OBDAVIA.Tests
                 nowaZWizyty(menu, w, okno =>
                 {
                     kliknij(okno, "Dodaj lek");
-                    var edytor = (ComboBoxEdit)lekarstwa(okno).ActiveEditor;
+                    var edytor = (ComboBoxEdit)pierwszaSiatka(okno).ActiveEditor;
                     edytor.Text = "Lek do słownika";
                     StartTests.All(edytor).OfType<Button>().First(b => b.Text == "+").PerformClick();
                 }, tak("Czy dodać bieżący tekst do słownika?"));
@@ -494,7 +494,7 @@ namespace OBDAVIA.Tests
                     (f => f is OBDAVIA.Surgery.Find.PrescriptionsList, okno =>
                     {
                         var koniec = DateTime.Now.AddSeconds(10);
-                        while (lekarstwa(okno).RowCount == 0 && DateTime.Now < koniec) Application.DoEvents();
+                        while (pierwszaSiatka(okno).RowCount == 0 && DateTime.Now < koniec) Application.DoEvents();
                         wybierz(okno, r => true);
                     }));
             var lek = zapisanaDoWizyty(w).PrescriptionDetails.Single();

@@ -21,7 +21,7 @@ namespace OBDAVIA.Tests
     {
         private static Visit wizyta()
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             Assert.True(OBDAVIA.Surgery.BusinessObjects.Helpers.UserHelper.SetUser("Admin", ""));
             using (var model = new SurgeryDataModel())
             {

@@ -66,7 +66,7 @@ namespace OBDAVIA.Tests
         public void After_a_password_change_the_old_password_is_refused_at_login()
         {
             string login = "zm" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             var user = new User(null, null) { Login = login, Imie = "Jan", Nazwisko = "Zmiana", Rola = "A" };
             user.SetHashPassword("stare");
             user.Zapisz();
@@ -233,7 +233,7 @@ namespace OBDAVIA.Tests
         [Fact]
         public void A_backup_made_from_the_menu_into_a_chosen_folder_is_restored_from_the_menu_then_the_program_restarts()
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             string folder = TestDataFolder.NewFolder(), before = "przed" + Guid.NewGuid().ToString("N").Substring(0, 6), after = "po" + before;
             newUser(before);
             int restarted = restarts;
@@ -261,7 +261,7 @@ namespace OBDAVIA.Tests
         [Fact]
         public void The_data_folder_is_moved_from_the_parameters_with_its_data_then_the_program_restarts()
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             string old = ProgramConfig.ProgramDataFolder, target = TestDataFolder.NewFolder();
             string setting = Path.Combine(ProgramConfig.GetAppDataFolder(), "folder_danych.txt");
             string previous = File.Exists(setting) ? File.ReadAllText(setting) : null;

@@ -25,7 +25,7 @@ namespace OBDAVIA.Tests
     {
         internal static GoogleLikeMenu OpenMainWindow(SelectedActionKind action, string login = "Admin")
         {
-            var db = TestDataFolder.Shared;
+            _ = TestDataFolder.Shared;
             // As Program does before the login: the licence from the data folder (none here: the demo).
             if (OBDAVIA.Surgery.Common.Licencja.LicencjaUzytkownika == null)
             {
@@ -95,8 +95,8 @@ namespace OBDAVIA.Tests
         [Fact]
         public void Cancelling_the_wizard_ends_the_start_and_accepting_the_licence_agreement_is_saved()
         {
-            var db = TestDataFolder.Shared;
-            bool cancelled = TestDataFolder.ClosingDialogs(() => ConfigurationWizard.RunWizard(false), out int shown);
+            _ = TestDataFolder.Shared;
+            bool cancelled = TestDataFolder.ClosingDialogs(() => ConfigurationWizard.RunWizard(false), out _);
             Assert.False(cancelled);
 
             using (var timer = new Timer { Interval = 100 })
@@ -123,7 +123,7 @@ namespace OBDAVIA.Tests
             TestDataFolder.Execute(db, "DELETE FROM icd10s; DELETE FROM icd9s");
             var prepareToRun = typeof(GoogleLikeMenu).Assembly.GetType("OBDAVIA.Surgery.Program").GetMethod("PrepareToRun", BindingFlags.NonPublic | BindingFlags.Static);
             // The progress windows confirmed, then the configuration wizard closed: the start ends before the (WPF) login.
-            TestDataFolder.ClosingDialogs(() => prepareToRun.Invoke(null, new object[] { null }), out int shown);
+            TestDataFolder.ClosingDialogs(() => prepareToRun.Invoke(null, new object[] { null }), out _);
 
             string plik = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dictionaries", "icd10.txt");
             Assert.Equal((long)File.ReadAllLines(plik).Length - 1, TestDataFolder.Scalar(db, "SELECT COUNT(*) FROM icd10s"));
