@@ -161,8 +161,8 @@ namespace Obdavia.Synchronization.Google
                     try
                     {
                         returnValue.Summary = calendarName;
-                        returnValue.Kind = "calendar#calendar";
-                        returnValue.TimeZone = "Europe/Warsaw";
+                        returnValue.Kind = GoogleConsts.CALENDAR_KIND;
+                        returnValue.TimeZone = GoogleConsts.TIME_ZONE_WARSAW;
                         returnValue = await service.Calendars.Insert(returnValue).ExecuteAsync();
                         // Passing null skips the second round trip; otherwise the full calendar
                         // list is appended to the given list without clearing it first.
@@ -302,7 +302,7 @@ namespace Obdavia.Synchronization.Google
                                     var events = items.Where(p => { return p.Id != googleEvent.Id && (((p.Start.DateTime.Value) > from && (p.Start.DateTime.Value) < till) ||
                                                                                                      ((p.End.DateTime.Value) > from && (p.End.DateTime.Value) < till) ||
                                                                                                      ((p.Start.DateTime.Value) <= from && (p.End.DateTime.Value) >= till)) &&
-                                                                                                     p.Status != "cancelled"; });
+                                                                                                     p.Status != GoogleConsts.CANCELED; });
                                     // Any remaining event that starts or ends strictly inside the
                                     // period, or wholly contains it, makes the result false.
                                     returnValue = !events.Any();
