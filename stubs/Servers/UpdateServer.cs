@@ -79,7 +79,7 @@ namespace Obdavia.StandInServers
                            + "\"UpdateInfoPage\":null,"
                            + "\"AdditionalInfo\":null,"
                            + "\"Version\":\"" + installer.Item1 + "\","
-                           + "\"SetupFileName\":\"" + Url + "files/" + Uri.EscapeDataString(Path.GetFileName(installer.Item2)) + "\""
+                           + "\"SetupFileName\":\"" + Url.TrimEnd('/') + FilesPath + Uri.EscapeDataString(Path.GetFileName(installer.Item2)) + "\""
                            + "}";
                 reply(response, 200, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(json));
             }
