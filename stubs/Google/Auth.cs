@@ -1,5 +1,5 @@
 // Stand-in for Google sign-in (Google.Apis.Auth.OAuth2: ClientSecrets, UserCredential, GoogleWebAuthorizationBroker),
-// which is not served here and would open a browser. Sign-in is not rebuilt: with a client id given, the broker
+// whose real broker opens a browser. Sign-in is not rebuilt: with a client id given, the broker
 // hands back a credential for the user at once; without one it fails as an unconfigured application does.
 using System;
 using System.Collections.Generic;
