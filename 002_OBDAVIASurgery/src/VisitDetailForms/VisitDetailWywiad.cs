@@ -162,54 +162,54 @@ namespace OBDAVIA.Surgery.VisitDetailForms
         {
             // Set once a tab has been selected, so later non-empty categories only get a bold
             // header.
-            bool flag = false;
+            bool wybranoZakladke = false;
             this.setTabHeaderFont(this._visitDetail.OpisWywiadPrzebyteChoroby, this.przebyteChorobyXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadPrzebyteChoroby))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadPrzebyteChoroby))
             {
                 this.opisTabControl.SelectedTabPage = this.przebyteChorobyXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadChorobyPrzewlekle, this.chorobyPrzewlekleXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadChorobyPrzewlekle))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadChorobyPrzewlekle))
             {
                 this.opisTabControl.SelectedTabPage = this.chorobyPrzewlekleXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadHospitalizacje, this.hospitalizacjeXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadHospitalizacje))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadHospitalizacje))
             {
                 this.opisTabControl.SelectedTabPage = this.hospitalizacjeXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadZabiegiOperacyjne, this.zabiegiOperacyjneXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadZabiegiOperacyjne))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadZabiegiOperacyjne))
             {
                 this.opisTabControl.SelectedTabPage = this.zabiegiOperacyjneXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadSzczepieniaIPodaneSurowice, this.szczepieniaXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadSzczepieniaIPodaneSurowice))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadSzczepieniaIPodaneSurowice))
             {
                 this.opisTabControl.SelectedTabPage = this.szczepieniaXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadUczulenia, this.uczuleniaXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadUczulenia))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadUczulenia))
             {
                 this.opisTabControl.SelectedTabPage = this.uczuleniaXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadObciazeniaDziedziczne, this.obciazeniaDziedziczneXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadObciazeniaDziedziczne))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadObciazeniaDziedziczne))
             {
                 this.opisTabControl.SelectedTabPage = this.obciazeniaDziedziczneXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
             this.setTabHeaderFont(this._visitDetail.OpisWywiadInne, this.inneXtraTabPage);
-            if (!flag && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadInne))
+            if (!wybranoZakladke && !string.IsNullOrEmpty(this._visitDetail.OpisWywiadInne))
             {
                 this.opisTabControl.SelectedTabPage = this.inneXtraTabPage;
-                flag = true;
+                wybranoZakladke = true;
             }
         }
 
@@ -240,14 +240,14 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             }
             else if (e.Button.Index == 2)
             {
-                ComboBoxEdit edit2 = sender as ComboBoxEdit;
-                if (((edit2 != null) && !string.IsNullOrEmpty(edit2.Text.Trim())) && (MessageBox.Show("Czy usunąć bieżący tekst ze słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
+                ComboBoxEdit edit = sender as ComboBoxEdit;
+                if (((edit != null) && !string.IsNullOrEmpty(edit.Text.Trim())) && (MessageBox.Show("Czy usunąć bieżący tekst ze słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
                     // A false result means the name was not found. Only a successful removal drops
                     // it from the combo list.
-                    if (DictText.UsunNazwe(this.VisitDetail.Typ_Id, edit2.Text, null))
+                    if (DictText.UsunNazwe(this.VisitDetail.Typ_Id, edit.Text, null))
                     {
-                        edit2.Properties.Items.Remove(edit2.Text);
+                        edit.Properties.Items.Remove(edit.Text);
                         MessageBox.Show("Usunięcie tekstu ze słownika zakończyło się powodzeniem.", "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
@@ -276,42 +276,42 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 string kodTekstu = BusinessObjects.Consts.RodzajeTekstow.Opis;
                 // Stays 0 when the tabs are not shown, so the switch below falls to the default
                 // branch and writes to the "Inne" text.
-                int num = 0;
+                int typWywiadu = 0;
                 if ((this.opisTabControl.Parent == this.opisPanelControl) && ((this.opisTabControl.SelectedTabPage != null) && (this.opisTabControl.SelectedTabPage.Tag is string)))
                 {
-                    string str2 = (string) this.opisTabControl.SelectedTabPage.Tag;
+                    string tag = (string) this.opisTabControl.SelectedTabPage.Tag;
                     // Example: the "Hospitalizacje" tab has tag "3", so the text code becomes
-                    // "TYPW3" and num is 3. With tag "99", num is still 99 after parsing, but the
+                    // "TYPW3" and typWywiadu is 3. With tag "99", typWywiadu is still 99 after parsing, but the
                     // code stays Opis.
-                    if (!string.IsNullOrEmpty(str2) && (int.TryParse(str2, out num) && (num < 0x63)))
+                    if (!string.IsNullOrEmpty(tag) && (int.TryParse(tag, out typWywiadu) && (typWywiadu < (int)BusinessObjects.Visit_Detail.TypWywiadu.Inne)))
                     {
-                        kodTekstu = "TYPW" + str2;
+                        kodTekstu = "TYPW" + tag;
                     }
                 }
-                object obj3 = null;
+                object wynik = null;
                 // The lookup can return either a string template, which is appended to a category,
                 // or a ClientDataSet, which switches the panel to the user data editor.
-                if (Find.MemoTextFind.PobierzTekst(this._visitDetail.Typ_Id, kodTekstu, out obj3) && (obj3 != null))
+                if (Find.MemoTextFind.PobierzTekst(this._visitDetail.Typ_Id, kodTekstu, out wynik) && (wynik != null))
                 {
-                    string str3 = obj3 as string;
-                    if (!string.IsNullOrEmpty(str3))
+                    string tekst = wynik as string;
+                    if (!string.IsNullOrEmpty(tekst))
                     {
                         // The existing memo text is read from the control, and the result is
                         // written to the bound property. Example: "astma" plus the template "od
                         // dzieciństwa" gives "astma od dzieciństwa". An empty memo takes the
                         // template alone.
                         MemoEdit memoEdit = null;
-                        switch (((BusinessObjects.Visit_Detail.TypWywiadu) num))
+                        switch (((BusinessObjects.Visit_Detail.TypWywiadu) typWywiadu))
                         {
                             case BusinessObjects.Visit_Detail.TypWywiadu.PrzebyteChoroby:
                                 memoEdit = this.przebyteChorobyMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadPrzebyteChoroby = str3;
+                                    this.VisitDetail.OpisWywiadPrzebyteChoroby = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadPrzebyteChoroby = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadPrzebyteChoroby = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -319,11 +319,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.chorobyPrzewlekleMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadChorobyPrzewlekle = str3;
+                                    this.VisitDetail.OpisWywiadChorobyPrzewlekle = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadChorobyPrzewlekle = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadChorobyPrzewlekle = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -331,11 +331,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.hospitalizacjeMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadHospitalizacje = str3;
+                                    this.VisitDetail.OpisWywiadHospitalizacje = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadHospitalizacje = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadHospitalizacje = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -343,11 +343,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.zabiegiOperacyjneMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadZabiegiOperacyjne = str3;
+                                    this.VisitDetail.OpisWywiadZabiegiOperacyjne = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadZabiegiOperacyjne = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadZabiegiOperacyjne = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -355,11 +355,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.szczecpianiaIPodaneSurowiceMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadSzczepieniaIPodaneSurowice = str3;
+                                    this.VisitDetail.OpisWywiadSzczepieniaIPodaneSurowice = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadSzczepieniaIPodaneSurowice = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadSzczepieniaIPodaneSurowice = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -367,11 +367,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.uczuleniaMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadUczulenia = str3;
+                                    this.VisitDetail.OpisWywiadUczulenia = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadUczulenia = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadUczulenia = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -379,11 +379,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.obciazaniaDziedziczneMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadObciazeniaDziedziczne = str3;
+                                    this.VisitDetail.OpisWywiadObciazeniaDziedziczne = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadObciazeniaDziedziczne = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadObciazeniaDziedziczne = memoEdit.Text + " " + tekst;
                                 }
                                 break;
 
@@ -391,11 +391,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                                 memoEdit = this.inneMemoEdit;
                                 if (string.IsNullOrEmpty(memoEdit.Text))
                                 {
-                                    this.VisitDetail.OpisWywiadInne = str3;
+                                    this.VisitDetail.OpisWywiadInne = tekst;
                                 }
                                 else
                                 {
-                                    this.VisitDetail.OpisWywiadInne = memoEdit.Text + " " + str3;
+                                    this.VisitDetail.OpisWywiadInne = memoEdit.Text + " " + tekst;
                                 }
                                 break;
                         }
@@ -408,11 +408,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                         // Reached when the result is not a non-empty string. If it is not a
                         // ClientDataSet either, changeTextControl gets the null field and shows
                         // the tabs.
-                        string str4 = MemoKind.VisitDetailType2MemoKindENum(this._visitDetail.Typ_Id, "");
-                        if (obj3 is OBDAVIA.Surgery.BusinessObjects.ClientDataSet)
+                        string kind = MemoKind.VisitDetailType2MemoKindENum(this._visitDetail.Typ_Id, "");
+                        if (wynik is OBDAVIA.Surgery.BusinessObjects.ClientDataSet)
                         {
-                            this._clientDataSetValue = ClientDataSetValue.NewClientDataSetValue(obj3 as OBDAVIA.Surgery.BusinessObjects.ClientDataSet, 0L, str4);
-                            this._clientDataSetValue.Kind = str4;
+                            this._clientDataSetValue = ClientDataSetValue.NewClientDataSetValue(wynik as OBDAVIA.Surgery.BusinessObjects.ClientDataSet, 0L, kind);
+                            this._clientDataSetValue.Kind = kind;
                         }
                         this.changeTextControl(this._clientDataSetValue);
                     }
@@ -440,12 +440,12 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             }
             else if (e.Button.Index == 2)
             {
-                ComboBoxEdit edit2 = sender as ComboBoxEdit;
-                if (((edit2 != null) && !string.IsNullOrEmpty(edit2.Text.Trim())) && (MessageBox.Show("Czy usunąć bieżący tekst ze słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
+                ComboBoxEdit edit = sender as ComboBoxEdit;
+                if (((edit != null) && !string.IsNullOrEmpty(edit.Text.Trim())) && (MessageBox.Show("Czy usunąć bieżący tekst ze słownika?", "Odpowiedz", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes))
                 {
-                    if (DictText.UsunNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Wywiad, edit2.Text, null))
+                    if (DictText.UsunNazwe(OBDAVIA.Surgery.BusinessObjects.Visit_Detail.Typ.Wywiad, edit.Text, null))
                     {
-                        edit2.Properties.Items.Remove(edit2.Text);
+                        edit.Properties.Items.Remove(edit.Text);
                         MessageBox.Show("Usunięcie tekstu ze słownika zakończyło się powodzeniem.", "Potwierdzenie", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
@@ -595,14 +595,14 @@ namespace OBDAVIA.Surgery.VisitDetailForms
         private void InitializeComponent()
         {
             this.components = new Container();
-            DevExpress.Utils.SuperToolTip p = new DevExpress.Utils.SuperToolTip();
-            DevExpress.Utils.ToolTipItem item = new DevExpress.Utils.ToolTipItem();
-            DevExpress.Utils.ToolTipTitleItem item2 = new DevExpress.Utils.ToolTipTitleItem();
+            DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
+            DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
+            DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.SerializableAppearanceObject appearance = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SerializableAppearanceObject object4 = new DevExpress.Utils.SerializableAppearanceObject();
-            DevExpress.Utils.SerializableAppearanceObject object5 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(VisitDetailWywiad));
-            DevExpress.Utils.SerializableAppearanceObject object6 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.opisPanelControl = new DevExpress.XtraEditors.PanelControl();
             this.opisTabControl = new DevExpress.XtraTab.XtraTabControl();
@@ -680,58 +680,58 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             ((ISupportInitialize) this.kodNazwaBindingSource).BeginInit();
             ((ISupportInitialize) this.typyWywiadowBindingSource).BeginInit();
             base.SuspendLayout();
-            this.layoutControl1.Appearance.Control.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.layoutControl1.Appearance.Control.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.layoutControl1.Appearance.Control.Options.UseFont = true;
-            this.layoutControl1.Appearance.ControlDropDown.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.layoutControl1.Appearance.ControlDropDown.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.layoutControl1.Appearance.ControlDropDown.Options.UseFont = true;
             this.layoutControl1.Controls.Add(this.opisPanelControl);
             this.layoutControl1.Controls.Add(this.simpleButtonTeksty);
             this.layoutControl1.Controls.Add(this.checkEditWydrukDlaPacjenta);
             this.layoutControl1.Controls.Add(this.spinEdit1);
             this.layoutControl1.Dock = DockStyle.Fill;
-            this.layoutControl1.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.layoutControl1.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.layoutControl1.HiddenItems.AddRange(new BaseLayoutItem[] { this.layoutControlGroup3, this.layoutControlGroup12, this.layoutControlGroup2 });
             this.layoutControl1.Location = new Point(0, 0);
             this.layoutControl1.Name = "layoutControl1";
-            this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle?(new Rectangle(0x2b6, 0xc9, 0x1fc, 0x277));
+            this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle?(new Rectangle(694, 201, 508, 631));
             this.layoutControl1.Root = this.layoutControlGroup1;
-            this.layoutControl1.Size = new Size(0x373, 0x1df);
+            this.layoutControl1.Size = new Size(883, 479);
             this.layoutControl1.TabIndex = 0;
             this.layoutControl1.Text = "layoutControl1";
-            this.opisPanelControl.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.opisPanelControl.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.opisPanelControl.Appearance.Options.UseFont = true;
             this.opisPanelControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.opisPanelControl.Controls.Add(this.opisTabControl);
-            this.opisPanelControl.Location = new Point(12, 0x26);
+            this.opisPanelControl.Location = new Point(12, 38);
             this.opisPanelControl.Name = "opisPanelControl";
-            this.opisPanelControl.Size = new Size(0x35b, 0x1ad);
-            this.opisPanelControl.TabIndex = 0x16;
+            this.opisPanelControl.Size = new Size(859, 429);
+            this.opisPanelControl.TabIndex = 22;
             this.opisTabControl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.opisTabControl.Dock = DockStyle.Fill;
             this.opisTabControl.Location = new Point(0, 0);
             this.opisTabControl.Name = "opisTabControl";
             this.opisTabControl.SelectedTabPage = this.przebyteChorobyXtraTabPage;
-            this.opisTabControl.Size = new Size(0x35b, 0x1ad);
-            this.opisTabControl.TabIndex = 0x15;
+            this.opisTabControl.Size = new Size(859, 429);
+            this.opisTabControl.TabIndex = 21;
             this.opisTabControl.TabPages.AddRange(new XtraTabPage[] { this.przebyteChorobyXtraTabPage, this.chorobyPrzewlekleXtraTabPage, this.hospitalizacjeXtraTabPage, this.zabiegiOperacyjneXtraTabPage, this.szczepieniaXtraTabPage, this.uczuleniaXtraTabPage, this.obciazeniaDziedziczneXtraTabPage, this.inneXtraTabPage });
             this.opisTabControl.SelectedPageChanged += new TabPageChangedEventHandler(this.opisTabControl_SelectedPageChanged);
             this.przebyteChorobyXtraTabPage.Controls.Add(this.przebyteChorobyMemoEdit);
             this.przebyteChorobyXtraTabPage.Name = "przebyteChorobyXtraTabPage";
-            this.przebyteChorobyXtraTabPage.Size = new Size(0x359, 0x194);
+            this.przebyteChorobyXtraTabPage.Size = new Size(857, 404);
             this.przebyteChorobyXtraTabPage.Tag = "1";
             this.przebyteChorobyXtraTabPage.Text = "Przebyte choroby";
             this.przebyteChorobyMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadPrzebyteChoroby", true));
             this.przebyteChorobyMemoEdit.Dock = DockStyle.Fill;
             this.przebyteChorobyMemoEdit.Location = new Point(0, 0);
             this.przebyteChorobyMemoEdit.Name = "przebyteChorobyMemoEdit";
-            this.przebyteChorobyMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.przebyteChorobyMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.przebyteChorobyMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.przebyteChorobyMemoEdit.Size = new Size(0x359, 0x194);
-            item.Text = "Tekst opisujący badanie podmiotowe";
-            item2.Text = "Można wprowadzić kilka wpisów na temat danego rodzaju badania podmiotowego";
-            p.Items.Add(item);
-            p.Items.Add(item2);
-            this.przebyteChorobyMemoEdit.SuperTip = p;
+            this.przebyteChorobyMemoEdit.Size = new Size(857, 404);
+            toolTipItem1.Text = "Tekst opisujący badanie podmiotowe";
+            toolTipTitleItem1.Text = "Można wprowadzić kilka wpisów na temat danego rodzaju badania podmiotowego";
+            superToolTip1.Items.Add(toolTipItem1);
+            superToolTip1.Items.Add(toolTipTitleItem1);
+            this.przebyteChorobyMemoEdit.SuperTip = superToolTip1;
             this.przebyteChorobyMemoEdit.TabIndex = 9;
             this.przebyteChorobyMemoEdit.UseOptimizedRendering = true;
             this.przebyteChorobyMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit1_EditValueChanging);
@@ -739,108 +739,108 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.visitDetailBindingSource.DataSource = typeof(Visit_Detail);
             this.chorobyPrzewlekleXtraTabPage.Controls.Add(this.chorobyPrzewlekleMemoEdit);
             this.chorobyPrzewlekleXtraTabPage.Name = "chorobyPrzewlekleXtraTabPage";
-            this.chorobyPrzewlekleXtraTabPage.Size = new Size(0x359, 0x194);
+            this.chorobyPrzewlekleXtraTabPage.Size = new Size(857, 404);
             this.chorobyPrzewlekleXtraTabPage.Tag = "2";
             this.chorobyPrzewlekleXtraTabPage.Text = "Choroby przewlekłe";
             this.chorobyPrzewlekleMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadChorobyPrzewlekle", true));
             this.chorobyPrzewlekleMemoEdit.Dock = DockStyle.Fill;
             this.chorobyPrzewlekleMemoEdit.Location = new Point(0, 0);
             this.chorobyPrzewlekleMemoEdit.Name = "chorobyPrzewlekleMemoEdit";
-            this.chorobyPrzewlekleMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.chorobyPrzewlekleMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.chorobyPrzewlekleMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.chorobyPrzewlekleMemoEdit.Size = new Size(0x359, 0x194);
+            this.chorobyPrzewlekleMemoEdit.Size = new Size(857, 404);
             this.chorobyPrzewlekleMemoEdit.TabIndex = 14;
             this.chorobyPrzewlekleMemoEdit.UseOptimizedRendering = true;
             this.chorobyPrzewlekleMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit2_EditValueChanging);
             this.hospitalizacjeXtraTabPage.Controls.Add(this.hospitalizacjeMemoEdit);
             this.hospitalizacjeXtraTabPage.Name = "hospitalizacjeXtraTabPage";
-            this.hospitalizacjeXtraTabPage.Size = new Size(0x359, 0x194);
+            this.hospitalizacjeXtraTabPage.Size = new Size(857, 404);
             this.hospitalizacjeXtraTabPage.Tag = "3";
             this.hospitalizacjeXtraTabPage.Text = "Hospitalizacje";
             this.hospitalizacjeMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadHospitalizacje", true));
             this.hospitalizacjeMemoEdit.Dock = DockStyle.Fill;
             this.hospitalizacjeMemoEdit.Location = new Point(0, 0);
             this.hospitalizacjeMemoEdit.Name = "hospitalizacjeMemoEdit";
-            this.hospitalizacjeMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.hospitalizacjeMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.hospitalizacjeMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.hospitalizacjeMemoEdit.Size = new Size(0x359, 0x194);
+            this.hospitalizacjeMemoEdit.Size = new Size(857, 404);
             this.hospitalizacjeMemoEdit.TabIndex = 15;
             this.hospitalizacjeMemoEdit.UseOptimizedRendering = true;
             this.hospitalizacjeMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit3_EditValueChanging);
             this.zabiegiOperacyjneXtraTabPage.Controls.Add(this.zabiegiOperacyjneMemoEdit);
             this.zabiegiOperacyjneXtraTabPage.Name = "zabiegiOperacyjneXtraTabPage";
-            this.zabiegiOperacyjneXtraTabPage.Size = new Size(0x359, 0x194);
+            this.zabiegiOperacyjneXtraTabPage.Size = new Size(857, 404);
             this.zabiegiOperacyjneXtraTabPage.Tag = "4";
             this.zabiegiOperacyjneXtraTabPage.Text = "Zabiegi operacyjne";
             this.zabiegiOperacyjneMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadZabiegiOperacyjne", true));
             this.zabiegiOperacyjneMemoEdit.Dock = DockStyle.Fill;
             this.zabiegiOperacyjneMemoEdit.Location = new Point(0, 0);
             this.zabiegiOperacyjneMemoEdit.Name = "zabiegiOperacyjneMemoEdit";
-            this.zabiegiOperacyjneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.zabiegiOperacyjneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.zabiegiOperacyjneMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.zabiegiOperacyjneMemoEdit.Size = new Size(0x359, 0x194);
-            this.zabiegiOperacyjneMemoEdit.TabIndex = 0x10;
+            this.zabiegiOperacyjneMemoEdit.Size = new Size(857, 404);
+            this.zabiegiOperacyjneMemoEdit.TabIndex = 16;
             this.zabiegiOperacyjneMemoEdit.UseOptimizedRendering = true;
             this.zabiegiOperacyjneMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit4_EditValueChanging);
             this.szczepieniaXtraTabPage.Controls.Add(this.szczecpianiaIPodaneSurowiceMemoEdit);
             this.szczepieniaXtraTabPage.Name = "szczepieniaXtraTabPage";
-            this.szczepieniaXtraTabPage.Size = new Size(0x359, 0x194);
+            this.szczepieniaXtraTabPage.Size = new Size(857, 404);
             this.szczepieniaXtraTabPage.Tag = "5";
             this.szczepieniaXtraTabPage.Text = "Szczepienia i podane surowice";
             this.szczecpianiaIPodaneSurowiceMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadSzczepieniaIPodaneSurowice", true));
             this.szczecpianiaIPodaneSurowiceMemoEdit.Dock = DockStyle.Fill;
             this.szczecpianiaIPodaneSurowiceMemoEdit.Location = new Point(0, 0);
             this.szczecpianiaIPodaneSurowiceMemoEdit.Name = "szczecpianiaIPodaneSurowiceMemoEdit";
-            this.szczecpianiaIPodaneSurowiceMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.szczecpianiaIPodaneSurowiceMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.szczecpianiaIPodaneSurowiceMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.szczecpianiaIPodaneSurowiceMemoEdit.Size = new Size(0x359, 0x194);
-            this.szczecpianiaIPodaneSurowiceMemoEdit.TabIndex = 0x11;
+            this.szczecpianiaIPodaneSurowiceMemoEdit.Size = new Size(857, 404);
+            this.szczecpianiaIPodaneSurowiceMemoEdit.TabIndex = 17;
             this.szczecpianiaIPodaneSurowiceMemoEdit.UseOptimizedRendering = true;
             this.szczecpianiaIPodaneSurowiceMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit5_EditValueChanging);
             this.uczuleniaXtraTabPage.Controls.Add(this.uczuleniaMemoEdit);
             this.uczuleniaXtraTabPage.Name = "uczuleniaXtraTabPage";
-            this.uczuleniaXtraTabPage.Size = new Size(0x359, 0x194);
+            this.uczuleniaXtraTabPage.Size = new Size(857, 404);
             this.uczuleniaXtraTabPage.Tag = "6";
             this.uczuleniaXtraTabPage.Text = "Uczulenia";
             this.uczuleniaMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadUczulenia", true));
             this.uczuleniaMemoEdit.Dock = DockStyle.Fill;
             this.uczuleniaMemoEdit.Location = new Point(0, 0);
             this.uczuleniaMemoEdit.Name = "uczuleniaMemoEdit";
-            this.uczuleniaMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.uczuleniaMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.uczuleniaMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.uczuleniaMemoEdit.Size = new Size(0x359, 0x194);
-            this.uczuleniaMemoEdit.TabIndex = 0x12;
+            this.uczuleniaMemoEdit.Size = new Size(857, 404);
+            this.uczuleniaMemoEdit.TabIndex = 18;
             this.uczuleniaMemoEdit.UseOptimizedRendering = true;
             this.uczuleniaMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit6_EditValueChanging);
             this.obciazeniaDziedziczneXtraTabPage.Controls.Add(this.obciazaniaDziedziczneMemoEdit);
             this.obciazeniaDziedziczneXtraTabPage.Name = "obciazeniaDziedziczneXtraTabPage";
-            this.obciazeniaDziedziczneXtraTabPage.Size = new Size(0x359, 0x194);
+            this.obciazeniaDziedziczneXtraTabPage.Size = new Size(857, 404);
             this.obciazeniaDziedziczneXtraTabPage.Tag = "7";
             this.obciazeniaDziedziczneXtraTabPage.Text = "Obciążenia dziedziczne";
             this.obciazaniaDziedziczneMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadObciazeniaDziedziczne", true));
             this.obciazaniaDziedziczneMemoEdit.Dock = DockStyle.Fill;
             this.obciazaniaDziedziczneMemoEdit.Location = new Point(0, 0);
             this.obciazaniaDziedziczneMemoEdit.Name = "obciazaniaDziedziczneMemoEdit";
-            this.obciazaniaDziedziczneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.obciazaniaDziedziczneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.obciazaniaDziedziczneMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.obciazaniaDziedziczneMemoEdit.Size = new Size(0x359, 0x194);
-            this.obciazaniaDziedziczneMemoEdit.TabIndex = 0x13;
+            this.obciazaniaDziedziczneMemoEdit.Size = new Size(857, 404);
+            this.obciazaniaDziedziczneMemoEdit.TabIndex = 19;
             this.obciazaniaDziedziczneMemoEdit.UseOptimizedRendering = true;
             this.obciazaniaDziedziczneMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit7_EditValueChanging);
             this.inneXtraTabPage.Controls.Add(this.inneMemoEdit);
             this.inneXtraTabPage.Controls.Add(this.innePanelControl);
             this.inneXtraTabPage.Name = "inneXtraTabPage";
-            this.inneXtraTabPage.Size = new Size(0x359, 0x194);
+            this.inneXtraTabPage.Size = new Size(857, 404);
             this.inneXtraTabPage.Tag = "99";
             this.inneXtraTabPage.Text = "Inne";
             this.inneMemoEdit.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "OpisWywiadInne", true));
             this.inneMemoEdit.Dock = DockStyle.Fill;
-            this.inneMemoEdit.Location = new Point(0, 0x20);
+            this.inneMemoEdit.Location = new Point(0, 32);
             this.inneMemoEdit.Name = "inneMemoEdit";
-            this.inneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.inneMemoEdit.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.inneMemoEdit.Properties.Appearance.Options.UseFont = true;
-            this.inneMemoEdit.Size = new Size(0x359, 0x174);
-            this.inneMemoEdit.TabIndex = 0x14;
+            this.inneMemoEdit.Size = new Size(857, 372);
+            this.inneMemoEdit.TabIndex = 20;
             this.inneMemoEdit.UseOptimizedRendering = true;
             this.inneMemoEdit.EditValueChanging += new ChangingEventHandler(this.memoEdit8_EditValueChanging);
             this.innePanelControl.Controls.Add(this.labelControl1);
@@ -848,76 +848,76 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.innePanelControl.Dock = DockStyle.Top;
             this.innePanelControl.Location = new Point(0, 0);
             this.innePanelControl.Name = "innePanelControl";
-            this.innePanelControl.Size = new Size(0x359, 0x20);
-            this.innePanelControl.TabIndex = 0x15;
+            this.innePanelControl.Size = new Size(857, 32);
+            this.innePanelControl.TabIndex = 21;
             this.innePanelControl.Visible = false;
-            this.labelControl1.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.labelControl1.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.labelControl1.Location = new Point(5, 7);
             this.labelControl1.Name = "labelControl1";
-            this.labelControl1.Size = new Size(0x19, 0x10);
+            this.labelControl1.Size = new Size(25, 16);
             this.labelControl1.TabIndex = 12;
             this.labelControl1.Text = "Inne";
             this.comboBoxNazwa.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "Nazwa", true));
-            this.comboBoxNazwa.Location = new Point(0x23, 5);
+            this.comboBoxNazwa.Location = new Point(35, 5);
             this.comboBoxNazwa.Name = "comboBoxNazwa";
-            this.comboBoxNazwa.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), appearance, "", null, null, true), new EditorButton(ButtonPredefines.OK, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), object4, "", null, null, true), new EditorButton(ButtonPredefines.Delete, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), object5, "", null, null, true) });
+            this.comboBoxNazwa.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), appearance, "", null, null, true), new EditorButton(ButtonPredefines.OK, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), serializableAppearanceObject1, "", null, null, true), new EditorButton(ButtonPredefines.Delete, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), serializableAppearanceObject2, "", null, null, true) });
             this.comboBoxNazwa.Properties.ButtonClick += new ButtonPressedEventHandler(this.comboBoxEdit3_Properties_ButtonClick);
-            this.comboBoxNazwa.Size = new Size(0x16f, 0x14);
+            this.comboBoxNazwa.Size = new Size(367, 20);
             this.comboBoxNazwa.TabIndex = 11;
-            this.simpleButtonTeksty.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.simpleButtonTeksty.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.simpleButtonTeksty.Appearance.Options.UseFont = true;
             this.simpleButtonTeksty.Image = (Image) resources.GetObject("simpleButtonTeksty.Image");
             this.simpleButtonTeksty.Location = new Point(12, 12);
             this.simpleButtonTeksty.Name = "simpleButtonTeksty";
-            this.simpleButtonTeksty.Size = new Size(0x4e, 0x16);
+            this.simpleButtonTeksty.Size = new Size(78, 22);
             this.simpleButtonTeksty.StyleController = this.layoutControl1;
             this.simpleButtonTeksty.TabIndex = 13;
             this.simpleButtonTeksty.Text = "Teksty";
             this.simpleButtonTeksty.Click += new EventHandler(this.simpleButtonTeksty_Click);
             this.checkEditWydrukDlaPacjenta.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "WydrukDlaPacjenta", true));
-            this.checkEditWydrukDlaPacjenta.Location = new Point(0x1dd, 12);
+            this.checkEditWydrukDlaPacjenta.Location = new Point(477, 12);
             this.checkEditWydrukDlaPacjenta.Name = "checkEditWydrukDlaPacjenta";
-            this.checkEditWydrukDlaPacjenta.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
+            this.checkEditWydrukDlaPacjenta.Properties.Appearance.Font = new Font("Tahoma", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 238);
             this.checkEditWydrukDlaPacjenta.Properties.Appearance.Options.UseFont = true;
             this.checkEditWydrukDlaPacjenta.Properties.Caption = "Wydruk dla pacjenta";
             this.checkEditWydrukDlaPacjenta.Properties.ValueChecked = "T";
             this.checkEditWydrukDlaPacjenta.Properties.ValueUnchecked = "N";
-            this.checkEditWydrukDlaPacjenta.Size = new Size(0xc4, 0x14);
+            this.checkEditWydrukDlaPacjenta.Size = new Size(196, 20);
             this.checkEditWydrukDlaPacjenta.StyleController = this.layoutControl1;
             this.checkEditWydrukDlaPacjenta.TabIndex = 12;
             this.spinEdit1.DataBindings.Add(new Binding("EditValue", this.visitDetailBindingSource, "WywiadPriorytet", true));
             this.spinEdit1.EditValue = new decimal(new int[] { 1, 0, 0, 0 });
             this.spinEdit1.Location = new Point(730, 12);
             this.spinEdit1.Name = "spinEdit1";
-            this.spinEdit1.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Plus, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), object6, "", null, null, true) });
+            this.spinEdit1.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Plus, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new DevExpress.Utils.KeyShortcut(Keys.None), serializableAppearanceObject3, "", null, null, true) });
             this.spinEdit1.Properties.IsFloatValue = false;
             this.spinEdit1.Properties.Mask.EditMask = "N00";
             this.spinEdit1.Properties.MaxValue = 3M;
             this.spinEdit1.Properties.MinValue = 1M;
             this.spinEdit1.Properties.SpinStyle = SpinStyles.Vertical;
             this.spinEdit1.Properties.ValidateOnEnterKey = true;
-            this.spinEdit1.Size = new Size(0x8d, 0x16);
+            this.spinEdit1.Size = new Size(141, 22);
             this.spinEdit1.StyleController = this.layoutControl1;
             this.spinEdit1.TabIndex = 5;
             this.spinEdit1.EditValueChanged += new EventHandler(this.spinEdit1_EditValueChanged);
             this.layoutControlGroup3.CustomizationFormText = "layoutControlGroup3";
-            this.layoutControlGroup3.Location = new Point(0, 0xff);
+            this.layoutControlGroup3.Location = new Point(0, 255);
             this.layoutControlGroup3.Name = "layoutControlGroup3";
-            this.layoutControlGroup3.Size = new Size(0x22f, 0x70);
+            this.layoutControlGroup3.Size = new Size(559, 112);
             this.layoutControlGroup3.Text = "layoutControlGroup3";
             this.layoutControlGroup12.CustomizationFormText = "layoutControlGroup12";
-            this.layoutControlGroup12.Location = new Point(0, 0xff);
+            this.layoutControlGroup12.Location = new Point(0, 255);
             this.layoutControlGroup12.Name = "layoutControlGroup12";
-            this.layoutControlGroup12.Size = new Size(0x22f, 0x57);
+            this.layoutControlGroup12.Size = new Size(559, 87);
             this.layoutControlGroup12.Text = "layoutControlGroup12";
             this.layoutControlGroup2.CustomizationFormText = "Opis";
-            this.layoutControlGroup2.Location = new Point(0, 0x5f);
+            this.layoutControlGroup2.Location = new Point(0, 95);
             this.layoutControlGroup2.Name = "layoutControlGroup2";
-            this.layoutControlGroup2.Size = new Size(0x35f, 0x16c);
+            this.layoutControlGroup2.Size = new Size(863, 364);
             this.layoutControlGroup2.Text = "Rodzaj wywiadu (badania podmiotowego)";
-            this.layoutControlGroup1.AppearanceGroup.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.layoutControlGroup1.AppearanceGroup.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.layoutControlGroup1.AppearanceGroup.Options.UseFont = true;
-            this.layoutControlGroup1.AppearanceItemCaption.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0xee);
+            this.layoutControlGroup1.AppearanceItemCaption.Font = new Font("Tahoma", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
             this.layoutControlGroup1.AppearanceItemCaption.Options.UseFont = true;
             this.layoutControlGroup1.CustomizationFormText = "Root";
             this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
@@ -925,16 +925,16 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.layoutControlGroup1.Items.AddRange(new BaseLayoutItem[] { this.layoutControlItem8, this.layoutControlItem7, this.layoutControlItemPriorytet, this.emptySpaceItem1, this.layoutControlItem12 });
             this.layoutControlGroup1.Location = new Point(0, 0);
             this.layoutControlGroup1.Name = "Root";
-            this.layoutControlGroup1.Size = new Size(0x373, 0x1df);
+            this.layoutControlGroup1.Size = new Size(883, 479);
             this.layoutControlGroup1.Text = "Root";
             this.layoutControlGroup1.TextVisible = false;
             this.layoutControlItem8.Control = this.simpleButtonTeksty;
             this.layoutControlItem8.CustomizationFormText = "layoutControlItem8";
             this.layoutControlItem8.Location = new Point(0, 0);
-            this.layoutControlItem8.MaxSize = new Size(0x52, 0x1a);
-            this.layoutControlItem8.MinSize = new Size(0x52, 0x1a);
+            this.layoutControlItem8.MaxSize = new Size(82, 26);
+            this.layoutControlItem8.MinSize = new Size(82, 26);
             this.layoutControlItem8.Name = "layoutControlItem8";
-            this.layoutControlItem8.Size = new Size(0x52, 0x1a);
+            this.layoutControlItem8.Size = new Size(82, 26);
             this.layoutControlItem8.SizeConstraintsType = SizeConstraintsType.Custom;
             this.layoutControlItem8.Text = "layoutControlItem8";
             this.layoutControlItem8.TextAlignMode = TextAlignModeItem.AutoSize;
@@ -943,11 +943,11 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.layoutControlItem8.TextVisible = false;
             this.layoutControlItem7.Control = this.checkEditWydrukDlaPacjenta;
             this.layoutControlItem7.CustomizationFormText = "layoutControlItem7";
-            this.layoutControlItem7.Location = new Point(0x1d1, 0);
-            this.layoutControlItem7.MaxSize = new Size(200, 0x1a);
-            this.layoutControlItem7.MinSize = new Size(200, 0x1a);
+            this.layoutControlItem7.Location = new Point(465, 0);
+            this.layoutControlItem7.MaxSize = new Size(200, 26);
+            this.layoutControlItem7.MinSize = new Size(200, 26);
             this.layoutControlItem7.Name = "layoutControlItem7";
-            this.layoutControlItem7.Size = new Size(200, 0x1a);
+            this.layoutControlItem7.Size = new Size(200, 26);
             this.layoutControlItem7.SizeConstraintsType = SizeConstraintsType.Custom;
             this.layoutControlItem7.Text = "layoutControlItem7";
             this.layoutControlItem7.TextSize = new Size(0, 0);
@@ -955,28 +955,28 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             this.layoutControlItem7.TextVisible = false;
             this.layoutControlItemPriorytet.Control = this.spinEdit1;
             this.layoutControlItemPriorytet.CustomizationFormText = "Priorytet";
-            this.layoutControlItemPriorytet.Location = new Point(0x299, 0);
-            this.layoutControlItemPriorytet.MaxSize = new Size(0xc6, 0x1a);
-            this.layoutControlItemPriorytet.MinSize = new Size(0xc6, 0x1a);
+            this.layoutControlItemPriorytet.Location = new Point(665, 0);
+            this.layoutControlItemPriorytet.MaxSize = new Size(198, 26);
+            this.layoutControlItemPriorytet.MinSize = new Size(198, 26);
             this.layoutControlItemPriorytet.Name = "layoutControlItemPriorytet";
-            this.layoutControlItemPriorytet.Size = new Size(0xc6, 0x1a);
+            this.layoutControlItemPriorytet.Size = new Size(198, 26);
             this.layoutControlItemPriorytet.SizeConstraintsType = SizeConstraintsType.Custom;
             this.layoutControlItemPriorytet.Text = "Priorytet";
             this.layoutControlItemPriorytet.TextAlignMode = TextAlignModeItem.CustomSize;
-            this.layoutControlItemPriorytet.TextSize = new Size(0x30, 0x10);
+            this.layoutControlItemPriorytet.TextSize = new Size(48, 16);
             this.layoutControlItemPriorytet.TextToControlDistance = 5;
             this.emptySpaceItem1.AllowHotTrack = false;
             this.emptySpaceItem1.CustomizationFormText = "emptySpaceItem1";
-            this.emptySpaceItem1.Location = new Point(0x52, 0);
+            this.emptySpaceItem1.Location = new Point(82, 0);
             this.emptySpaceItem1.Name = "emptySpaceItem1";
-            this.emptySpaceItem1.Size = new Size(0x17f, 0x1a);
+            this.emptySpaceItem1.Size = new Size(383, 26);
             this.emptySpaceItem1.Text = "emptySpaceItem1";
             this.emptySpaceItem1.TextSize = new Size(0, 0);
             this.layoutControlItem12.Control = this.opisPanelControl;
             this.layoutControlItem12.CustomizationFormText = "layoutControlItem12";
-            this.layoutControlItem12.Location = new Point(0, 0x1a);
+            this.layoutControlItem12.Location = new Point(0, 26);
             this.layoutControlItem12.Name = "layoutControlItem12";
-            this.layoutControlItem12.Size = new Size(0x35f, 0x1b1);
+            this.layoutControlItem12.Size = new Size(863, 433);
             this.layoutControlItem12.Text = "layoutControlItem12";
             this.layoutControlItem12.TextSize = new Size(0, 0);
             this.layoutControlItem12.TextToControlDistance = 0;
@@ -987,7 +987,7 @@ namespace OBDAVIA.Surgery.VisitDetailForms
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.layoutControl1);
             base.Name = "VisitDetailWywiad";
-            base.Size = new Size(0x373, 0x1df);
+            base.Size = new Size(883, 479);
             base.Load += new EventHandler(this.VisitDetailWywiad_Load);
             this.layoutControl1.EndInit();
             this.layoutControl1.ResumeLayout(false);
