@@ -221,12 +221,12 @@ namespace OBDAVIA.Surgery.Ewus
                 {
                     // Holds the error code and message appended to the login failure dialog. It
                     // stays empty when there is no exception.
-                    string sex = string.Empty;
+                    string opisBledu = string.Empty;
                     if (LastEwusEventArg != null && LastEwusEventArg.EwusException != null)
                     {
-                        sex = LastEwusEventArg.EwusException.EwusError.ToString() + " - " + LastEwusEventArg.EwusException.Exception.Message;
+                        opisBledu = LastEwusEventArg.EwusException.EwusError.ToString() + " - " + LastEwusEventArg.EwusException.Exception.Message;
                     }
-                    System.Windows.Forms.MessageBox.Show("Nieudana próba logowania do serwisu eWuś! Proszę sprawdzić parametry połączenia lub dane logowania w prametrach systemu." + Environment.NewLine + sex, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show("Nieudana próba logowania do serwisu eWuś! Proszę sprawdzić parametry połączenia lub dane logowania w prametrach systemu." + Environment.NewLine + opisBledu, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
             else

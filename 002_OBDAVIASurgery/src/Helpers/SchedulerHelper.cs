@@ -25,13 +25,13 @@ namespace OBDAVIA.Surgery.Helpers
                 {
                     // Every date is set to 1/1/1 and seconds are dropped, so only hour and minute
                     // are compared.
-                    var czsuKom = new DateTime(1, 1, 1, cell.Interval.Start.Hour, cell.Interval.Start.Minute, 0);
-                    var czsOd = new DateTime(1, 1, 1, odDatyDoDaty.OdDaty.Hour, odDatyDoDaty.OdDaty.Minute, 0);
-                    var czsDo = new DateTime(1, 1, 1, odDatyDoDaty.DoDaty.Hour, odDatyDoDaty.DoDaty.Minute, 0);
+                    var czasKomorki = new DateTime(1, 1, 1, cell.Interval.Start.Hour, cell.Interval.Start.Minute, 0);
+                    var czasOd = new DateTime(1, 1, 1, odDatyDoDaty.OdDaty.Hour, odDatyDoDaty.OdDaty.Minute, 0);
+                    var czasDo = new DateTime(1, 1, 1, odDatyDoDaty.DoDaty.Hour, odDatyDoDaty.DoDaty.Minute, 0);
 
                     // Start is inclusive and end is exclusive, so a cell starting exactly at the
                     // end hour is not shaded.
-                    if (czsuKom >= czsOd && czsuKom < czsDo)
+                    if (czasKomorki >= czasOd && czasKomorki < czasDo)
                         ((SchedulerViewCellBase) cell).Appearance.BackColor = System.Drawing.Color.DarkGray;
                 }
             }
