@@ -19,7 +19,7 @@ namespace OBDAVIA.Surgery.Properties
         internal static string DICT_ADD_EXISTS { get { return "Bieżący tekst nie został dodany do słownika ponieważ już się w nim znajduje."; } }
         internal static string DICT_ADD_SUCCESS { get { return "Dodanie tekstu do słownika zakończyło się powodzeniem."; } }
         internal static string DICT_DELETE { get { return "Czy usunąć bieżący tekst ze słownika?"; } }
-        internal static string DICT_DELETE_FAIL { get { return "Usunięcie tekstu ze słownika zakończyło się powodzeniem."; } }
+        internal static string DICT_DELETE_SUCCESS { get { return "Usunięcie tekstu ze słownika zakończyło się powodzeniem."; } }
         internal static string DICT_DELETE_NOT_EXISTS { get { return "Bieżący tekst nie został usunięty ze słownika ponieważ nie został w nim znaleziony."; } }
 
         internal static Bitmap Arrow_Right_2 { get { return blank(16); } }

@@ -492,7 +492,7 @@ namespace OBDAVIA.Surgery.Views {
                         if (DictText.UsunNazwe(Visit_Detail.Typ.Pacjent, cbEdit.Text, POD_RODZAJ_VIP))
                         {
                             cbEdit.Properties.Items.Remove(cbEdit.Text);
-                            MessageBox.Show(Resources.DICT_DELETE_FAIL, Resources.DIALOG_COMMIT_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(Resources.DICT_DELETE_SUCCESS, Resources.DIALOG_COMMIT_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         else
                         {
