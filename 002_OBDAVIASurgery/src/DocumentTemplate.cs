@@ -200,8 +200,7 @@ namespace OBDAVIA.Surgery
                         // several none is opened.
                         if (files.Count == 1)
                         {
-                            string fileName;
-                            docToStore.FileToStore.OtworzPlik(out fileName, true);
+                            docToStore.FileToStore.OtworzPlik(out _, true);
                         }
                     }
                     result = true;
