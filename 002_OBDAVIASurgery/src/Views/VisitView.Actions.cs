@@ -280,8 +280,8 @@ namespace OBDAVIA.Surgery.Views
                 {
                     List<Visit> wizyty = new List<Visit>();
                     wizyty.Add(Wizyta);
-                    XtraTabPage xtpVizitDetails = new XtraTabPage();
-                    InvoiceView vizitDetails = new InvoiceView(xtpVizitDetails, wizyty);
+                    XtraTabPage zakladkaFaktury = new XtraTabPage();
+                    InvoiceView widokFaktury = new InvoiceView(zakladkaFaktury, wizyty);
 
                     // The invoice tab is opened only when this view sits on a tab page inside a
                     // tab control; otherwise the invoice view is built but never shown.
@@ -294,9 +294,9 @@ namespace OBDAVIA.Surgery.Views
                             // The tab control's Tag holds 1 only while the new page is added and
                             // selected, and is cleared straight after.
                             tc.Tag = 1;
-                            tc.TabPages.Add(xtpVizitDetails);
-                            tc.SelectedTabPage = xtpVizitDetails;
-                            vizitDetails.UstawNazweZakladki();
+                            tc.TabPages.Add(zakladkaFaktury);
+                            tc.SelectedTabPage = zakladkaFaktury;
+                            widokFaktury.UstawNazweZakladki();
                             tc.Tag = null;
                         }
                     }
