@@ -514,12 +514,12 @@ namespace OBDAVIA.Surgery.Views {
 		{
 			// The kind being chosen is passed on, because the patient still holds the old kind
 			// here; a non-string new value counts as the PESEL kind.
-			string pesel = string.Empty;
+			string rodzaj = string.Empty;
 
 			string s = e.NewValue as string;
-			if(s != null) pesel = s;
+			if(s != null) rodzaj = s;
 
-			validatePesel(peselButtonEdit, pesel);
+			validatePesel(peselButtonEdit, rodzaj);
 		}
 
 		private void buttonEdit1_ButtonClick(object sender, ButtonPressedEventArgs e)

@@ -598,8 +598,8 @@ namespace OBDAVIA.Surgery.Views
             // Only when hosted in an XtraForm, that is opened as a dialog, is DialogResult set, and
             // only after a successful save; otherwise the dialog stays open with the errors shown.
             // In a tab this method just saves.
-            var tabPane = Parent as XtraForm;
-            if (tabPane != null && _saved) tabPane.DialogResult = DialogResult.OK;
+            var okno = Parent as XtraForm;
+            if (okno != null && _saved) okno.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
@@ -617,8 +617,8 @@ namespace OBDAVIA.Surgery.Views
             // The dialog result is set after Cancel, so the record is already reverted when the
             // form closes with Cancel.
             Cancel();
-            var tabPane = Parent as XtraForm;
-            if (tabPane != null) tabPane.DialogResult = DialogResult.Cancel;
+            var okno = Parent as XtraForm;
+            if (okno != null) okno.DialogResult = DialogResult.Cancel;
         }
     }
 }
