@@ -66,7 +66,7 @@ namespace OBDAVIA.Surgery
             // The Tag works as a suppress flag. While it is non-null, the change handler of this
             // check item is expected to ignore the change, so restoring the saved setting does not
             // count as a user action.
-            barCheckItemFilterExtended.Tag = (int) 1; //wyłącz metodę change dla kontrolki
+            barCheckItemFilterExtended.Tag = 1; //wyłącz metodę change dla kontrolki
             barCheckItemFilterExtended.Checked = User.CurrentUser.ParametryUzytkownika.FilterExtended;
             // The Tag is cleared only after Checked is set, so later user clicks reach the change
             // handler again.
@@ -617,7 +617,7 @@ namespace OBDAVIA.Surgery
         private static BaseView getBaseViewFromPage(XtraTabPage page)
         {
             return
-                page.Controls.OfType<BaseView>().Select(o => o).FirstOrDefault();
+                page.Controls.OfType<BaseView>().FirstOrDefault();
         }
 
         private void saveSimpleButton_Click(object sender, EventArgs e)

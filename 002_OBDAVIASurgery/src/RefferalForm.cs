@@ -86,12 +86,12 @@ namespace OBDAVIA.Surgery
             _skierowanieKontrolka.InEdit = _skierowanieKontrolka.CurrentSkierowanie.Id == 0;
             Size rozmiar = User.CurrentDoctor.ParametryUzytkownika.SkierowanieFormSize;
             // A height of 0 means no size was stored, so the designer size is kept.
-            if (rozmiar.Height != (decimal) 0)
+            if (rozmiar.Height != 0)
                 Size = rozmiar;
             Point pozycja = User.CurrentDoctor.ParametryUzytkownika.SkierowanieFormLocation;
             // The stored location is applied only when X is non-zero, so a saved position at X = 0
             // is not restored and the form falls back to CenterScreen.
-            if (pozycja.X != (decimal)0)
+            if (pozycja.X != 0)
             {
                 StartPosition = FormStartPosition.Manual;
                 Location = pozycja;

@@ -358,27 +358,27 @@ namespace OBDAVIA.Surgery.Reports
 
             if (zwolnienie.KodA == TakNie.Tak)
             {
-                kody = $"{kody}{"A"}";
+                kody += "A";
             }
 
             if (zwolnienie.KodB == TakNie.Tak)
             {
-                kody = $"{kody}{"B"}";
+                kody += "B";
             }
 
             if (zwolnienie.KodC == TakNie.Tak)
             {
-                kody = $"{kody}{"C"}";
+                kody += "C";
             }
 
             if (zwolnienie.KodD == TakNie.Tak)
             {
-                kody = $"{kody}{"D"}";
+                kody += "D";
             }
 
             if (zwolnienie.KodE == TakNie.Tak)
             {
-                kody = $"{kody}{"E"}";
+                kody += "E";
             }
 
             // When no code equals TakNie.Tak, the string stays empty and all four code boxes are

@@ -228,7 +228,7 @@ namespace OBDAVIA.Surgery.Views {
             // instead of comparing against an ancient date.
             if (val > new DateTime(1901, 1, 1))
             {
-                barEditItemOd.EditValue = (object) val;
+                barEditItemOd.EditValue = val;
             }
             else
             {
@@ -249,7 +249,7 @@ namespace OBDAVIA.Surgery.Views {
 
             if (val > new DateTime(1901, 1, 1))
             {
-                barEditItemDo.EditValue = (object) val;
+                barEditItemDo.EditValue = val;
             }
             else
             {

@@ -479,7 +479,7 @@ namespace OBDAVIA.Surgery.Views
         private void wprowadzDokNaPodstawie()
         {
             // A visit without a patient passes 0 as the patient id.
-            Document document = OBDAVIA.Surgery.Find.DocumentFind.GetDocument((int)(long)(Wizyta.PacjentId ?? 0));
+            Document document = OBDAVIA.Surgery.Find.DocumentFind.GetDocument((int)(Wizyta.PacjentId ?? 0));
             if (document != null)
             {
                 if (document.FileToStore != null)
