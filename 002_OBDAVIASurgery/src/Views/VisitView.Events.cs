@@ -69,13 +69,13 @@ namespace OBDAVIA.Surgery.Views
             Icd10 icd10 = Icd10.ByCode(kodIcd10);
             if (icd10 != null)
             {
-                IEnumerable<string> e = (rozpoznanieBindingSource.DataSource as IList<KodNazwa>).Where<KodNazwa>(find => find.Kod == kodIcd10).Select<KodNazwa, string>(find => find.Nazwa);
-                KodNazwa obj = new KodNazwa(kodIcd10, icd10.Nazwa);
+                IEnumerable<string> nazwy = (rozpoznanieBindingSource.DataSource as IList<KodNazwa>).Where(find => find.Kod == kodIcd10).Select(find => find.Nazwa);
+                KodNazwa pozycja = new KodNazwa(kodIcd10, icd10.Nazwa);
                 // The code is added only when no entry with the same code exists, so picking it
                 // again adds no duplicate.
-                if (e == null || e.Count<string>() == 0)
+                if (nazwy == null || nazwy.Count() == 0)
                 {
-                    (this.rozpoznanieBindingSource.DataSource as List<KodNazwa>).Add(obj);
+                    (this.rozpoznanieBindingSource.DataSource as List<KodNazwa>).Add(pozycja);
                     rozpoznanieBindingSource.ResetBindings(false);
                 }
             }
@@ -88,13 +88,13 @@ namespace OBDAVIA.Surgery.Views
             Icd9 icd9 = Icd9.ByCode(kodIcd9);
             if (icd9 != null)
             {
-                IEnumerable<string> e = (kodNazwaBindingSource.DataSource as IList<KodNazwa>).Where<KodNazwa>(find => find.Kod == kodIcd9).Select<KodNazwa, string>(find => find.Nazwa);
-                KodNazwa obj = new KodNazwa(kodIcd9, icd9.Nazwa);
+                IEnumerable<string> nazwy = (kodNazwaBindingSource.DataSource as IList<KodNazwa>).Where(find => find.Kod == kodIcd9).Select(find => find.Nazwa);
+                KodNazwa pozycja = new KodNazwa(kodIcd9, icd9.Nazwa);
                 // The same no-duplicate rule applies to ICD-9 codes. The list is rebound after
                 // adding so the grid sees the new item.
-                if (e == null || e.Count<string>() == 0)
+                if (nazwy == null || nazwy.Count() == 0)
                 {
-                    _listaKodow.Add(obj);
+                    _listaKodow.Add(pozycja);
                     kodNazwaBindingSource.DataSource = _listaKodow;
                     kodNazwaBindingSource.ResetBindings(false);
                 }
@@ -162,7 +162,7 @@ namespace OBDAVIA.Surgery.Views
             if (iloscDniRepositoryItemSpinEdit.Tag == null && sender != null && sender is SpinEdit)
             {
                 Int32 wartosc = (int)(sender as SpinEdit).Value;
-                if (this._currentDetail.Zwolnienie_IloscDni != (int)wartosc)
+                if (this._currentDetail.Zwolnienie_IloscDni != wartosc)
                 {
                     // Setting this Tag makes the date handler skip its end-date branch while the
                     // row is refreshed after the day count changes.
@@ -431,7 +431,7 @@ namespace OBDAVIA.Surgery.Views
                 // ResetBindings(true) also refreshes the binding metadata.
                 if (this.Wizyta.PlatnikId != this._visitContainer.InstitutionId)
                 {
-                    this.Wizyta.PlatnikId = new long?(this._visitContainer.InstitutionId);
+                    this.Wizyta.PlatnikId = this._visitContainer.InstitutionId;
                     this.ViewBindingSource.ResetCurrentItem();
                     this.ViewBindingSource.ResetBindings(true);
                 }
@@ -444,9 +444,9 @@ namespace OBDAVIA.Surgery.Views
             {
                 // The office is stored first and then applied through SetGabinet before
                 // validation, so the error state reflects the value just chosen.
-                this.Wizyta.GabinetId = new long?(ViewLayoutHelper.GetLookupEditValue(sender));
+                this.Wizyta.GabinetId = ViewLayoutHelper.GetLookupEditValue(sender);
                 this.Wizyta.SetGabinet(this._model);
-                this.validateGabinet(new long?(ViewLayoutHelper.GetLookupEditValue(sender)));
+                this.validateGabinet(ViewLayoutHelper.GetLookupEditValue(sender));
                 this.ViewBindingSource.ResetBindings(false);
             }
         }
@@ -567,47 +567,47 @@ namespace OBDAVIA.Surgery.Views
             List<Visit_Detail> visit_Details = null;
             if (e.Item == navigationBarItemUsluga)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Usluga).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Usluga).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzUsluge);
             }
             else if (e.Item == navigationBarItemWywiad)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Wywiad).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Wywiad).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzWywiad);
             }
             else if (e.Item == navigationBarItemBadanie)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Badanie).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Badanie).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzBadanie);
             }
             else if (e.Item == navigationBarItemRozpoznanie)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Rozpoznanie).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Rozpoznanie).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzRozpoznanie);
             }
             else if (e.Item == navigationBarItemZalecenie)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Zalecenie).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Zalecenie).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(wprowadzZalecenie);
             }
             else if (e.Item == navigationBarItemRecepta)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Recepta).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Recepta).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(newRecepta);
             }
             else if (e.Item == navigationBarItemSkierowanie)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Skierowanie).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Skierowanie).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(newSkierowanie);
             }
             else if (e.Item == navigationBarItemZwolnienie)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Zwolnienie).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Zwolnienie).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(newZwolnienie);
             }
             else if (e.Item == navigationBarItemDokument)
             {
-                visit_Details = Wizyta.Visit_Details.Where<Visit_Detail>(p => p.Typ_Id == Visit_Detail.Typ.Dokument).ToList<Visit_Detail>();
+                visit_Details = Wizyta.Visit_Details.Where(p => p.Typ_Id == Visit_Detail.Typ.Dokument).ToList();
                 _peekVisitDetail.PeekNewExecute = new PeekNewExecute(newDokument);
             }
 
