@@ -226,7 +226,7 @@ namespace OBDAVIA.Surgery.Views
             {
                 // The colour follows the stored verification code, not the label text. Any value
                 // other than VValid, including null, is shown in red.
-                if ((int?)Wizyta.EwusVerificationCode == (int)EwusVerification.Verification.ZUprawnieniami)
+                if (Wizyta.EwusVerificationCode == (int)EwusVerification.Verification.ZUprawnieniami)
                 {
                     labelEwusStatus.ForeColor = Color.Green;
                 }
@@ -849,7 +849,7 @@ namespace OBDAVIA.Surgery.Views
                         _currentDetail.WywiadTypId = (int)lu.EditValue;
                         // The type's display text becomes the name only for values 1 to 98. Zero,
                         // negatives and 99 or more keep the current name.
-                        if ((int)lu.EditValue > 0 && (int)lu.EditValue < 99)
+                        if ((int)lu.EditValue > 0 && (int)lu.EditValue < (int)Visit_Detail.TypWywiadu.Inne)
                         {
                             _currentDetail.Nazwa = lu.Text;
                         }
