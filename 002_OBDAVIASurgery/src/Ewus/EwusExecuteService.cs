@@ -153,7 +153,7 @@ namespace OBDAVIA.Surgery.Ewus
             // -2 marks an entry with no ID number, and no request is sent for it.
             if (string.IsNullOrEmpty(pacjent.PeselToVerify))
             {
-                pacjent.VerificationCode = -2;
+                pacjent.VerificationCode = (int)EwusVerification.Verification.BrakPesela;
                 return;
             }
 
@@ -215,12 +215,12 @@ namespace OBDAVIA.Surgery.Ewus
                 {
                     // -1 marks a transport or parse failure. If there is no response at all, the
                     // code is left as it was.
-                    pacjent.VerificationCode = -1;
+                    pacjent.VerificationCode = (int)EwusVerification.Verification.BladWeryfikacji;
                 }
             }
             catch (Exception)
             {
-                pacjent.VerificationCode = -1;
+                pacjent.VerificationCode = (int)EwusVerification.Verification.BladWeryfikacji;
             }
         }
 

@@ -99,17 +99,17 @@ namespace OBDAVIA.Surgery.Ewus
                                         // block) gives 3, BrakOsoby. Any other value leaves
                                         // VerificationCode at its default.
                                         if (so.status_cwu == 0)
-                                            pacjent.VerificationCode = 3;
+                                            pacjent.VerificationCode = (int)EwusVerification.Verification.BrakOsoby;
                                         switch (pacjent.StatusUbezpValue)
                                         {
                                             case "1" :
-                                                pacjent.VerificationCode = 1;
+                                                pacjent.VerificationCode = (int)EwusVerification.Verification.ZUprawnieniami;
                                                 break;
                                             case "0":
-                                                pacjent.VerificationCode = 2;
+                                                pacjent.VerificationCode = (int)EwusVerification.Verification.BezUprawnien;
                                                 break;
                                             case "-1":
-                                                pacjent.VerificationCode = 5;
+                                                pacjent.VerificationCode = (int)EwusVerification.Verification.PeselNieaktualny;
                                                 break;
                                         }
 
@@ -200,7 +200,7 @@ namespace OBDAVIA.Surgery.Ewus
 
                                         pacjent.Date = DateTime.Today;
                                         pacjent.PeselToVerify = pesel;
-                                        pacjent.VerificationCode = 4;
+                                        pacjent.VerificationCode = (int)EwusVerification.Verification.NiepoprawnyNumerPesel;
 
                                         pacjent.SetVerificationCodeInVisit();
 
