@@ -75,7 +75,7 @@ namespace OBDAVIA.Surgery
                 string archiveFile = Path.Combine(Parameter.Instance.FolderKopiiZapasowej, $"DoctorsOfficeBackup{DateTime.Now:yyyyMMdd_HHmmss}.bak");
                 ce = Backup7zip.Backup(ProgramConfig.Folder_dokumentow, ProgramConfig.DbFileName, archiveFile, null);
                 
-                if (ce == 0)
+                if (ce == Backup7zip.Wykonano)
                 {
                     if (showMessages)
                     {
@@ -87,9 +87,9 @@ namespace OBDAVIA.Surgery
                 {
                     if (showMessages)
                     {
-                        // Code 1 gets its own message asking the user to close other programs
+                        // Files in use get their own message asking the user to close other programs
                         // holding the document archive open.
-                        if (ce == 1)
+                        if (ce == Backup7zip.PlikiWUzyciu)
                         {
                             MessageBox.Show("Nastąpiły problemy podczas wykonania kopii zapasowej! Proszę zamknąć wszystkie inne programy, w których może być otwarty plik z archiwum dokumentów i ponowić wykonanie kopii zapasowej", "Błąd",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -129,10 +129,10 @@ namespace OBDAVIA.Surgery
                     // restore is refused if that backup fails.
                     int ce = WykonajKopieZapasowa(false);
 
-                    if (ce == 0)
+                    if (ce == Backup7zip.Wykonano)
                     {
                         int res = Backup7zip.Restore(backupFile, folder, null);
-                        if (res == 0)
+                        if (res == Backup7zip.Wykonano)
                         {
                             MessageBox.Show("Odczyt backupu zakończony pomyślnie! Teraz nastąpi zrestartowanie programu w celu zapewnienia poprawnego działania aplikacji.", "Informacja",
                                             MessageBoxButtons.OK, MessageBoxIcon.Information);
