@@ -195,8 +195,6 @@ namespace OBDAVIA.Surgery.Controls
         {
             if (GridViewVisits.GetFocusedRow() is Visit wizyta)
             {
-                var parentTab = Parent as XtraTabPage;
-                var tabControl = parentTab?.TabControl;
                 GoogleLikeMenu.ShowVisitView(wizyta.Id);
             }
         }
@@ -241,7 +239,7 @@ namespace OBDAVIA.Surgery.Controls
         {
             if (_ribbonConfig.Filtr.OdDaty.Value is DateTime dateOd)
             {
-                _odDaty = (DateTime)_ribbonConfig.Filtr.OdDaty.Value;
+                _odDaty = dateOd;
                 return;
             }
             _odDaty = default(DateTime);
@@ -255,7 +253,7 @@ namespace OBDAVIA.Surgery.Controls
         {
             if (_ribbonConfig.Filtr.DoDaty.Value is DateTime dateDo)
             {
-                _doDaty = (DateTime)_ribbonConfig.Filtr.DoDaty.Value;
+                _doDaty = dateDo;
                 return;
             }
             _doDaty = default(DateTime);

@@ -103,21 +103,21 @@ namespace OBDAVIA.Surgery.Views
                     // These status names are compared as plain text against NazwaTypu. They must
                     // match the stored names exactly, or no cards will pass the filter.
                     value = "[NazwaTypu] = 'Zakończona'";
-                    this.layoutView1.ActiveFilter.Add((GridColumn) this.colNazwaTypu, new ColumnFilterInfo(value, ""));
+                    this.layoutView1.ActiveFilter.Add(this.colNazwaTypu, new ColumnFilterInfo(value, ""));
                     break;
                 case OkresCzasu.DodatkowyFiltrEnum.WszystkieAktywne:
-                    value = $"[NazwaTypu] IN ('Planowana', 'W trakcie')";
-                    this.layoutView1.ActiveFilter.Add((GridColumn)this.colNazwaTypu, new ColumnFilterInfo(value, ""));
+                    value = "[NazwaTypu] IN ('Planowana', 'W trakcie')";
+                    this.layoutView1.ActiveFilter.Add(this.colNazwaTypu, new ColumnFilterInfo(value, ""));
                     break;
                 case OkresCzasu.DodatkowyFiltrEnum.DoZapłaty:
                     value = "[NazwaTypu] = 'Zakończona'";
-                    this.layoutView1.ActiveFilter.Add((GridColumn) this.colNazwaTypu, new ColumnFilterInfo(value, ""));
+                    this.layoutView1.ActiveFilter.Add(this.colNazwaTypu, new ColumnFilterInfo(value, ""));
                     // The two column filters are combined, so only finished visits that still have
                     // an amount due above zero remain.
-                    this.layoutView1.ActiveFilter.Add((GridColumn)colDo_zaplaty, new ColumnFilterInfo($"{this.colDo_zaplaty.FieldName}>0", ""));
+                    this.layoutView1.ActiveFilter.Add(colDo_zaplaty, new ColumnFilterInfo($"{this.colDo_zaplaty.FieldName}>0", ""));
                     break;
                 case OkresCzasu.DodatkowyFiltrEnum.Zapłacono:
-                    this.layoutView1.ActiveFilter.Add((GridColumn) this.colDo_zaplaty, new ColumnFilterInfo($"{this.colDo_zaplaty.FieldName}=0", ""));
+                    this.layoutView1.ActiveFilter.Add(this.colDo_zaplaty, new ColumnFilterInfo($"{this.colDo_zaplaty.FieldName}=0", ""));
                     break;
             }
             // Binding is resumed before the refresh, so the new filter is applied to live data.
@@ -207,7 +207,7 @@ namespace OBDAVIA.Surgery.Views
             if (visit != null)
             {
                 // Planned visits show their status name in bold.
-                if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowana && e.Column == (GridColumn)this.colNazwaTypu)
+                if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowana && e.Column == this.colNazwaTypu)
                 {
                     Font newFont = new Font(e.Appearance.Font, FontStyle.Bold);
                     e.Appearance.Font = newFont;
