@@ -168,8 +168,7 @@ namespace OBDAVIA.Surgery.Reports
             // never copied onto itself.
             if (_logoPath != logoPathFrom)
             {
-                string fileName = Path.Combine(
-                    Path.GetFileName(logoPathFrom));
+                string fileName = Path.GetFileName(logoPathFrom);
                 
                 string destDir = Path.Combine(ProgramConfig.Folder_dokumentow, LogoFolder);
                 // Does nothing when the folder already exists.

@@ -413,7 +413,7 @@ namespace OBDAVIA.Surgery.Views
             {
                 // The free-slot check is skipped when the doctor has turned off the visit date
                 // warning.
-                bool zapisz = User.CurrentDoctor.WylaczKomunikatDatyWizyty == true ? true : Wizyta.CzyWWolnymTerminie();
+                bool zapisz = User.CurrentDoctor.WylaczKomunikatDatyWizyty == true || Wizyta.CzyWWolnymTerminie();
 
                 if (!zapisz)
                 {
@@ -535,7 +535,6 @@ namespace OBDAVIA.Surgery.Views
                         {
                             if (df.ShowDialog() == DialogResult.OK)
                             {
-                                var row = gridViewBadania.GetFocusedRow();
                                 gridViewBadania.RefreshRow(gridViewBadania.GetFocusedDataSourceRowIndex());
                                 Wizyta.AktualizujKwoty();
                                 ViewBindingSource.ResetCurrentItem();
@@ -562,7 +561,6 @@ namespace OBDAVIA.Surgery.Views
                                     // codes offered in the view.
                                     dodajIcd10DoListy(vd.Rozpoznanie_icd10_kod);
                                 }
-                                var row = gridViewBadania.GetFocusedRow();
                                 gridViewBadania.RefreshRow(gridViewBadania.GetFocusedDataSourceRowIndex());
                                 Wizyta.AktualizujKwoty();
                                 ViewBindingSource.ResetCurrentItem();
