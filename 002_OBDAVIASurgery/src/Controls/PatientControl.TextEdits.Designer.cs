@@ -42,8 +42,8 @@ namespace OBDAVIA.Surgery.Controls
             this.dateEdit1.Properties.Appearance.Options.UseFont = true;
             this.dateEdit1.Properties.AppearanceDropDown.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.dateEdit1.Properties.AppearanceDropDown.Options.UseFont = true;
-			var serializetu = new SerializableAppearanceObject();
-            this.dateEdit1.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Delete, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(System.Windows.Forms.Keys.None), serializetu, "", null, null, true) } );
+			var serializableAppearanceObject1 = new SerializableAppearanceObject();
+            this.dateEdit1.Properties.Buttons.AddRange(new[] { new EditorButton(ButtonPredefines.Delete, "", 18, true, true, false, ImageLocation.MiddleCenter, null, new KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, "", null, null, true) } );
             this.dateEdit1.Properties.CalendarTimeProperties.Buttons.AddRange( new[] { new EditorButton() } );
             this.dateEdit1.Size = new System.Drawing.Size( 152, 22 );
 		    this.dateEdit1.StyleController = this.dataLayoutControl1;
