@@ -266,7 +266,7 @@ namespace OBDAVIA.Surgery.Controls
         {
             if (tabContr != null)
             {
-                bool b = false;
+                bool czyIstnieje = false;
                 foreach (XtraTabPage xtp in tabContr.TabPages)
                 {
                     //dla wszystkich kontrolek w zakładce
@@ -274,14 +274,14 @@ namespace OBDAVIA.Surgery.Controls
                     {
                         if (xc is LeaveList)
                         {
-                            b = true;
+                            czyIstnieje = true;
                             tabContr.SelectedTabPage = xtp;
                             break;
                         }
-                        if (b) break;
+                        if (czyIstnieje) break;
                     }
                 }
-                if (!b)
+                if (!czyIstnieje)
                 {
                     XtraTabPage tp = new XtraTabPage();
                     LeaveList le = new LeaveList(tp, odDaty, doDaty);

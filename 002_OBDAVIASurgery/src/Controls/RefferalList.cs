@@ -231,36 +231,36 @@ namespace OBDAVIA.Surgery.Controls
 		{
 			if (tabContr != null)
 			{
-				bool flag = false;
+				bool czyIstnieje = false;
 				foreach (XtraTabPage xtraTabPage in tabContr.TabPages)
 				{
 					foreach (object control in xtraTabPage.Controls)
 					{
 						if (control is RefferalList)
 						{
-							flag = true;
+							czyIstnieje = true;
 							tabContr.SelectedTabPage = xtraTabPage;
 							break;
 						}
 						// Once a match is found, the outer loop still visits the remaining pages,
 						// but it selects nothing more.
-						if (flag)
+						if (czyIstnieje)
 						{
 							break;
 						}
 					}
 				}
-				if (!flag)
+				if (!czyIstnieje)
 				{
-					XtraTabPage xtraTabPage2 = new XtraTabPage();
-					new RefferalList(xtraTabPage2, odDaty, doDaty);
-					xtraTabPage2.Text = "Skierowania";
-					tabContr.TabPages.Add(xtraTabPage2);
+					XtraTabPage nowaZakladka = new XtraTabPage();
+					new RefferalList(nowaZakladka, odDaty, doDaty);
+					nowaZakladka.Text = "Skierowania";
+					tabContr.TabPages.Add(nowaZakladka);
 					// Tag is set to 1 only while the new page is selected, so handlers watching
 					// the tab control can see that this selection comes from code; it is cleared
 					// right after.
 					tabContr.Tag = 1;
-					tabContr.SelectedTabPage = xtraTabPage2;
+					tabContr.SelectedTabPage = nowaZakladka;
 					tabContr.Tag = null;
 				}
 			}
