@@ -187,7 +187,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             {
                 if (DataOd.HasValue && DataDo.HasValue)
                 {
-                    return Visit_Detail.ZmianaDatyZwolnien(DataOd.Value.Date, DataDo.Value.Date);
+                    return Visit_Detail.IloscDniZwolnienia(DataOd.Value.Date, DataDo.Value.Date);
                 }
                 return null;
             }

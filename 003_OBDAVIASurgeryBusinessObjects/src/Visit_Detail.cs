@@ -582,7 +582,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// Counts both ends of the leave, so the same start and end date gives 1 day and the 1st to
         /// the 10th gives 10. A start after the end gives zero or a negative count.
         /// </summary>
-        public static int ZmianaDatyZwolnien(DateTime odDaty, DateTime doDaty)
+        public static int IloscDniZwolnienia(DateTime odDaty, DateTime doDaty)
         {
             return (doDaty - odDaty).Days + 1;
         }
@@ -599,7 +599,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             {
                 var m_zwolnienie_od = _zwolnienie_od.Value;
                 var m_zwolnienie_do = _zwolnienie_do.Value;
-                _zwolnienie_IloscDni = ZmianaDatyZwolnien(m_zwolnienie_od, m_zwolnienie_do);
+                _zwolnienie_IloscDni = IloscDniZwolnienia(m_zwolnienie_od, m_zwolnienie_do);
             }
             else _zwolnienie_IloscDni = 0;
             _zwolnienie_ilosc_dni_zmieniane = false;

@@ -562,11 +562,11 @@ namespace OBDAVIA.Surgery.Views
                     }
                     else if (lu.EditValue is long)
                     {
-                        long print_price_id = (long)lu.EditValue;
-                        if (print_price_id != _currentDetail.PriceId)
+                        long priceId = (long)lu.EditValue;
+                        if (priceId != _currentDetail.PriceId)
                         {
                             // The second argument is false. Its effect is defined inside SetPrice.
-                            _currentDetail.SetPrice(print_price_id, false);
+                            _currentDetail.SetPrice(priceId, false);
                             this.visitDetailBindingSource.ResetCurrentItem();
                             InEdit = true;
                         }
