@@ -181,7 +181,7 @@ namespace DevExpress.XtraLayout
             bool open = shown && g.Expanded;
             var items = g.Items.ToList();
             var rows = DesignRows(g);
-            int bottom = items.Where(IsVisibleSetting).Select(i => rows[i].X + rows[i].Y).DefaultIfEmpty(0).Max();
+            int bottom = ContentBottom(items, rows);
             var designContent = new Size(Math.Max(0, design.Width - ins[0] - ins[2]), Math.Max(bottom, design.Height - ins[1] - ins[3]));
             var content = new Rectangle(bounds.X + ins[0], bounds.Y + ins[1], Math.Max(0, bounds.Width - ins[0] - ins[2]), Math.Max(0, bounds.Height - ins[1] - ins[3]));
 
@@ -233,11 +233,17 @@ namespace DevExpress.XtraLayout
                 {
                     var ins = GroupInsets(ig);
                     var inner = DesignRows(ig);
-                    h = Math.Max(h, ins[1] + ins[3] + ig.Items.Where(IsVisibleSetting).Select(x => inner[x].X + inner[x].Y).DefaultIfEmpty(0).Max());
+                    h = Math.Max(h, ins[1] + ins[3] + ContentBottom(ig.Items, inner));
                 }
                 rows[i] = new Point(i.Location.Y + shift, h);
             }
             return rows;
+        }
+
+        /// <summary>Design bottom of a group's shown items, from their rows (DesignRows).</summary>
+        private int ContentBottom(IEnumerable<BaseLayoutItem> items, Dictionary<BaseLayoutItem, Point> rows)
+        {
+            return items.Where(IsVisibleSetting).Select(i => rows[i].X + rows[i].Y).DefaultIfEmpty(0).Max();
         }
 
         private int CollapsedHeight(LayoutControlGroup g)
