@@ -86,6 +86,12 @@ namespace OBDAVIA.Tests
             return shown;
         }
 
+        /// <summary> The card's "Dane opiekunów" layout group. </summary>
+        private static LayoutControlGroup grupaOpiekunow(Control card)
+        {
+            return StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>().First(g => g.Text == "Dane opiekunów");
+        }
+
         private static void kliknij(Form menu, string przycisk)
         {
             var button = (SimpleButton)StartTests.All(menu).First(c => c.Name == przycisk);
@@ -254,8 +260,7 @@ namespace OBDAVIA.Tests
                 Assert.True(((BaseView)StartTests.ActiveView(menu)).OnNewPatientClicked());
                 var card = (PatientView)StartTests.ActiveView(menu);
                 // The "Dane opiekunów" group opens as its +/- button does.
-                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
-                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                grupaOpiekunow(card).Expanded = true;
                 Application.DoEvents();
                 var shown = wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
                 {
@@ -279,8 +284,7 @@ namespace OBDAVIA.Tests
             {
                 GoogleLikeMenu.ShowPatientView(Patient.Klienci().Single().Id);
                 var card = (PatientView)StartTests.ActiveView(menu);
-                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
-                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                grupaOpiekunow(card).Expanded = true;
                 Application.DoEvents();
                 var przyciski = new List<SimpleButton>();
                 wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
@@ -306,8 +310,7 @@ namespace OBDAVIA.Tests
                 var card = (PatientView)StartTests.ActiveView(menu);
                 menu.Activate();
                 wpisz(card, "comboBoxEditJednostka", "JW 1234");
-                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
-                    .First(g => g.Text == "Dane opiekunów").Expanded = true;
+                grupaOpiekunow(card).Expanded = true;
                 Application.DoEvents();
                 wOknach(menu, () => przycisk(card, "klientSearchLookUpEdit", 1), dialog =>
                 {
@@ -342,8 +345,7 @@ namespace OBDAVIA.Tests
                 Assert.True(uwagi.Top >= kod.Bottom, uwagi.Top + " " + kod.Bottom);
                 int rozwiniete = uwagi.Top;
 
-                StartTests.All(card).OfType<LayoutControl>().SelectMany(l => l.Items).OfType<LayoutControlGroup>()
-                    .First(g => g.Text == "Dane opiekunów").Expanded = false;
+                grupaOpiekunow(card).Expanded = false;
                 Application.DoEvents();
                 Assert.False(kod.Visible);
                 Assert.True(uwagi.Top < rozwiniete);
