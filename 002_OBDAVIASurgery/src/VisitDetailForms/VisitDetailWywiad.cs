@@ -281,8 +281,8 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 {
                     string tag = (string) this.opisTabControl.SelectedTabPage.Tag;
                     // Example: the "Hospitalizacje" tab has tag "3", so the text code becomes
-                    // "TYPW3" and typWywiadu is 3. With tag "99", typWywiadu is still 99 after parsing, but the
-                    // code stays Opis.
+                    // "TYPW3" and typWywiadu is 3. With tag "99", typWywiadu is still 99 after
+                    // parsing, but the code stays Opis.
                     if (!string.IsNullOrEmpty(tag) && (int.TryParse(tag, out typWywiadu) && (typWywiadu < (int)BusinessObjects.Visit_Detail.TypWywiadu.Inne)))
                     {
                         kodTekstu = "TYPW" + tag;
