@@ -239,9 +239,10 @@ namespace OBDAVIA.Surgery.Controls
             {
                 return;
             }
-            // Dropped calls are not replayed. Options changed during a load take effect only on
-            // the next refresh.
+            // Dropped calls are not replayed, except that a patient change during a load starts a
+            // new load. Options changed during a load take effect only on the next refresh.
             _refreshRunning = true;
+            int pacjentId = _pacjentId;
             progressPanel1.Visible = true;
             progressPanel1.Refresh();
             progressPanel2.Visible = true;
@@ -252,31 +253,41 @@ namespace OBDAVIA.Surgery.Controls
             List<Visit_Detail> badaniaPodmiotowe = null, badania = null;
             List<Visit> komentarze = null;
 
-            await Task.Factory.StartNew(async () =>
+            try
             {
-                // In joined mode the subjective list stays null and its tab is hidden. The join
-                // flag is passed inverted to BadaniaAsync.
-                if (!examinationsJoinBarCheckItem.Checked)
+                await Task.Run(async () =>
                 {
-                    badaniaPodmiotowe = await Visit_Detail.Wyszukaj.BadaniaPodmiotoweAsync(_pacjentId);
+                    // In joined mode the subjective list stays null and its tab is hidden. The join
+                    // flag is passed inverted to BadaniaAsync.
+                    if (!examinationsJoinBarCheckItem.Checked)
+                    {
+                        badaniaPodmiotowe = await Visit_Detail.Wyszukaj.BadaniaPodmiotoweAsync(_pacjentId);
+                    }
+                    badania = await Visit_Detail.Wyszukaj.BadaniaAsync(_pacjentId, !examinationsJoinBarCheckItem.Checked);
+                    komentarze = await Visit.Wyszukaj.DlaPacjentaAsync(_pacjentId, false);
+                    // The property setters rebind grids, so they are marshalled back to the UI thread.
+                    this.Invoke((Action)(()=> {
+                        BadaniaPodmiotowe = badaniaPodmiotowe;
+                        Badania = badania;
+                        Komentarze = komentarze;
+                    }));
+                });
+                if (showDocumentsBarCheckItem.Checked)
+                {
+                    await refreshDocumentsDataAsync(prescriptionsBarCheckItem.Checked, refferalsBarCheckItem.Checked, leavesBarCheckItem.Checked, filesBarCheckItem.Checked);
                 }
-                badania = await Visit_Detail.Wyszukaj.BadaniaAsync(_pacjentId, !examinationsJoinBarCheckItem.Checked);
-                komentarze = await Visit.Wyszukaj.DlaPacjentaAsync(_pacjentId, false);
-                _refreshRunning = false;
-                // The property setters rebind grids, so they are marshalled back to the UI thread.
-                this.Invoke((Action)(()=> {
-                    BadaniaPodmiotowe = badaniaPodmiotowe;
-                    Badania = badania;
-                    Komentarze = komentarze;
-                }));
-            });
-            if (showDocumentsBarCheckItem.Checked)
-            {
-                await refreshDocumentsDataAsync(prescriptionsBarCheckItem.Checked, refferalsBarCheckItem.Checked, leavesBarCheckItem.Checked, filesBarCheckItem.Checked);
             }
-            progressPanel1.Visible = false;
-            progressPanel2.Visible = false;
-            progressPanel3.Visible = false;
+            finally
+            {
+                _refreshRunning = false;
+                progressPanel1.Visible = false;
+                progressPanel2.Visible = false;
+                progressPanel3.Visible = false;
+                if (_pacjentId != pacjentId)
+                {
+                    RefreshData();
+                }
+            }
         }
         /// <summary>
         /// Builds one combined list of the selected document kinds. The grid groups and sorts it by
