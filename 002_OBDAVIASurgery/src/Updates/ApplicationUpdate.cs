@@ -77,11 +77,17 @@ namespace OBDAVIA.Surgery.Updates
 				IsUpdating = true;
 
 				// Handlers are added on every call and never removed, so calling this again on the
-				// same deployment stacks duplicate handlers. The completion handler restarts the
-				// process, and nothing after it runs.
+				// same deployment stacks duplicate handlers. On success the completion handler
+				// restarts the process, and nothing after it runs.
 				_currentDeployment.UpdateCompleted += delegate(object d, AsyncCompletedEventArgs e)
 				{
 					IsUpdating = false;
+					if (e.Cancelled || e.Error != null)
+					{
+						MessageBox.Show("Nie udało się zaktualizować aplikacji. " +
+							(e.Error != null ? "Błąd: " + e.Error.Message : ""));
+						return;
+					}
 					MessageBox.Show("Aplikacja została zaktualizowana i zostanie uruchomiona ponownie.",
 						"Informacja", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
