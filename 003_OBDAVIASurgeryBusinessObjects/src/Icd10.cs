@@ -142,8 +142,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                         db.Database.ExecuteSqlCommand("DELETE FROM Icd10s");
                         foreach (string[] element in lista)
                         {
-                            // Skips the header row, whose first field is KOD in any letter case.
-                            if (element[0].ToUpper() != "KOD")
+                            // Skips lines without a name field and the header row, whose first
+                            // field is KOD in any letter case.
+                            if (element.Length > 1 && element[0].ToUpper() != "KOD")
                             {
                                 Icd10 obj = new Icd10(element[0], element[1]);
                                 db.Icd10s.Add(obj);
@@ -168,7 +169,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
         /// <summary>
         /// Splits a code into levels. For "A001": Kod1 "A", Kod2 "A00", and KodNadrzedny "A",
-        /// because only one character remains. For "A0012": Kod3 "AA002" and KodNadrzedny "A00". A
+        /// because only one character remains. For "A0012": Kod3 "A002" and KodNadrzedny "A00". A
         /// one-character code gets no parent.
         /// </summary>
         private void przygotujKody(string kod)
@@ -189,7 +190,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     kod = kod.Remove(0, 2);
                     if (!String.IsNullOrEmpty(kod) && kod.Length > 1)
                     {
-                        this._kod3 = this._kod1 + this._kod2 + kod.Substring(1, kod.Length - 1);
+                        this._kod3 = this._kod2 + kod.Substring(1, kod.Length - 1);
                         this._kodNadrzedny = this._kod2;
                     }
                     else
