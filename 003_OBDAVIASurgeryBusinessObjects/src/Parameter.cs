@@ -272,7 +272,10 @@ namespace OBDAVIA.Surgery.BusinessObjects
             // Id 0 means the row was never saved, so there is nothing to reload. Otherwise unsaved
             // edits are discarded and the database values are restored.
             if (Id > 0)
+            {
                 Model.Entry(this).Reload();
+                SetParametryDodatkowe();
+            }
         }
 
         #endregion

@@ -203,11 +203,16 @@ namespace OBDAVIA.Tests
                     shown.Add(field<CheckEdit>(f, "checkEditSpellCheckingActive").Checked);
                     shown.Add(field<TextEdit>(f, "textEditEwusLogin").EditValue);
                     field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue = "inna nazwa";
+                    page(f, "Pozostałe");
+                    StartTests.All(field<CheckEdit>(f, "checkEditUzywajNumeruWizyty")).OfType<CheckBox>().Single().Checked = true;
                     f.Close();
                     return true;
                 });
                 Assert.Equal(new object[] { name, Consts.RodzajeFaktury.Rachunek, false, "login-" + name }, shown);
                 Assert.Equal(name, Parameter.Instance.UzNazwa);
+                // the cancelled edit of the additional parameters is not saved by a later OK
+                MainMenu.Click(menu, "Parametry programu", ok(f => { }, "buttonOK"));
+                Assert.False(Parameter.Instance.ParametryDodatkowe.UzywajNumeruWizyty);
             }
             using (var model = new SurgeryDataModel())
             {
