@@ -928,7 +928,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 Visit_Detail visit_Detail = null;
                 using (SurgeryDataModel model = new SurgeryDataModel())
                 {
-                    visit_Detail = model.Visit_Details.Find(visitDetailId);
+                    visit_Detail = model.Visit_Details.Find((long)visitDetailId);
                     // The visit is loaded explicitly because the context is disposed on return and
                     // lazy loading would no longer work.
                     if (visit_Detail != null) model.Entry(visit_Detail).Reference(vd => vd.Visit).Load();
