@@ -47,12 +47,15 @@ namespace OBDAVIA.Surgery.WPF.Views
         public static SelectedActionKind GetAction(CheckPasswordDelegate checkPasswordDelegate, string defaultLogin = "Admin")
         {
             // The initializer runs after the constructor, so defaultLogin replaces the "Admin" set
-            // there.
+            // there. LoginData raises no change events, so the grid's data context is set again for
+            // the login box to show it.
             var startupWindow = new StartupWindow()
             {
                 CheckPassword = checkPasswordDelegate,
                 _loginData = { LoginName = defaultLogin },
             };
+            startupWindow.MainGrid.DataContext = null;
+            startupWindow.MainGrid.DataContext = startupWindow._loginData;
             if (startupWindow.ShowDialog().HasValue)
             {
                 return startupWindow.ActionKind;
