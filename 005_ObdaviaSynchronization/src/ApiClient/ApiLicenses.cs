@@ -99,10 +99,13 @@ namespace Obdavia.Synchronization.ApiClient
                     {
                         try
                         {
-                            // The same body handling as GetLicensesAsync applies: an unparsable
-                            // body becomes the error message.
-                            var data = client.Execute(request).Content;
-                            if (!string.IsNullOrEmpty(data))
+                            // As in GetLicensesAsync, an unparsable body becomes the error
+                            // message; here the body of an error status does too.
+                            var response = client.Execute(request);
+                            var data = response.Content;
+                            if ((int)response.StatusCode < 200 || (int)response.StatusCode > 299)
+                                error.Message = string.IsNullOrEmpty(data) ? "Server is not responding" : data;
+                            else if (!string.IsNullOrEmpty(data))
                             {
                                 try
                                 {
@@ -161,8 +164,11 @@ namespace Obdavia.Synchronization.ApiClient
                     {
                         try
                         {
-                            var data = client.Execute(request).Content;
-                            if (!string.IsNullOrEmpty(data))
+                            var response = client.Execute(request);
+                            var data = response.Content;
+                            if ((int)response.StatusCode < 200 || (int)response.StatusCode > 299)
+                                error.Message = string.IsNullOrEmpty(data) ? "Server is not responding" : data;
+                            else if (!string.IsNullOrEmpty(data))
                             {
                                 try
                                 {
