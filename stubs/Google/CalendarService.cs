@@ -151,6 +151,9 @@ namespace Google.Apis.Calendar.v3
             public virtual DateTime? UpdatedMin { get; set; }
             /// <summary>Whether cancelled events are listed (not by default).</summary>
             public virtual bool? ShowDeleted { get; set; }
+            /// <summary>Whether recurring series are expanded into their occurrences. This store holds
+            /// single events only, so the list is the same either way.</summary>
+            public virtual bool? SingleEvents { get; set; }
             /// <summary>The page to return (NextPageToken of the previous page).</summary>
             public virtual string PageToken { get; set; }
 

@@ -285,6 +285,7 @@ namespace Obdavia.Synchronization.Google
                             list.TimeMin = from.Date;
                             list.TimeMax = till.Date.AddDays(1);
                             list.ShowDeleted = false;
+                            list.SingleEvents = true;
 
                             var gEvents = await list.ExecuteAsync();
                             if (gEvents == null)
@@ -297,9 +298,10 @@ namespace Obdavia.Synchronization.Google
                                 else
                                 {
                                     // Events sharing the checked event's id are excluded so an
-                                    // update does not collide with itself; touching ends do not
-                                    // count, so 10:00-11:00 and 11:00-12:00 are allowed.
-                                    var events = items.Where(p => { return p.Id != googleEvent.Id && (((p.Start.DateTime.Value) > from && (p.Start.DateTime.Value) < till) ||
+                                    // update does not collide with itself; all-day events, which
+                                    // have no times, and touching ends do not count, so 10:00-11:00
+                                    // and 11:00-12:00 are allowed.
+                                    var events = items.Where(p => { return p.Id != googleEvent.Id && p.Start.DateTime.HasValue && p.End.DateTime.HasValue && (((p.Start.DateTime.Value) > from && (p.Start.DateTime.Value) < till) ||
                                                                                                      ((p.End.DateTime.Value) > from && (p.End.DateTime.Value) < till) ||
                                                                                                      ((p.Start.DateTime.Value) <= from && (p.End.DateTime.Value) >= till)) &&
                                                                                                      p.Status != GoogleConsts.CANCELED; });
