@@ -94,9 +94,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                         string comp_kod = "";
                         foreach (string[] element in Lista)
                         {
-                            // Skips the header row, whose first field is NRROZDZIAL in any letter
-                            // case.
-                            if (element[0].ToUpper() != "NRROZDZIAL")
+                            // Skips lines without a name field and the header row, whose first
+                            // field is NRROZDZIAL in any letter case.
+                            if (element.Length > 1 && element[0].ToUpper() != "NRROZDZIAL")
                             {
                                 string nrrozdzial = element[0];
                                 string nazwa_rozdzialu = element[1];
