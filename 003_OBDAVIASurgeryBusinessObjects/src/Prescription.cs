@@ -145,7 +145,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                             // lazily.
                             using (SurgeryDataModel model = new SurgeryDataModel())
                             {
-                                Visit w = model.Visits.Find((int)p.VisitId.Value);
+                                Visit w = model.Visits.Find(p.VisitId.Value);
                                 if (w != null)
                                 {
                                     liscie.Add(w);   
