@@ -485,7 +485,7 @@ namespace OBDAVIA.Ewus
         {
             XmlSerializerNamespaces xmlSerializerNamespaces = new XmlSerializerNamespaces();
             // Binds the "ewus" prefix to the status_cwu v3 namespace in the serialized question.
-            xmlSerializerNamespaces.Add("ewus", "https://ewus.nfz.gov.pl/ws/broker/ewus/status_cwu/v3");
+            xmlSerializerNamespaces.Add("ewus", status_cwu_pyt.NS);
             qSerializer.Serialize(ms, question, xmlSerializerNamespaces);
         }
 

@@ -53,7 +53,7 @@ namespace OBDAVIA.Surgery
         /// </summary>
         private void simpleButtonWykonaj_Click(object sender, EventArgs e)
         {
-            if (WykonajKopieZapasowa(true) == 0)
+            if (WykonajKopieZapasowa(true) == Backup7zip.Wykonano)
             {
                 this.Close();
             }

@@ -130,7 +130,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             XmlNode xnPayload = doc.DocumentElement.SelectSingleNode("soapenv:Body/ns3:executeServiceReturn/ns3:payload/ns3:textload/ns2:status_cwu_odp", nsmgr);
             // Reset before parsing, so a reply with neither a payload nor a fault leaves the code
             // at 0, which reads as None.
-            VerificationCode = 0;
+            VerificationCode = (int)Verification.None;
 
             if (xnPayload != null)
             {

@@ -28,22 +28,22 @@ namespace OBDAVIA.Surgery.BusinessObjects
         }
 
         /// <summary>
-        /// The ids follow the interview types and must stay in step with them. Inne deliberately
-        /// uses 99, leaving room for further types after 7.
+        /// The ids are the interview types' numbers. Inne deliberately uses 99, leaving room for
+        /// further types after 7.
         /// </summary>
         public static List<IdNazwa> ListaTypowWywiadu()
         {
             return new List<IdNazwa>()
             {
-                new IdNazwa(0, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.None)),
-                new IdNazwa(1, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.PrzebyteChoroby)),
-                new IdNazwa(2, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ChorobyPrzewlekle)),
-                new IdNazwa(3, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Hospitalizacje)),
-                new IdNazwa(4, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ZabiegiOperacyjne)),
-                new IdNazwa(5, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.SzczepieniaIPodaneSurowice)),
-                new IdNazwa(6, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Uczulenia)),
-                new IdNazwa(7, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ObciazeniaDziedziczne)),
-                new IdNazwa(99, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Inne)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.None, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.None)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.PrzebyteChoroby, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.PrzebyteChoroby)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.ChorobyPrzewlekle, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ChorobyPrzewlekle)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.Hospitalizacje, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Hospitalizacje)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.ZabiegiOperacyjne, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ZabiegiOperacyjne)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.SzczepieniaIPodaneSurowice, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.SzczepieniaIPodaneSurowice)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.Uczulenia, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Uczulenia)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.ObciazeniaDziedziczne, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.ObciazeniaDziedziczne)),
+                new IdNazwa((int)Visit_Detail.TypWywiadu.Inne, Visit_Detail.PobierzNazweDlaTypuWywiadu(Visit_Detail.TypWywiadu.Inne)),
             };
         }
     }

@@ -20,11 +20,11 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 if (result.Count == 0)
                 {
                     int No = 0;
-                    result.Add(new IdName() {Id = 1, Name = "Wywiad", No = ++No});
-                    result.Add(new IdName() {Id = 2, Name = "Badanie", No = ++No});
-                    result.Add(new IdName() {Id = 3, Name = "Rozpoznanie", No = ++No});
-                    result.Add(new IdName() {Id = 4, Name = "Procedura", No = ++No});
-                    result.Add(new IdName() {Id = 5, Name = "Zalecenie", No = ++No});
+                    result.Add(new IdName() {Id = (int)MemoKindEnum.Wywiad, Name = "Wywiad", No = ++No});
+                    result.Add(new IdName() {Id = (int)MemoKindEnum.Badanie, Name = "Badanie", No = ++No});
+                    result.Add(new IdName() {Id = (int)MemoKindEnum.Rozpoznanie, Name = "Rozpoznanie", No = ++No});
+                    result.Add(new IdName() {Id = (int)MemoKindEnum.Procedura, Name = "Procedura", No = ++No});
+                    result.Add(new IdName() {Id = (int)MemoKindEnum.Zalecenie, Name = "Zalecenie", No = ++No});
                 }
                 return result;
 

@@ -549,8 +549,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
         {
             return new List<KodNazwa>
             {
-                new KodNazwa("K", "Kobieta"),
-                new KodNazwa("M", "Mężczyzna")
+                new KodNazwa(Consts.Plec.Kobieta, "Kobieta"),
+                new KodNazwa(Consts.Plec.Mezczyzna, "Mężczyzna")
             };
         }
 

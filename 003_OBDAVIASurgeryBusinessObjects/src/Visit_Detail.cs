@@ -1194,9 +1194,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
         {
             return new List<KodNazwa>()
             {
-                new KodNazwa("L", "Lewa"),
-                new KodNazwa("P", "Prawa"),
-                new KodNazwa("1", "Organ pojedynczy")
+                new KodNazwa(Consts.StronaOrganu.Lewa, "Lewa"),
+                new KodNazwa(Consts.StronaOrganu.Prawa, "Prawa"),
+                new KodNazwa(Consts.StronaOrganu.OrganPojedynczy, "Organ pojedynczy")
             };
         }
 

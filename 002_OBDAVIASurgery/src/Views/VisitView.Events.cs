@@ -336,7 +336,7 @@ namespace OBDAVIA.Surgery.Views
                     if (ewusVerification != null)
                         this.Wizyta.EwusVerificationCode = ewusVerification.VerificationCode;
                     else
-                        this.Wizyta.EwusVerificationCode = 0;
+                        this.Wizyta.EwusVerificationCode = (int)EwusVerification.Verification.None;
                 }
                 this.ViewBindingSource.ResetCurrentItem();
                 this.validatePacjentSearchLookupEdit();

@@ -127,12 +127,12 @@ namespace OBDAVIA.Surgery.BusinessObjects.Dict
             // only "F" and "K".
             if (dlaRachunkow)
             {
-                listaRodzaji.Add(new SlownikKodNazwa("R", "Rachunek", ""));
+                listaRodzaji.Add(new SlownikKodNazwa(Consts.RodzajeFaktury.Rachunek, "Rachunek", ""));
             }
             else
             {
-                listaRodzaji.Add(new SlownikKodNazwa("F", "Faktura", ""));
-                listaRodzaji.Add(new SlownikKodNazwa("K", "Korekta VAT", ""));
+                listaRodzaji.Add(new SlownikKodNazwa(Consts.RodzajeFaktury.Faktura, "Faktura", ""));
+                listaRodzaji.Add(new SlownikKodNazwa(Consts.RodzajeFaktury.KorektaVat, "Korekta VAT", ""));
             }
 
             return listaRodzaji;
