@@ -65,7 +65,7 @@ namespace OBDAVIA.Surgery
         /// </summary>
         public static int WykonajKopieZapasowa(bool showMessages = true)
         {
-            int ce = -1;
+            int kodWyniku = -1;
 
             if (Directory.Exists(Parameter.Instance.FolderKopiiZapasowej))
             {
@@ -73,9 +73,9 @@ namespace OBDAVIA.Surgery
                 // DoctorsOfficeBackup20240131_142501.bak; two backups in the same second would
                 // share a name.
                 string archiveFile = Path.Combine(Parameter.Instance.FolderKopiiZapasowej, $"DoctorsOfficeBackup{DateTime.Now:yyyyMMdd_HHmmss}.bak");
-                ce = Backup7zip.Backup(ProgramConfig.Folder_dokumentow, ProgramConfig.DbFileName, archiveFile, null);
+                kodWyniku = Backup7zip.Backup(ProgramConfig.Folder_dokumentow, ProgramConfig.DbFileName, archiveFile, null);
                 
-                if (ce == Backup7zip.Wykonano)
+                if (kodWyniku == Backup7zip.Wykonano)
                 {
                     if (showMessages)
                     {
@@ -89,7 +89,7 @@ namespace OBDAVIA.Surgery
                     {
                         // Files in use get their own message asking the user to close other programs
                         // holding the document archive open.
-                        if (ce == Backup7zip.PlikiWUzyciu)
+                        if (kodWyniku == Backup7zip.PlikiWUzyciu)
                         {
                             MessageBox.Show("Nastąpiły problemy podczas wykonania kopii zapasowej! Proszę zamknąć wszystkie inne programy, w których może być otwarty plik z archiwum dokumentów i ponowić wykonanie kopii zapasowej", "Błąd",
                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -112,7 +112,7 @@ namespace OBDAVIA.Surgery
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
-            return ce;
+            return kodWyniku;
         }
 
         public static void OdworzKopieZapasowa()
@@ -127,9 +127,9 @@ namespace OBDAVIA.Surgery
 
                     // Current data is backed up silently first, so a bad restore can be undone;
                     // restore is refused if that backup fails.
-                    int ce = WykonajKopieZapasowa(false);
+                    int kodWyniku = WykonajKopieZapasowa(false);
 
-                    if (ce == Backup7zip.Wykonano)
+                    if (kodWyniku == Backup7zip.Wykonano)
                     {
                         int res = Backup7zip.Restore(backupFile, folder, null);
                         if (res == Backup7zip.Wykonano)
@@ -150,7 +150,7 @@ namespace OBDAVIA.Surgery
                     }
                     else
                     {
-                        MessageBox.Show(ce + ": Nie udało się wykonać kopii zapasowej dlatego wczytanie backupu będzie niemożliwe", "Ostrzeżenie",
+                        MessageBox.Show(kodWyniku + ": Nie udało się wykonać kopii zapasowej dlatego wczytanie backupu będzie niemożliwe", "Ostrzeżenie",
                                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }

@@ -123,11 +123,11 @@ namespace OBDAVIA.Surgery.BusinessObjects
         
         public static List<Visit> ListaWizytDlaListyRecept(List<Prescription> listaRecept)
         {
-            List<Visit> liscie = new List<Visit>();
+            List<Visit> wizyty = new List<Visit>();
 
             if (listaRecept != null && listaRecept.Count > 0)
             {
-                List<int?> wizyty = new List<int?>();
+                List<int?> idWizyt = new List<int?>();
 
                 foreach (Prescription p in listaRecept)
                 {
@@ -136,9 +136,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                         // Each visit id is fetched only once, even when several prescriptions
                         // share it. Prescriptions whose visit is not found in the database are
                         // skipped without error.
-                        if (wizyty.Exists(l => l.Value == p.VisitId.Value) == false)
+                        if (idWizyt.Exists(l => l.Value == p.VisitId.Value) == false)
                         {
-                            wizyty.Add((int)p.VisitId.Value);
+                            idWizyt.Add((int)p.VisitId.Value);
 
                             // A new context is opened for every distinct visit, so the returned
                             // visits are detached and their navigation properties will not load
@@ -148,7 +148,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                                 Visit w = model.Visits.Find(p.VisitId.Value);
                                 if (w != null)
                                 {
-                                    liscie.Add(w);   
+                                    wizyty.Add(w);   
                                 }
 
                                 
@@ -158,7 +158,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 }
             }
 
-            return liscie;
+            return wizyty;
         }
 
         #region '[ Właściwości wspólne recepty ]'

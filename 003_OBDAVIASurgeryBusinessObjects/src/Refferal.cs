@@ -337,18 +337,18 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
 		public virtual Visit_Detail ToVisitDetail()
 		{
-			string dtrozpoznanie = Rozpoznanie;
+			string opis = Rozpoznanie;
 			// Cel goes on its own line under the diagnosis, or stands alone when there is no
 			// diagnosis.
 			if (VisitDetailsShowRefferalDetails && !String.IsNullOrEmpty(Cel))
 			{
-				if (String.IsNullOrEmpty(dtrozpoznanie))
+				if (String.IsNullOrEmpty(opis))
 				{
-					dtrozpoznanie = Cel;
+					opis = Cel;
 				}
 				else
 				{
-					dtrozpoznanie += Environment.NewLine + Cel;
+					opis += Environment.NewLine + Cel;
 				}
 			}
 			
@@ -356,7 +356,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 			{
 				Data = Data,
 				Nazwa = NazwaSkierowania,
-				Opis = dtrozpoznanie,
+				Opis = opis,
 				Objekt = this
 			};
 		}
@@ -606,16 +606,16 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
 			public static List<string> PoradnieSkierowaniaInnego(string rodzaj)
 			{
-				List<string> lita = null;
+				List<string> poradnie = null;
 
 				using (SurgeryDataModel model = new SurgeryDataModel())
 				{
 					// Clinics used for Inne referrals of the given Rodzaj, most frequently used
 					// first.
-					lita = model.Database.SqlQuery<string>("SELECT poradnia FROM refferals WHERE Typ = {0} AND Rodzaj = {1} GROUP BY poradnia ORDER BY COUNT(*) DESC", Consts.RodzajeSkierowan.Inne, rodzaj).ToList();
+					poradnie = model.Database.SqlQuery<string>("SELECT poradnia FROM refferals WHERE Typ = {0} AND Rodzaj = {1} GROUP BY poradnia ORDER BY COUNT(*) DESC", Consts.RodzajeSkierowan.Inne, rodzaj).ToList();
 				}
 
-				return lita;
+				return poradnie;
 			}
 		}
 

@@ -699,8 +699,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
             // Start and end begin inverted, 23:59:59 and 00:00, so that the loop below can narrow
             // them to the earliest start and latest end. If no day is active, the result keeps
             // these inverted values rather than being null.
-            var dt0 = new DateTime(1, 1, 1, 23, 59, 59);
-            var dt1 = new DateTime(1, 1, 1);
+            var poczatek = new DateTime(1, 1, 1, 23, 59, 59);
+            var koniec = new DateTime(1, 1, 1);
             if (dayNr > 0)
             {
                 //Wyszukaj dla dnia tygodnia
@@ -713,8 +713,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
                         // must treat null as no consulting hours that day.
                         return null;
                     }
-                    dt0 = new DateTime(1, 1, 1, userVisitTime.HourFrom, userVisitTime.MinuteFrom, 0);
-                    dt1 = new DateTime(1, 1, 1, userVisitTime.HourTo, userVisitTime.MinuteTo, 0);
+                    poczatek = new DateTime(1, 1, 1, userVisitTime.HourFrom, userVisitTime.MinuteFrom, 0);
+                    koniec = new DateTime(1, 1, 1, userVisitTime.HourTo, userVisitTime.MinuteTo, 0);
                 }
                 else
                 {
@@ -729,21 +729,21 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 {
                     if (userVisitTime.Active)
                     {
-                        var dD = new DateTime(1, 1, 1, userVisitTime.HourFrom, userVisitTime.MinuteFrom, 0);
-                        if (dD < dt0)
+                        var poczatekDnia = new DateTime(1, 1, 1, userVisitTime.HourFrom, userVisitTime.MinuteFrom, 0);
+                        if (poczatekDnia < poczatek)
                         {
-                            dt0 = dD;
+                            poczatek = poczatekDnia;
                         }
-                        var dO = new DateTime(1, 1, 1, userVisitTime.HourTo, userVisitTime.MinuteTo, 0);
-                        if (dO > dt1)
+                        var koniecDnia = new DateTime(1, 1, 1, userVisitTime.HourTo, userVisitTime.MinuteTo, 0);
+                        if (koniecDnia > koniec)
                         {
-                            dt1 = dO;
+                            koniec = koniecDnia;
                         }
                     }
                 }
             }
-            result.OdDaty = dt0;
-            result.DoDaty = dt1;
+            result.OdDaty = poczatek;
+            result.DoDaty = koniec;
             return result;
         }
 

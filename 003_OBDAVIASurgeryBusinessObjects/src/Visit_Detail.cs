@@ -1133,21 +1133,21 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 string nazwa;
                 if (!string.IsNullOrEmpty(Nazwa)) nazwa = Nazwa;
                 else nazwa = PobierzNazweDlaTypu(this.Typ_Id);
-                string m_NrStatystycznyChoroby;
-                string m_NiezdolnoscDoPracyOdDo;
+                string nrStatystycznyChoroby;
+                string niezdolnoscDoPracyOdDo;
                 if (this.Typ_Id == Visit_Detail.Typ.Rozpoznanie)
                 {
-                    m_NrStatystycznyChoroby = Rozpoznanie_icd10_kod;
+                    nrStatystycznyChoroby = Rozpoznanie_icd10_kod;
                     if (_zwolnienie_od.HasValue && _zwolnienie_do.HasValue)
                     {
-                        m_NiezdolnoscDoPracyOdDo = _zwolnienie_od.Value.Date.ToShortDateString() + " - " + _zwolnienie_do.Value.Date.ToShortDateString();
+                        niezdolnoscDoPracyOdDo = _zwolnienie_od.Value.Date.ToShortDateString() + " - " + _zwolnienie_do.Value.Date.ToShortDateString();
                     }
-                    else m_NiezdolnoscDoPracyOdDo = null;
+                    else niezdolnoscDoPracyOdDo = null;
                 }
                 else
                 {
-                    m_NrStatystycznyChoroby = null;
-                    m_NiezdolnoscDoPracyOdDo = null;
+                    nrStatystycznyChoroby = null;
+                    niezdolnoscDoPracyOdDo = null;
                 }
                 // Loads the visit by id when only VisitId is known, so the date and patient can be
                 // filled in.
@@ -1162,8 +1162,8 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     Nazwa = nazwa,
                     Tresc = this.Tekst,
                     TrescKarta = this.pobierzTekst(true, false),
-                    NrStatystycznyChoroby = m_NrStatystycznyChoroby,
-                    NiezdolnoscDoPracyOdDo = m_NiezdolnoscDoPracyOdDo,
+                    NrStatystycznyChoroby = nrStatystycznyChoroby,
+                    NiezdolnoscDoPracyOdDo = niezdolnoscDoPracyOdDo,
                     Kwota = NettoBrutto.Brutto,
                     WydrukDlaPacjenta = (WydrukDlaPacjenta == Consts.TakNie.Tak),
                     WizytaId = this.VisitId,

@@ -46,7 +46,7 @@ namespace OBDAVIA.Surgery.Ewus
                         if (pacjent == null)
                         {
                             //spróbuj za drugim razem, nieskutek poprzedniego logowania.
-                            bool tryAgaind = false;
+                            bool ponowionaProba = false;
                             // This loop runs at most twice. The second pass happens only after a
                             // successful re-login following a session-type error, and every path
                             // ends at the break or the return.
@@ -135,9 +135,9 @@ namespace OBDAVIA.Surgery.Ewus
                                             // After the retry has been used, a further session
                                             // error falls through. The CWU-denied check below then
                                             // fails for it and nothing is saved.
-                                            if (!tryAgaind)
+                                            if (!ponowionaProba)
                                             {
-                                                tryAgaind = true;
+                                                ponowionaProba = true;
                                                 continue;
                                             }
                                         }
