@@ -539,8 +539,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
         {
             if (pacjent != null)
             {
-                // The long Id is cast to int and then widened back to long, so ids above
-                // int.MaxValue would overflow.
                 this.PacjentId = pacjent.Id;
                 this.PacjentNazwa = pacjent.ImieNazwisko;
                 this.PacjentAdres = pacjent.Ulica;

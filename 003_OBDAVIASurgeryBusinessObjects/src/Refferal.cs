@@ -184,7 +184,6 @@ namespace OBDAVIA.Surgery.BusinessObjects
 		{
 			if (pacjent != null)
 			{
-				// The id passes through int, so an Id above int.MaxValue would not keep its value.
 				PacjentId = pacjent.Id;
 				PacjentNazwa = pacjent.ImieNazwisko;
 				PacjentAdres = pacjent.Ulica;
