@@ -181,8 +181,6 @@ namespace OBDAVIA.Surgery.Controls
             {
                 if (((DevExpress.XtraTab.XtraTabPage)this.Parent).TabControl is DevExpress.XtraTab.XtraTabControl)
                 {
-                    var tabControl = ((DevExpress.XtraTab.XtraTabPage)this.Parent).TabControl as DevExpress.XtraTab.XtraTabControl;
-
                     // An id of -1 opens the patient tab for a new record.
                     GoogleLikeMenu.ShowPatientView(-1);
                 }

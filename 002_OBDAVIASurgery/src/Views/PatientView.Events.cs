@@ -335,7 +335,7 @@ namespace OBDAVIA.Surgery.Views {
                     // The patient list is reloaded before the id is assigned, so the lookup can
                     // find the guardian that was just created.
                     patienListBindingSource.DataSource = Patient.Pacjenci(true);
-                    Pacjent.Opiekun2Id = (int)opiekun.Id;
+                    Pacjent.Opiekun2Id = opiekun.Id;
 
                     ViewBindingSource.ResetBindings(false);
                 }
@@ -357,7 +357,7 @@ namespace OBDAVIA.Surgery.Views {
                 if (opiekun != null)
                 {
                     patienListBindingSource.DataSource = Patient.Pacjenci(true);
-                    Pacjent.Opiekun1Id = (int)opiekun.Id;
+                    Pacjent.Opiekun1Id = opiekun.Id;
 
                     ViewBindingSource.ResetBindings(false);
                 }

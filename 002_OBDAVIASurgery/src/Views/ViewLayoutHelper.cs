@@ -9,7 +9,7 @@ namespace OBDAVIA.Surgery.Views
 {
     public class ViewLayoutHelper
     {
-        #region Construcotr
+        #region Constructor
 
         public ViewLayoutHelper(ColumnView columnView)
         {
@@ -30,14 +30,13 @@ namespace OBDAVIA.Surgery.Views
                 {
                     if (_columnView != null)
                     {
-                        ColumnView columnView1 = _columnView as ColumnView;
-                        if (columnView1 != null) columnView1.MouseMove += new MouseEventHandler(layoutViewMouseMove);
+                        _columnView.MouseMove += new MouseEventHandler(layoutViewMouseMove);
                     }
                 }
             }
         }
 
-        #endregion Construcotr
+        #endregion Constructor
 
         #region Fields
 

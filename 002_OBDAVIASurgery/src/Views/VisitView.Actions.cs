@@ -231,7 +231,7 @@ namespace OBDAVIA.Surgery.Views
         {
             if (Wizyta.PacjentId.HasValue)
             {
-                using (PatientViewForm form = new PatientViewForm((int)Wizyta.PacjentId))
+                using (PatientViewForm form = new PatientViewForm(Wizyta.PacjentId.Value))
                 {
                     if (form.ShowDialog() == DialogResult.OK)
                     {

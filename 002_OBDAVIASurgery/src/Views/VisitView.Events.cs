@@ -107,12 +107,11 @@ namespace OBDAVIA.Surgery.Views
         {
             if (sender != null && sender is DateEdit)
             {
-                DateTime wartosc = (sender as DateEdit).DateTime;
                 // The time part is dropped, so a change only counts when the calendar day differs.
-                DateTime data = wartosc.Date;
+                DateTime data = (sender as DateEdit).DateTime.Date;
                 if (this.gridViewBadania.FocusedColumn == this.colZwolnienie_od)
                 {
-                    if (_currentDetail.Zwolnienie_od != (DateTime?)data)
+                    if (_currentDetail.Zwolnienie_od != data)
                     {
                         // The Tag works as a busy flag while the start date is written.
                         // ResetCurrentItem below can raise this handler again, and the end-date
@@ -122,11 +121,11 @@ namespace OBDAVIA.Surgery.Views
                         // value is stored as null, not as a real date.
                         if (data > new DateTime(1, 1, 1))
                         {
-                            this._currentDetail.Zwolnienie_od = (DateTime?)data;
+                            this._currentDetail.Zwolnienie_od = data;
                         }
                         else
                         {
-                            this._currentDetail.Zwolnienie_od = (DateTime?)null;
+                            this._currentDetail.Zwolnienie_od = null;
                         }
                         visitDetailBindingSource.ResetCurrentItem();
                         InEdit = true;
@@ -137,18 +136,18 @@ namespace OBDAVIA.Surgery.Views
                 {
                     // The end date is taken only when no start-date or day-count update is in
                     // progress, so that echo values produced by refreshing the row are ignored.
-                    if (odRepositoryItemDateEdit.Tag == null && _currentDetail.Zwolnienie_do != (DateTime?)data)
+                    if (odRepositoryItemDateEdit.Tag == null && _currentDetail.Zwolnienie_do != data)
                     {
                         iloscDniRepositoryItemSpinEdit.Tag = 1;
                         // The same cleared-editor rule applies to the end date: 1/1/1 is stored as
                         // null.
                         if (data > new DateTime(1, 1, 1))
                         {
-                            this._currentDetail.Zwolnienie_do = (DateTime?)data;
+                            this._currentDetail.Zwolnienie_do = data;
                         }
                         else
                         {
-                            this._currentDetail.Zwolnienie_do = (DateTime?)null;
+                            this._currentDetail.Zwolnienie_do = null;
                         }
                         visitDetailBindingSource.ResetCurrentItem();
                         iloscDniRepositoryItemSpinEdit.Tag = null;
