@@ -34,8 +34,7 @@ namespace OBDAVIA.Surgery
 
                             // Dictionary paths are relative to the current working directory, not
                             // the executable's folder.
-                            HunspellDictionary hunspell1 = new HunspellDictionary { DictionaryPath = @".\Dictionaries\pl_PL.dic", GrammarPath = @".\Dictionaries\pl_PL.aff", Culture = new CultureInfo("pl") };
-                            instance.Dictionaries.Add(hunspell1);
+                            instance.Dictionaries.Add(new HunspellDictionary { DictionaryPath = @".\Dictionaries\pl_PL.dic", GrammarPath = @".\Dictionaries\pl_PL.aff", Culture = new CultureInfo("pl") });
                         }
                     }
                 }

@@ -390,8 +390,7 @@ namespace OBDAVIA.Surgery.Controls
             {
                 if (wizyta.Status_id == Status.StatusIds.Wtrakcie)
                 {
-                    var boldFont = new Font(e.Appearance.Font, FontStyle.Bold);
-                    e.Appearance.Font = boldFont;
+                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
                 }
                 if (wizyta.Do_zaplaty > 0 && wizyta.Status_id == Status.StatusIds.Zakonczona)
                 {

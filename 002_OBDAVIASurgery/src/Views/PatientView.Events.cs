@@ -514,10 +514,7 @@ namespace OBDAVIA.Surgery.Views {
 		{
 			// The kind being chosen is passed on, because the patient still holds the old kind
 			// here; a non-string new value counts as the PESEL kind.
-			string rodzaj = string.Empty;
-
-			string s = e.NewValue as string;
-			if(s != null) rodzaj = s;
+			string rodzaj = e.NewValue as string ?? string.Empty;
 
 			validatePesel(peselButtonEdit, rodzaj);
 		}

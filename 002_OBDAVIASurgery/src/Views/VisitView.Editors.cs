@@ -250,8 +250,7 @@ namespace OBDAVIA.Surgery.Views
         private void visitPatientPopupContainerEdit_Resize()
         {
             // The popup is always reset to a fixed 500 x 300, whatever size the user drags it to.
-            System.Drawing.Size newSize = new System.Drawing.Size(500, 300);
-            visitPatientContainer.Size = newSize;
+            visitPatientContainer.Size = new System.Drawing.Size(500, 300);
         }
 
         private void visitPatientPopupContainerEdit_TextChanged()

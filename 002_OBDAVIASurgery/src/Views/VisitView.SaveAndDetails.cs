@@ -516,9 +516,7 @@ namespace OBDAVIA.Surgery.Views
 
         private void editVisit_Detail()
         {
-            var row = gridViewBadania.GetFocusedRow();
-
-            openDetail((Visit_Detail)row);
+            openDetail((Visit_Detail)gridViewBadania.GetFocusedRow());
         }
 
         private void openDetail(Visit_Detail vd)
@@ -631,8 +629,7 @@ namespace OBDAVIA.Surgery.Views
                         // OtworzPlik is not shown.
                         if (doc.FileToStore != null)
                         {
-                            string error = "";
-                            doc.FileToStore.OtworzPlik(out error, false);
+                            doc.FileToStore.OtworzPlik(out _, false);
                         }
                     }
                 }

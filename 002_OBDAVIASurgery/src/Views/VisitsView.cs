@@ -209,8 +209,7 @@ namespace OBDAVIA.Surgery.Views
                 // Planned visits show their status name in bold.
                 if (visit.Status_id == BusinessObjects.Dict.Status.StatusIds.Planowana && e.Column == this.colNazwaTypu)
                 {
-                    Font newFont = new Font(e.Appearance.Font, FontStyle.Bold);
-                    e.Appearance.Font = newFont;
+                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
                 }
 
                 // The amount due turns red only when it is above zero, the visit is not cancelled,

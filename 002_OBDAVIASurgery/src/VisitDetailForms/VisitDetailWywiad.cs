@@ -477,18 +477,15 @@ namespace OBDAVIA.Surgery.VisitDetailForms
                 {
                     if (edit.Value == 1M)
                     {
-                        Font font = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 12f, FontStyle.Bold);
-                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = font;
+                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 12f, FontStyle.Bold);
                     }
                     if (edit.Value == 2M)
                     {
-                        Font font2 = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 12f);
-                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = font2;
+                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 12f);
                     }
                     if (edit.Value == 3M)
                     {
-                        Font font3 = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 10f);
-                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = font3;
+                        this.layoutControlItemPriorytet.AppearanceItemCaption.Font = new Font(this.layoutControlItemPriorytet.AppearanceItemCaption.Font.FontFamily, 10f);
                     }
                 }
             }
@@ -506,12 +503,8 @@ namespace OBDAVIA.Surgery.VisitDetailForms
         {
             if (tabPage != null)
             {
-                string str = null;
-                if ((newValue != null) && (newValue is string))
-                {
-                    str = (string) newValue;
-                }
-                if (!string.IsNullOrEmpty(str))
+                string tekst = newValue as string;
+                if (!string.IsNullOrEmpty(tekst))
                 {
                     tabPage.Appearance.Header.Font = new Font(tabPage.Appearance.Header.Font, FontStyle.Bold);
                 }
