@@ -320,15 +320,15 @@ namespace OBDAVIA.Surgery.Controls
             {
                 foreach (var contr in tabPage.Controls)
                 {
-                    var contrCast = contr as VisitList;
-                    if (contrCast != null)
+                    var lista = contr as VisitList;
+                    if (lista != null)
                     {
                         // _progress is raised while the tab is selected so grid events fired by
                         // the switch do not open a visit or change the filter.
-                        contrCast._progress = true;
+                        lista._progress = true;
                         znaleziony = true;
                         tabContr.SelectedTabPage = tabPage;
-                        contrCast._progress = false;
+                        lista._progress = false;
                         break;
                     }
                 }

@@ -130,19 +130,19 @@ namespace OBDAVIA.Surgery.Views {
         {
             // Any sender that is not a CheckEdit is read as unchecked, which disables the date
             // bounds and lists every visit.
-            bool tak;
+            bool filtrDat;
 
             if (sender is CheckEdit)
             {
-                tak = (sender as CheckEdit).Checked;
+                filtrDat = (sender as CheckEdit).Checked;
             }
             else
             {
-                tak = false;
+                filtrDat = false;
             }
 
-            barEditItemOd.Enabled = tak;
-            barEditItemDo.Enabled = tak;
+            barEditItemOd.Enabled = filtrDat;
+            barEditItemDo.Enabled = filtrDat;
 
             wprowadzWizytyDoTabeli(null);
         }
@@ -390,7 +390,7 @@ namespace OBDAVIA.Surgery.Views {
             lista.Add(Pacjent.PeselNumer);
             EwusService.CheckPeselList(lista);
 
-            string val = null;
+            string komunikat = null;
 
             // The result is shown as one message. When the last service event is empty, the stored
             // verification for this PESEL is mapped to text. Otherwise the message of the
@@ -402,38 +402,38 @@ namespace OBDAVIA.Surgery.Views {
                     switch ((EwusVerification.Verification)(ever.VerificationCode ?? 0))
                     {
                         case EwusVerification.Verification.BrakPesela:
-                            val = "Brak Pesela";
+                            komunikat = "Brak Pesela";
                             break;
                         case EwusVerification.Verification.BladWeryfikacji:
                         case EwusVerification.Verification.None:
-                            val = "Błąd przetwarzania";
+                            komunikat = "Błąd przetwarzania";
                             break;
                         case EwusVerification.Verification.ZUprawnieniami:
-                            val = "Osoba z uprawnieniami";
+                            komunikat = "Osoba z uprawnieniami";
                             break;
                         case EwusVerification.Verification.BezUprawnien:
-                            val = "Bez uprawnień";
+                            komunikat = "Bez uprawnień";
                             break;
                         case EwusVerification.Verification.BrakOsoby:
-                            val = "Brak osoby";
+                            komunikat = "Brak osoby";
                             break;
                         case EwusVerification.Verification.NiepoprawnyNumerPesel:
-                            val = "Błąd przetwarzania";
+                            komunikat = "Błąd przetwarzania";
                             break;
                         case EwusVerification.Verification.PeselNieaktualny:
-                            val = "Nieaktualny Pesel";
+                            komunikat = "Nieaktualny Pesel";
                             break;
                         default:
-                            val = "Błąd przetwarzania";
+                            komunikat = "Błąd przetwarzania";
                             break;
                     }
             }
             else
             {
-                val = EwusService.LastEwusEventArg.EwusException.Exception.Message;
+                komunikat = EwusService.LastEwusEventArg.EwusException.Exception.Message;
             }
 
-            MessageBox.Show(val);
+            MessageBox.Show(komunikat);
         }
 
         private void uwagiMemoExEdit_Resize(object sender, EventArgs e)

@@ -48,19 +48,19 @@ namespace OBDAVIA.Surgery.Views
 
         void layoutViewCustomDrawCardFieldValue(object sender, RowCellCustomDrawEventArgs e)
         {
-            LayoutView LayoutView = sender as LayoutView;
+            LayoutView layoutView = sender as LayoutView;
             // Focus is checked first, so a focused card stays light blue even while the mouse is
             // over it.
-            if (LayoutView.FocusedRowHandle == e.RowHandle) e.Appearance.BackColor = Color.LightSkyBlue;
+            if (layoutView.FocusedRowHandle == e.RowHandle) e.Appearance.BackColor = Color.LightSkyBlue;
             else if (e.RowHandle == HotTrackRow) e.Appearance.BackColor = Color.Gainsboro;
         }
 
         void layoutViewCustomDrawCardFieldCaption(object sender, RowCellCustomDrawEventArgs e)
         {
-            LayoutView LayoutView = sender as LayoutView;
+            LayoutView layoutView = sender as LayoutView;
             // The caption area is filled by hand with the same colours as the value cells, so the
             // caption and value of a card match.
-            if (LayoutView.FocusedRowHandle == e.RowHandle) e.Graphics.FillRectangle(new SolidBrush(Color.LightSkyBlue), e.Bounds);
+            if (layoutView.FocusedRowHandle == e.RowHandle) e.Graphics.FillRectangle(new SolidBrush(Color.LightSkyBlue), e.Bounds);
             else if (e.RowHandle == HotTrackRow) e.Graphics.FillRectangle(Brushes.Gainsboro, e.Bounds);
         }
 
@@ -95,10 +95,10 @@ namespace OBDAVIA.Surgery.Views
 
         void layoutViewMouseMove(object sender, MouseEventArgs e)
         {
-            LayoutView LayoutView = sender as LayoutView;
-            if (LayoutView != null)
+            LayoutView layoutView = sender as LayoutView;
+            if (layoutView != null)
             {
-                LayoutViewHitInfo hitInfo = LayoutView.CalcHitInfo(new Point(e.X, e.Y));
+                LayoutViewHitInfo hitInfo = layoutView.CalcHitInfo(new Point(e.X, e.Y));
                 // Any point inside a card counts, including its caption and field areas.
                 if (hitInfo.InCard) HotTrackRow = hitInfo.RowHandle;
                 else HotTrackRow = int.MinValue;
@@ -119,8 +119,8 @@ namespace OBDAVIA.Surgery.Views
             if (editControl != null && editControl.EditValue != null) long.TryParse((editControl.EditValue).ToString(), out id);
             else
             {
-                var editControl1 = sender as SearchLookUpEdit;
-                if (editControl1 != null && editControl1.EditValue != null) long.TryParse((editControl1.EditValue).ToString(), out id);
+                var searchEdit = sender as SearchLookUpEdit;
+                if (searchEdit != null && searchEdit.EditValue != null) long.TryParse((searchEdit.EditValue).ToString(), out id);
             }
             return id;
         }
