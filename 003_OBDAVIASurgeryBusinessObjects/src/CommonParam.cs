@@ -102,9 +102,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
         public static CommonParam GetParam(string code1, string code2 = null, int? userId = null) {
             SurgeryDataModel model = new SurgeryDataModel();
             
-            IQueryable<CommonParam> ql = model.CommonParams
+            IQueryable<CommonParam> zapytanie = model.CommonParams
                 .Where(cp => cp.Code1 == code1 && (cp.Code2 ?? "") == (code2 ?? "") && (cp.UserId ?? 0) == (userId ?? 0));
-            CommonParam result = ql.Any() ? ql.First() : null;
+            CommonParam result = zapytanie.Any() ? zapytanie.First() : null;
 
             if (result == null) {
                 result = new CommonParam(model);

@@ -133,9 +133,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                                                                && (w.PodRodzaj == podRodzaj || string.IsNullOrEmpty(podRodzaj))).Any();
                     if (!istnieje)
                     {
-                        var obj = new DictText(typ, nazwa, podRodzaj);
-                        model.DictTexts.Add(obj);
-                        model.Entry(obj).State = System.Data.Entity.EntityState.Added;
+                        var nowyTekst = new DictText(typ, nazwa, podRodzaj);
+                        model.DictTexts.Add(nowyTekst);
+                        model.Entry(nowyTekst).State = System.Data.Entity.EntityState.Added;
                         model.SaveChanges();
                         result = true;
                     }
@@ -162,9 +162,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     // The name is the first 100 characters of the memo, so different memos can
                     // share a name. A null memoText throws here.
                     var nazwa = memoText.Length < 100 ? memoText : memoText.Substring(0, 100);
-                    var obj = new DictText(typ, nazwa, podRodzaj) { MemoText = memoText };
-                    model.DictTexts.Add(obj);
-                    model.Entry(obj).State = System.Data.Entity.EntityState.Added;
+                    var nowyTekst = new DictText(typ, nazwa, podRodzaj) { MemoText = memoText };
+                    model.DictTexts.Add(nowyTekst);
+                    model.Entry(nowyTekst).State = System.Data.Entity.EntityState.Added;
                     model.SaveChanges();
                     result = true;
                 }

@@ -146,8 +146,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                             // field is KOD in any letter case.
                             if (element.Length > 1 && element[0].ToUpper() != "KOD")
                             {
-                                Icd10 obj = new Icd10(element[0], element[1]);
-                                db.Icd10s.Add(obj);
+                                db.Icd10s.Add(new Icd10(element[0], element[1]));
                             }
                         }
 

@@ -35,12 +35,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
 		{
 			List<StawkaVat> lista_stawke = new List<StawkaVat>();
 			// Both "zw." and "np." carry a zero rate; only their codes tell them apart.
-			StawkaVat sv = new StawkaVat("zw.", 0M);
-			lista_stawke.Add(sv);
-			sv = new StawkaVat("23%", 0.23M);
-			lista_stawke.Add(sv);
-			sv = new StawkaVat("np.", 0M);
-			lista_stawke.Add(sv);
+			lista_stawke.Add(new StawkaVat("zw.", 0M));
+			lista_stawke.Add(new StawkaVat("23%", 0.23M));
+			lista_stawke.Add(new StawkaVat("np.", 0M));
 			return lista_stawke;
 		}
 

@@ -597,9 +597,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             _zwolnienie_ilosc_dni_zmieniane = true;
             if (_zwolnienie_od.HasValue && _zwolnienie_do.HasValue)
             {
-                var m_zwolnienie_od = _zwolnienie_od.Value;
-                var m_zwolnienie_do = _zwolnienie_do.Value;
-                _zwolnienie_IloscDni = IloscDniZwolnienia(m_zwolnienie_od, m_zwolnienie_do);
+                _zwolnienie_IloscDni = IloscDniZwolnienia(_zwolnienie_od.Value, _zwolnienie_do.Value);
             }
             else _zwolnienie_IloscDni = 0;
             _zwolnienie_ilosc_dni_zmieniane = false;
@@ -643,8 +641,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     _zwolnienie_daty_zmieniane = true;
                     if (_zwolnienie_od.HasValue && _zwolnienie_IloscDni > 0)
                     {
-                        DateTime m_zwolnienie_od = _zwolnienie_od.Value;
-                        _zwolnienie_do = m_zwolnienie_od.AddDays(_zwolnienie_IloscDni - 1);
+                        _zwolnienie_do = _zwolnienie_od.Value.AddDays(_zwolnienie_IloscDni - 1);
                     }
                     _zwolnienie_daty_zmieniane = false;
                 }
@@ -782,11 +779,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             // Ids of 0 or less leave the entry unchanged; no recalculation takes place.
             if (priceId > 0)
             {
-                using (SurgeryDataModel dm = new SurgeryDataModel())
-                {
-                    Price m_caenik = Price.Wyszukaj.Cena((int)priceId);
-                    SetPrice(m_caenik, netto1);
-                }
+                SetPrice(Price.Wyszukaj.Cena((int)priceId), netto1);
             }
         }
 
@@ -983,8 +976,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                     var pres = await Prescription.Wyszukaj.WgPacjentaAsync(idPacjenta, model);
                     foreach (Prescription p in pres)
                     {
-                        Visit_Detail vd = p.ToVisitDetail(true);
-                        returnList.Add(vd);
+                        returnList.Add(p.ToVisitDetail(true));
                     }
                     return returnList;
                 }
