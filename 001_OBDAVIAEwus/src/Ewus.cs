@@ -123,10 +123,10 @@ namespace OBDAVIA.Ewus
                 // Two entries are always present, domain and login, and each optional value that
                 // is not empty adds one. For example, with typOp given and idSwd empty there are
                 // three entries: domain, type, login.
-                int l = 2;
-                if (!String.IsNullOrEmpty(typOp)) l++;
-                if (!String.IsNullOrEmpty(idSwd)) l++;
-                loginRequest.credentials = new loginParam[l];
+                int liczbaPozycji = 2;
+                if (!String.IsNullOrEmpty(typOp)) liczbaPozycji++;
+                if (!String.IsNullOrEmpty(idSwd)) liczbaPozycji++;
+                loginRequest.credentials = new loginParam[liczbaPozycji];
                 loginRequest.credentials[i] = new loginParam();
                 loginRequest.credentials[i].name = "domain";
                 loginRequest.credentials[i].value = new paramValue();
@@ -169,10 +169,10 @@ namespace OBDAVIA.Ewus
             {
                 //Login request
                 int i = 0;
-                int l = 2;
-                if (!String.IsNullOrEmpty(typOp)) l++;
-                if (!String.IsNullOrEmpty(idSwd)) l++;
-                loginRequest.credentials = new loginParam[l];
+                int liczbaPozycji = 2;
+                if (!String.IsNullOrEmpty(typOp)) liczbaPozycji++;
+                if (!String.IsNullOrEmpty(idSwd)) liczbaPozycji++;
+                loginRequest.credentials = new loginParam[liczbaPozycji];
                 loginRequest.credentials[i] = new loginParam();
                 loginRequest.credentials[i].name = "domain";
                 loginRequest.credentials[i].value = new paramValue();

@@ -116,12 +116,9 @@ namespace OBDAVIA.Surgery.WPF.Views
                 LoginGrid.Visibility = System.Windows.Visibility.Hidden;
                 ActionsListView.Visibility = System.Windows.Visibility.Visible;
                 StatusTextBlock.Inlines.Clear();
-                var run1 = new System.Windows.Documents.Run("Proszę wybrać którąś z widocznych akcji lub nacisnąć klawisz ");
-                StatusTextBlock.Inlines.Add(run1);
-                var run2 = new System.Windows.Documents.Run("Esc") { FontWeight = FontWeights.Bold };
-                StatusTextBlock.Inlines.Add(run2);
-                var run3 = new System.Windows.Documents.Run(", aby przejść do głównego okna programu");
-                StatusTextBlock.Inlines.Add(run3);
+                StatusTextBlock.Inlines.Add(new System.Windows.Documents.Run("Proszę wybrać którąś z widocznych akcji lub nacisnąć klawisz "));
+                StatusTextBlock.Inlines.Add(new System.Windows.Documents.Run("Esc") { FontWeight = FontWeights.Bold });
+                StatusTextBlock.Inlines.Add(new System.Windows.Documents.Run(", aby przejść do głównego okna programu"));
                 // Null when nothing is selected or the container is not generated yet. Focus then
                 // stays where it is.
                 var listBoxItem = (System.Windows.Controls.ListBoxItem)ActionsListView.ItemContainerGenerator.ContainerFromItem(ActionsListView.SelectedItem);
