@@ -101,8 +101,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 					// Read may also return fewer bytes than requested.
 					byte[] inData = new byte[fstream.Length];
 					fstream.Read(inData, 0, Convert.ToInt32(fstream.Length));
-					string base64Data = Convert.ToBase64String(inData, Base64FormattingOptions.InsertLineBreaks);
-					Base64Encoded = base64Data;
+					Base64Encoded = Convert.ToBase64String(inData, Base64FormattingOptions.InsertLineBreaks);
 					// This names the formatting used, so the reader knows the text contains line
 					// breaks; FromBase64String skips them.
 					Base64EncodedOption = "InsertLineBreaks";
@@ -234,8 +233,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
         private string GetLokalizacjaDocelowa()
         {
-            var result = Path.Combine(ProgramConfig.Folder_dokumentow, Nazwa_repo ?? "");
-            return result;
+            return Path.Combine(ProgramConfig.Folder_dokumentow, Nazwa_repo ?? "");
         }
 
         /// <summary>

@@ -783,13 +783,10 @@ namespace OBDAVIA.Surgery.BusinessObjects
         /// </summary>
         public void ComparePatientData()
         {
-            var pacjentId = this.PacjentId;
-            var pesel = this.PacjentPesel;
-
             // Only the address, PESEL, NFZ code and entitlement fields are passed; null is given
             // for the name, age and other fields.
-            Patient.ComparePatientData(pacjentId, null, null, null,
-                this.PacjentAdres, this.PacjentNrDomu, this.PacjentNrLokalu, this.PacjentKodPocztowy, this.PacjentMiasto, null, null, null, pesel, null,
+            Patient.ComparePatientData(this.PacjentId, null, null, null,
+                this.PacjentAdres, this.PacjentNrDomu, this.PacjentNrLokalu, this.PacjentKodPocztowy, this.PacjentMiasto, null, null, null, this.PacjentPesel, null,
                 this.Nfz, this.Uprawnienia, this.ChorobyPrzewlekle, null, null, null);
         }
         
@@ -1059,9 +1056,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             {
                 using (SurgeryDataModel model = new SurgeryDataModel())
                 {
-                    List<Prescription> prescriptions = await Prescription.Wyszukaj.WgPacjentaAsync(pacjentId, model);
-                    
-                    return prescriptions;
+                    return await Prescription.Wyszukaj.WgPacjentaAsync(pacjentId, model);
                 }
             }
 

@@ -276,12 +276,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
         public void ComparePatientData()
         {
-            long idPacjenta = PacjentId;
-            string pesel = PacjentPesel;
-            
             // Only the address, PESEL and phone snapshot are passed; the null arguments are not
             // compared.
-            Patient.ComparePatientData(idPacjenta, null, null, null, PacjentAdres, PacjentNrDomu, PacjentNrLokalu, PacjentKodPocztowy, PacjentMiasto, null, null, null, pesel, null, null, null, null, PacjentTelefon, null, null);
+            Patient.ComparePatientData(PacjentId, null, null, null, PacjentAdres, PacjentNrDomu, PacjentNrLokalu, PacjentKodPocztowy, PacjentMiasto, null, null, null, PacjentPesel, null, null, null, null, PacjentTelefon, null, null);
         }
         
         protected Refferal()

@@ -553,8 +553,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
 
         public string GetUserParametersAsString()
         {
-            var result = JsonConvert.SerializeObject(this);
-            return result;
+            return JsonConvert.SerializeObject(this);
         }
     }
 
@@ -822,8 +821,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
             {
                 ListaPraw = new List<Right>();
             }
-            var result = JsonConvert.SerializeObject(this);
-            return result;
+            return JsonConvert.SerializeObject(this);
         }
     }
 }
