@@ -103,7 +103,7 @@ namespace Obdavia.Synchronization.ApiClient
                             // message; here the body of an error status does too.
                             var response = client.Execute(request);
                             var data = response.Content;
-                            if ((int)response.StatusCode < 200 || (int)response.StatusCode > 299)
+                            if (!response.IsSuccessful)
                                 error.Message = string.IsNullOrEmpty(data) ? "Server is not responding" : data;
                             else if (!string.IsNullOrEmpty(data))
                             {
@@ -166,7 +166,7 @@ namespace Obdavia.Synchronization.ApiClient
                         {
                             var response = client.Execute(request);
                             var data = response.Content;
-                            if ((int)response.StatusCode < 200 || (int)response.StatusCode > 299)
+                            if (!response.IsSuccessful)
                                 error.Message = string.IsNullOrEmpty(data) ? "Server is not responding" : data;
                             else if (!string.IsNullOrEmpty(data))
                             {
