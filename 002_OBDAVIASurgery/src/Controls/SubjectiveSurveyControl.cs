@@ -261,10 +261,10 @@ namespace OBDAVIA.Surgery.Controls
                     // flag is passed inverted to BadaniaAsync.
                     if (!examinationsJoinBarCheckItem.Checked)
                     {
-                        badaniaPodmiotowe = await Visit_Detail.Wyszukaj.BadaniaPodmiotoweAsync(_pacjentId);
+                        badaniaPodmiotowe = await Visit_Detail.Wyszukaj.BadaniaPodmiotoweAsync(pacjentId);
                     }
-                    badania = await Visit_Detail.Wyszukaj.BadaniaAsync(_pacjentId, !examinationsJoinBarCheckItem.Checked);
-                    komentarze = await Visit.Wyszukaj.DlaPacjentaAsync(_pacjentId, false);
+                    badania = await Visit_Detail.Wyszukaj.BadaniaAsync(pacjentId, !examinationsJoinBarCheckItem.Checked);
+                    komentarze = await Visit.Wyszukaj.DlaPacjentaAsync(pacjentId, false);
                     // The property setters rebind grids, so they are marshalled back to the UI thread.
                     this.Invoke((Action)(()=> {
                         BadaniaPodmiotowe = badaniaPodmiotowe;
