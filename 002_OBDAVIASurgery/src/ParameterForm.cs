@@ -211,6 +211,8 @@ namespace OBDAVIA.Surgery
                 _parametr.Anuluj();
                 bindingSourceParameter.ResetCurrentItem();
             }
+            // The doctor is read back too, so the shared current doctor drops unsaved edits.
+            _user.RefreshData();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

@@ -203,6 +203,7 @@ namespace OBDAVIA.Tests
                     shown.Add(field<CheckEdit>(f, "checkEditSpellCheckingActive").Checked);
                     shown.Add(field<TextEdit>(f, "textEditEwusLogin").EditValue);
                     field<TextEdit>(f, "textEditNazwaUzytkownika").EditValue = "inna nazwa";
+                    field<TextEdit>(f, "textEdit18").EditValue = "Inne imię";
                     page(f, "Pozostałe");
                     StartTests.All(field<CheckEdit>(f, "checkEditUzywajNumeruWizyty")).OfType<CheckBox>().Single().Checked = true;
                     f.Close();
@@ -210,9 +211,10 @@ namespace OBDAVIA.Tests
                 });
                 Assert.Equal(new object[] { name, Consts.RodzajeFaktury.Rachunek, false, "login-" + name }, shown);
                 Assert.Equal(name, Parameter.Instance.UzNazwa);
-                // the cancelled edit of the additional parameters is not saved by a later OK
+                // the cancelled edits of the additional parameters and the doctor are not saved by a later OK
                 MainMenu.Click(menu, "Parametry programu", ok(f => { }, "buttonOK"));
                 Assert.False(Parameter.Instance.ParametryDodatkowe.UzywajNumeruWizyty);
+                Assert.NotEqual("Inne imię", User.CurrentDoctor.Imie);
             }
             using (var model = new SurgeryDataModel())
             {
@@ -220,6 +222,7 @@ namespace OBDAVIA.Tests
                 Assert.Equal(Consts.RodzajeFaktury.Rachunek, model.Parameters.First().Rodzaj_faktury);
                 var doctor = model.Users.Find(User.CurrentDoctor.Id);
                 Assert.False(UserParameters.GetUserParameters(doctor.ParametryJson).SpellCheckerActive);
+                Assert.NotEqual("Inne imię", doctor.Imie);
             }
         }
 
