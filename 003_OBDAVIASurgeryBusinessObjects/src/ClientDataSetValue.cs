@@ -177,11 +177,9 @@ namespace OBDAVIA.Surgery.BusinessObjects
                             if (cdsv != null)
                             {
                                 userDataObject = UserDataObject.GetUserDataObject(clientDataSet.UserData, cdsv.DataValues, clientDataSet.Code);
-                                // This runs before the null check, so a null result from
-                                // GetUserDataObject would throw here.
-                                userDataObject.VisitDateTime = cdsv.VisitDetail.Visit.Data_godzina;
                                 if (userDataObject != null)
                                 {
+                                    userDataObject.VisitDateTime = cdsv.VisitDetail.Visit.Data_godzina;
                                     result.Add(userDataObject);
                                 }
                             }

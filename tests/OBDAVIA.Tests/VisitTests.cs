@@ -719,6 +719,15 @@ namespace OBDAVIA.Tests
                     model.SaveChanges();
                 }
                 Assert.Single(ClientDataSetValue.Wyszukaj.UserDataObjectList(pacjent, zestaw));
+                // A set without fields with a row without values yields nothing, not an error.
+                using (var model = new SurgeryDataModel())
+                {
+                    zestaw = model.ClientDataSets.Add(new ClientDataSet { Code = "PUSTY", Name = "Pusty", Active = Consts.TakNie.Tak });
+                    model.SaveChanges();
+                    model.ClientDataSetValues.Add(new ClientDataSetValue { DataSetId = zestaw.Id, VisitDetailId = szczegol.Id, DataValues = "", Active = Consts.TakNie.Tak });
+                    model.SaveChanges();
+                }
+                Assert.Empty(ClientDataSetValue.Wyszukaj.UserDataObjectList(pacjent, zestaw));
                 Assert.False(Licencja.LicencjaUzytkownika.CzyOptimum);
 
                 var view = nowaWizyta(menu, pacjent, DateTime.Today.AddHours(8));
