@@ -644,6 +644,25 @@ namespace OBDAVIA.Tests
         }
     
         [Fact]
+        public void A_prescription_deleted_elsewhere_opens_from_the_list_shown_before_as_a_new_one()
+        {
+            Komunikaty.Clear();
+            long usunieta = recepta("Usunieta", "Lek usunięty");
+            long otwarta = -1;
+            using (var menu = StartTests.OpenMainWindow(SelectedActionKind.OnlyLogin))
+            {
+                kliknij(menu, "modulReceptyBarButtonItem");
+                var lista = (BaseView)StartTests.ActiveView(menu);
+                lista.ColumnView.FocusedRowHandle = wiersze(menu, 7).IndexOf(usunieta);
+                // Another workstation deletes it while the list still shows it.
+                TestDataFolder.Execute(TestDataFolder.Shared, "DELETE FROM prescription_details; DELETE FROM prescriptions");
+                zOknami(() => lista.OpenOne(),
+                    (f => f is PrescriptionForm, okno => otwarta = StartTests.All(okno).OfType<PrescriptionControl>().Single().CurrentRecepta.Id));
+            }
+            Assert.Equal(0, otwarta);
+        }
+
+        [Fact]
         public void The_main_windows_print_button_offers_the_focused_prescription_of_the_module()
         {
             Komunikaty.Clear();

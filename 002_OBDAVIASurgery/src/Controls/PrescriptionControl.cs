@@ -162,8 +162,9 @@ namespace OBDAVIA.Surgery.Controls
             Prescription recepta;
             if (idRecepty > 0)
             {
-                // The id is narrowed from long to int for the lookup.
-                recepta = Prescription.Wyszukaj.Recepta((int)idRecepty, _model);
+                // The id is narrowed from long to int for the lookup. An id that finds nothing
+                // opens a new prescription, as an id of 0 does.
+                recepta = Prescription.Wyszukaj.Recepta((int)idRecepty, _model) ?? new Prescription((Patient)null);
 
                 // A null or zero VisitId means the prescription has no visit, so no visit is
                 // loaded.
@@ -284,6 +285,7 @@ namespace OBDAVIA.Surgery.Controls
                     ustawNazweRecepty(value);
 
                     prescriptionDetailBindingSource.DataSource = _currentRecepta.PrescriptionDetails;
+                    bindingSourceRecepta.DataSource = _currentRecepta;
                     if (_currentRecepta.PrescriptionDetails.Count > 0)
                     {
                         // Column visibility follows the first detail, because a compounded
