@@ -259,7 +259,7 @@ namespace OBDAVIA.Surgery.BusinessObjects
                 UzNazwa = wwwClient.Name;
                 UzKodPocztowy = wwwClient.PostalCode;
                 UzMiasto = wwwClient.City;
-                UzKodPocztowy = wwwClient.PostalCode;
+                UzAdres = wwwClient.Address;
                 UzNip = wwwClient.Nip;
                 // Passing false fills in the data but keeps the stored modification time.
                 if (assignDate)

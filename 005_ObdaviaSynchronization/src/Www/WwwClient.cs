@@ -18,6 +18,11 @@ namespace Obdavia.Synchronization.Www
         public string Name { get; set; }
 
         /// <summary>
+        /// Adres.
+        /// </summary>
+        public string Address { get; set; }
+
+        /// <summary>
         /// Kod pocztowy.
         /// </summary>
         public string PostalCode { get; set; }
