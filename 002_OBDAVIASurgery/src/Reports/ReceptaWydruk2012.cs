@@ -10,7 +10,7 @@ namespace OBDAVIA.Surgery.Reports {
 
         /// <summary>
         /// Builds the report from prescriptions already in memory. Medicine parameters are
-        /// report-wide, so every prescription in the list prints the medicines of the first one.
+        /// report-wide; they are set again from each prescription as its row is printed.
         /// </summary>
         public ReceptaWydruk2012(List<Prescription> listaRecept, Boolean nadrukujSwiadczeniodawce, Boolean separacjaNazwyOdOpisu) {
             InitializeComponent();
